@@ -26,10 +26,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using TA.CustomControls;
 using IntelliLock.Licensing;
-using TA.InterfaceDataLayer;
-using TA.ModelDataLayer;
-using TA.Utils;
-using TA.Utils.Core;
 
 namespace Licensing
 {

@@ -12,8 +12,6 @@ using System.Net.NetworkInformation;
 using System.Drawing;
 using System.IO;
 using System.Data.Common;
-using ADODB;
-using System.Windows.Automation;
 using System.Diagnostics;
 
 namespace TA.EditorX.UI

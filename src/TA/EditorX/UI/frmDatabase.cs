@@ -3,14 +3,10 @@ namespace TA.EditorX.UI
     using System.Windows.Forms;
     using System.ComponentModel;
 
-    using Component;
-    using EditorX.Base;
 
     using ICommand = Automation.Core.TaskModel.CommandModel.ICommand;
-    using Automation.Core.TaskModel.DataModel;
     using Automation.Core;
 
-    using VelocityReports.eReporting;
 
     using Licensing;
 

@@ -1,6 +1,4 @@
 using TA.CustomControls;
-using TA.EditorX.BLL;
-using TA.EditorX.BLL.FTP;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TA.CustomControls;
 using Automation.Common;
-using Automation.Common.Routines;
+using static Automation.Common.Routines;
 using Automation.Core.TaskModel.CommandModel;
 
 namespace TA.EditorX.UI

@@ -1,0 +1,38 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Automation.Common
+{
+  /// <summary>Routines shared by the editor's forms.</summary>
+  public static class Routines
+  {
+    /// <summary>The kinds of product a build can be.</summary>
+    public enum ProductTypes
+    {
+      ARI,
+      Web,
+      Native
+    }
+
+    /// <summary>The product's title, as shown in message box captions.</summary>
+    public static string GetProductTitle()
+    {
+      return "Testing Anywhere";
+    }
+
+    /// <summary>The folder the application runs from, without a trailing separator.</summary>
+    public static string GetApplicationPath()
+    {
+      return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+    }
+
+    /// <summary>The icon that the product's windows show.</summary>
+    public static Icon GetWindowIcon()
+    {
+      return SystemIcons.Application;
+    }
+  }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TA.CustomControls
+{
+  /// <summary>The product's command button: a button with its own caption, images and tooltip.</summary>
+  public class AACommandButton : Button
+  {
+    /// <summary>The pointer shown over the button.</summary>
+    public enum MouseSymbol
+    {
+      Arrow,
+      Hand
+    }
+
+    private readonly ToolTip toolTip = new ToolTip();
+    private Image backGroundImage;
+
+    /// <summary>Raised when the button is clicked while it is enabled.</summary>
+    public event EventHandler OnButtonClick;
+
+    /// <summary>The button's caption.</summary>
+    public string ButtonText
+    {
+      get { return Text; }
+      set { Text = value; }
+    }
+
+    /// <summary>The caption's font.</summary>
+    public Font ButtonTextFont
+    {
+      get { return Font; }
+      set { Font = value; }
+    }
+
+    /// <summary>The image drawn behind the caption while the button is enabled.</summary>
+    public Image ButtonBackGroundImage
+    {
+      get { return backGroundImage; }
+      set { backGroundImage = value; Image = ButtonEnabled ? value : ButtonDisableImage ?? value; }
+    }
+
+    /// <summary>The image drawn while the button is disabled.</summary>
+    public Image ButtonDisableImage { get; set; }
+
+    /// <summary>Whether the button takes clicks.</summary>
+    public bool ButtonEnabled
+    {
+      get { return Enabled; }
+      set { Enabled = value; Image = value ? backGroundImage : ButtonDisableImage ?? backGroundImage; }
+    }
+
+    /// <summary>Whether the button is drawn as the form's default button.</summary>
+    public new bool IsDefault
+    {
+      get { return base.IsDefault; }
+      set { base.IsDefault = value; }
+    }
+
+    /// <summary>The pointer shown over the button.</summary>
+    public MouseSymbol MousePointer
+    {
+      get { return Cursor == Cursors.Hand ? MouseSymbol.Hand : MouseSymbol.Arrow; }
+      set { Cursor = value == MouseSymbol.Hand ? Cursors.Hand : Cursors.Default; }
+    }
+
+    /// <summary>The tooltip text shown over the button.</summary>
+    public string ToolTip
+    {
+      get { return toolTip.GetToolTip(this); }
+      set { toolTip.SetToolTip(this, value); }
+    }
+
+    /// <summary>Raises OnButtonClick after Click.</summary>
+    protected override void OnClick(EventArgs e)
+    {
+      base.OnClick(e);
+      if (OnButtonClick != null)
+      {
+        OnButtonClick(this, e);
+      }
+    }
+  }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace TA.CustomControls
+{
+  /// <summary>The hint beside a field that F2 inserts a variable.</summary>
+  public class AAF2Tip : Label
+  {
+  }
+}

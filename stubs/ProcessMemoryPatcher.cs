@@ -1,0 +1,34 @@
+// Stand-in for the obfuscator's runtime (string hiding). It reveals no hidden text:
+// DecryptStringResource gives a token that names the id, so equal ids give equal strings.
+namespace ProcessMemory
+{
+  /// <summary>Stand-in for the obfuscator's string and control-flow runtime.</summary>
+  public static class ProcessMemoryPatcher
+  {
+    /// <summary>Returns a token for the hidden string <paramref name="id"/>, e.g. "#372224".</summary>
+    public static string DecryptStringResource(int id)
+    {
+      return "#" + id;
+    }
+
+    /// <summary>The opaque predicate: the value under which the guarded code runs.</summary>
+    public static bool DecryptAndVerify(int id)
+    {
+      return true;
+    }
+  }
+}
+
+namespace LicenseResources
+{
+  /// <summary>Stand-in for the obfuscator's type-token resolver.</summary>
+  public static class TypeResolver
+  {
+    /// <summary>Resolves a TypeDef metadata token of the calling assembly's module.</summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public static System.RuntimeTypeHandle ResolveTypeHandle(int token)
+    {
+      return System.Reflection.Assembly.GetCallingAssembly().ManifestModule.ResolveType(token).TypeHandle;
+    }
+  }
+}
