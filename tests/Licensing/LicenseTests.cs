@@ -45,10 +45,8 @@ namespace TA.EditorX.Tests.Licensing
       }
       try
       {
-        global::Licensing.LicenseKeyProvider provider = new global::Licensing.LicenseKeyProvider();
-        Assert.Null(provider.GetLicense(LicenseManager.CurrentContext, typeof(Form), null, false));
-        Assert.Throws<LicenseException>(() =>
-          provider.GetLicense(LicenseManager.CurrentContext, typeof(Form), null, true));
+        Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(frmConfirmFileOverwrite)));
+        Assert.False(LicenseManager.IsValid(typeof(frmConfirmFileOverwrite)));
       }
       finally
       {
