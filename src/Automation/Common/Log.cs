@@ -9,7 +9,8 @@ namespace Automation.Common
     /// <summary>The part of the product that writes an entry.</summary>
     public enum Modules
     {
-      UI
+      UI,
+      Common
     }
 
     /// <summary>The kind of an entry.</summary>

@@ -17,6 +17,14 @@ namespace Automation.Common
       Native
     }
 
+    /// <summary>The editions a licence certificate can grant.</summary>
+    public enum CertificateTypes
+    {
+      OfficialEdition,
+      FreeEdition,
+      Credential
+    }
+
     /// <summary>The product's title, as shown in message box captions.</summary>
     public static string GetProductTitle()
     {
@@ -33,6 +41,12 @@ namespace Automation.Common
     public static Icon GetWindowIcon()
     {
       return SystemIcons.Application;
+    }
+
+    /// <summary>The kind of product this build is: the desktop editor.</summary>
+    public static ProductTypes GetProductType()
+    {
+      return ProductTypes.Native;
     }
   }
 }

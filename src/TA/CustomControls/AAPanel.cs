@@ -6,11 +6,11 @@ namespace TA.CustomControls
   /// <summary>The product's panel: an inner area framed by an outer border.</summary>
   public class AAPanel : Panel
   {
-    /// <summary>How the panel is placed along one axis of its parent.</summary>
-    public enum PositionType
+    /// <summary>Insets of the inner area from the panel's edge, in pixels.</summary>
+    public static class PositionType
     {
-      Default,
-      Center
+      /// <summary>The usual inset.</summary>
+      public const int Default = 3;
     }
 
     /// <summary>The colour of the inner area.</summary>
@@ -22,17 +22,17 @@ namespace TA.CustomControls
     /// <summary>Whether the corners are rounded.</summary>
     public bool IsRoundedPanel { get; set; }
 
-    /// <summary>Horizontal placement.</summary>
-    public PositionType XPosition { get; set; }
+    /// <summary>The inner area's horizontal inset.</summary>
+    public int XPosition { get; set; } = PositionType.Default;
 
-    /// <summary>Vertical placement.</summary>
-    public PositionType YPosition { get; set; }
+    /// <summary>The inner area's vertical inset.</summary>
+    public int YPosition { get; set; } = PositionType.Default;
 
     /// <summary>Paints the inner area and the border.</summary>
     protected override void OnPaint(PaintEventArgs e)
     {
       base.OnPaint(e);
-      Rectangle inner = new Rectangle(3, 3, Width - 7, Height - 7);
+      Rectangle inner = new Rectangle(XPosition, YPosition, Width - 2 * XPosition - 1, Height - 2 * YPosition - 1);
       using (SolidBrush brush = new SolidBrush(InnerPanelColor.IsEmpty ? BackColor : InnerPanelColor))
       {
         e.Graphics.FillRectangle(brush, inner);

@@ -104,11 +104,11 @@ namespace TA.EditorX.UI
         /// <summary>
         /// string variable which is used for .. in variable name message
         /// </summary>
-        public static string Msg_DottedLineInVar;
+        public static string Msg_DottedLineInVar = "Please select a variable: the dotted line is not a variable.";
         /// <summary>
         /// Message to be shown when user has entered an existing variable
         /// </summary>
-        public static string Msg_ExistingVariable;
+        public static string Msg_ExistingVariable = "Please select an existing variable of the task.";
         /// <summary>
         /// string variable to store FTP password blank validation
         /// </summary>
@@ -357,5 +357,11 @@ namespace TA.EditorX.UI
                 Log.Write(Log.Modules.UI, Log.LogTypes.Error, "error opening image", string.Empty, ex);
             }
         }
+
+        /// <summary>The caption of the UP direction in the Mouse Scroll editor.</summary>
+        public static string UP = ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(372224);
+
+        /// <summary>The caption of the DOWN direction in the Mouse Scroll editor.</summary>
+        public static string DOWN = ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(372232);
     }
 }

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 using Automation.Common;
 using Automation.Core.TaskModel.CommandModel;
-using Automation.Core.Shared.Common;
 
 namespace TA.EditorX.UI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Automation;
-using TA.EditorX.Variables;
 using Automation.Common;
 using TA.CustomControls;
 using System.Drawing.Drawing2D;

@@ -1,0 +1,17 @@
+namespace Automation.Core.TaskModel
+{
+  /// <summary>A task with the user variables that every new task starts with.</summary>
+  public class Task : ITask
+  {
+    /// <summary>Creates a task holding a value variable and a list variable.</summary>
+    public Task()
+    {
+      Variables = new VariableCollection();
+      Variables.Add(new Variable("Variable1", VariableType.Value, string.Empty));
+      Variables.Add(new Variable("ListVariable1", VariableType.List, "1,2,3"));
+    }
+
+    /// <summary>The task's user variables.</summary>
+    public VariableCollection Variables { get; private set; }
+  }
+}
