@@ -224,12 +224,12 @@ namespace TA.EditorX.UI
             Dictionary<String, String> SequenceItems = MyXmlMap.GetParameterEnums("Sequence", "Name", "Value", "", true);
             this.aacmbSequence.DataSource = new System.Windows.Forms.BindingSource(SequenceItems, null);
             this.aacmbSequence.ValueMember = "Value";
-            this.aacmbSequence.DisplayMember = "Name"; 
+            this.aacmbSequence.DisplayMember = "Key";
 
             Dictionary<String, String> ErrorActionItems = MyXmlMap.GetParameterEnums("Delay In", "Name", "Value", "", true);
             this.aacmbErrorAction.DataSource = new System.Windows.Forms.BindingSource(ErrorActionItems, null);
             this.aacmbErrorAction.ValueMember = "Value";
-            this.aacmbErrorAction.DisplayMember = "Name"; 
+            this.aacmbErrorAction.DisplayMember = "Key";
         }
 
         /// <summary>

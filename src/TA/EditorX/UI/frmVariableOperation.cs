@@ -567,7 +567,7 @@ namespace TA.EditorX.UI
             this.rdoVarType.SelectedItem = "Variable";
             this.rdoVarType.SelectedItemIndex = 1;
             this.rdoVarType.SelectedValue = "0";
-            this.rdoVarType.SetRadioCaption = new string[] { "Variable", "System Variable" };
+            this.rdoVarType.SetRadioCaption = new string[] { "Variable", "SystemVariable" };
             this.rdoVarType.SetTotalColumns = 2;
             this.rdoVarType.Size = new Size(0x1f2, 0x17);
             this.rdoVarType.TabIndex = 1;
