@@ -83,6 +83,32 @@ namespace TA.EditorX.Tests.CommandEditors
 
     #endregion
 
+    #region Command map
+
+    [Fact]
+    public void ValidateAppliesTheCommandMapRules()
+    {
+      Command command = NewCommand("MouseScroll");
+      command.SetParameter("Scroll", "UP");
+      command.SetParameter("Iterations", "abc");
+      command.SetParameter("Delay", "1");
+      Assert.Equal("Iterations must be a number or a $variable$.", command.Validate());
+      command.SetParameter("Iterations", "$Nope$");
+      Assert.Equal("Iterations: $Nope$ is not a variable of this task.", command.Validate());
+      command.SetParameter("Iterations", "$Hour$");
+      Assert.Equal(string.Empty, command.Validate());
+
+      command.Name = "ResetSysVariable";
+      command.InitializeParameters();
+      Assert.Empty(command.Parameters);
+      Assert.Equal("System variable can not be blank. Please re-enter.", command.Validate());
+      command.SetParameter("Variable", "Date");
+      Assert.Equal("System variable must be a $variable$.", command.Validate());
+      Assert.Equal("The command 'Nothing' is not known.", NewCommand("Nothing").Validate());
+    }
+
+    #endregion
+
     #region Mouse Scroll
 
     [Fact]
