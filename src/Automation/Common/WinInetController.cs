@@ -6,7 +6,7 @@ namespace Automation.Common
   /// <summary>The machine's network connections, as the Internet Connection command names them.</summary>
   public static class WinInetController
   {
-    /// <summary>The names of this machine's network connections, loopback left out.</summary>
+    /// <summary>The names of this machine's network connections.</summary>
     public static List<string> Connections
     {
       get
@@ -14,10 +14,7 @@ namespace Automation.Common
         List<string> names = new List<string>();
         foreach (NetworkInterface connection in NetworkInterface.GetAllNetworkInterfaces())
         {
-          if (connection.NetworkInterfaceType != NetworkInterfaceType.Loopback)
-          {
-            names.Add(connection.Name);
-          }
+          names.Add(connection.Name);
         }
         return names;
       }
