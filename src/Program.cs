@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
+using CheckBoxAutomation;
+using TA.Primer.MWC;
 
 namespace TA.EditorX
 {
@@ -7,7 +12,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { };
+    internal static readonly string[] Tools = { "PlayCheckBox" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -16,11 +21,62 @@ namespace TA.EditorX
       string tool = args.Length == 0 ? "" : args[0];
       switch (tool)
       {
+        case "PlayCheckBox":
+          return PlayCheckBox(args);
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
           return tool.Length == 0 ? 0 : 1;
       }
+    }
+  
+    /// <summary>
+    /// PlayCheckBox &lt;Action&gt; [&lt;CheckBoxStatus&gt;]: opens a window with one check box as the
+    /// application under test, plays the step on that box as the play engine would, and prints
+    /// what PlayAction returned, GetReturnValue, the box's state and the mouse clicks it got.
+    /// </summary>
+    internal static int PlayCheckBox(string[] args)
+    {
+      if (args.Length < 2)
+      {
+        Console.WriteLine("Usage: TA.EditorX.exe PlayCheckBox <Action> [<CheckBoxStatus>]");
+        return 1;
+      }
+      const string title = "Application under test";
+      Form window = null;
+      CheckBox box = null;
+      List<string> clicks = new List<string>();
+      ManualResetEvent shown = new ManualResetEvent(false);
+      Thread application = new Thread(() =>
+      {
+        window = new Form { Text = title, ClientSize = new Size(240, 80) };
+        box = new CheckBox { Name = "chkAccept", Text = "Accept", Location = new Point(20, 20) };
+        box.MouseDown += (s, e) => clicks.Add(e.Button + (e.Clicks > 1 ? "x" + e.Clicks : ""));
+        window.Controls.Add(box);
+        window.Shown += (s, e) => shown.Set();
+        Application.Run(window);
+      });
+      application.SetApartmentState(ApartmentState.STA);
+      application.Start();
+      shown.WaitOne();
+
+      CheckBoxPlayer player = new CheckBoxPlayer
+      {
+        Action = args[1],
+        CheckBoxStatus = args.Length > 2 ? args[2] : "",
+        mwcObject = new MWCObject(title, "Accept")
+      };
+      string result = player.PlayAction(true);
+      window.Invoke((MethodInvoker)(() =>
+      {
+        Console.WriteLine("PlayAction: " + result);
+        Console.WriteLine("GetReturnValue: " + player.GetReturnValue);
+        Console.WriteLine("CheckBox: " + box.CheckState);
+        Console.WriteLine("Mouse buttons: " + string.Join(" ", clicks));
+        window.Close();
+      }));
+      application.Join();
+      return 0;
     }
   }
 }
