@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using CheckBoxAutomation;
@@ -22,7 +23,7 @@ namespace TA.EditorX
       switch (tool)
       {
         case "PlayCheckBox":
-          return PlayCheckBox(args);
+          return PlayCheckBox(args, Console.Out);
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
@@ -33,13 +34,14 @@ namespace TA.EditorX
     /// <summary>
     /// PlayCheckBox &lt;Action&gt; [&lt;CheckBoxStatus&gt;]: opens a window with one check box as the
     /// application under test, plays the step on that box as the play engine would, and prints
-    /// what PlayAction returned, GetReturnValue, the box's state and the mouse clicks it got.
+    /// what PlayAction returned, GetReturnValue, the box's state and the mouse buttons it got
+    /// to <paramref name="output"/>.
     /// </summary>
-    internal static int PlayCheckBox(string[] args)
+    internal static int PlayCheckBox(string[] args, TextWriter output)
     {
       if (args.Length < 2)
       {
-        Console.WriteLine("Usage: TA.EditorX.exe PlayCheckBox <Action> [<CheckBoxStatus>]");
+        output.WriteLine("Usage: TA.EditorX.exe PlayCheckBox <Action> [<CheckBoxStatus>]");
         return 1;
       }
       const string title = "Application under test";
@@ -69,10 +71,10 @@ namespace TA.EditorX
       string result = player.PlayAction(true);
       window.Invoke((MethodInvoker)(() =>
       {
-        Console.WriteLine("PlayAction: " + result);
-        Console.WriteLine("GetReturnValue: " + player.GetReturnValue);
-        Console.WriteLine("CheckBox: " + box.CheckState);
-        Console.WriteLine("Mouse buttons: " + string.Join(" ", clicks));
+        output.WriteLine("PlayAction: " + result);
+        output.WriteLine("GetReturnValue: " + player.GetReturnValue);
+        output.WriteLine("CheckBox: " + box.CheckState);
+        output.WriteLine("Mouse buttons: " + string.Join(" ", clicks));
         window.Close();
       }));
       application.Join();

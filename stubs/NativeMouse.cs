@@ -151,11 +151,12 @@ namespace NativeInput
       return control.InvokeRequired ? (T)control.Invoke(work) : work();
     }
 
-    /// <summary>The innermost visible control of this process's open windows under the screen point, or null.</summary>
+    /// <summary>The innermost visible control under the screen point in the last opened of this process's windows there, or null.</summary>
     private static Control ControlAt(Point screen)
     {
       Form[] forms = new Form[Application.OpenForms.Count];
       ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+      Array.Reverse(forms);
       foreach (Form form in forms)
       {
         Func<Control> find = () =>

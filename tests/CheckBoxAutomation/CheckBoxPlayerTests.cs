@@ -28,7 +28,7 @@ namespace TA.EditorX.Tests.CheckBoxAutomation
         ManualResetEvent created = new ManualResetEvent(false);
         thread = new Thread(() =>
         {
-          window = new Form { Text = Title, ClientSize = new Size(240, 80) };
+          window = new Form { Text = Title, ClientSize = new Size(240, 80), StartPosition = FormStartPosition.Manual, Location = new Point(700, 500) };
           box = new CheckBox { Name = "chkAccept", Text = "Accept", Location = new Point(20, 20), CheckState = state, Enabled = enabled };
           box.MouseDown += (s, e) => Clicks.Add(e.Button + (e.Clicks > 1 ? "x" + e.Clicks : ""));
           window.Controls.Add(box);
@@ -145,17 +145,8 @@ namespace TA.EditorX.Tests.CheckBoxAutomation
     [Fact]
     public void StartPlaysTheStepOnItsOwnWindowAndPrintsTheResult()
     {
-      TextWriter console = Console.Out;
       StringWriter output = new StringWriter();
-      Console.SetOut(output);
-      try
-      {
-        Assert.Equal(0, Program.PlayCheckBox(new[] { "PlayCheckBox", "LeftClick" }));
-      }
-      finally
-      {
-        Console.SetOut(console);
-      }
+      Assert.Equal(0, Program.PlayCheckBox(new[] { "PlayCheckBox", "LeftClick" }, output));
       Assert.Equal(new[] { "PlayAction: ", "GetReturnValue: ", "CheckBox: Checked", "Mouse buttons: Left", "" },
                    output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None));
     }
