@@ -29,7 +29,7 @@ namespace TA.EditorX.Tests.CheckBoxAutomation
         thread = new Thread(() =>
         {
           window = new Form { Text = Title, ClientSize = new Size(240, 80), StartPosition = FormStartPosition.Manual, Location = new Point(700, 500) };
-          box = new CheckBox { Name = "chkAccept", Text = "Accept", Location = new Point(20, 20), CheckState = state, Enabled = enabled };
+          box = new CheckBox { Name = "chkAccept", Text = "Accept", Location = new Point(20, 20), CheckState = state, ThreeState = state == CheckState.Indeterminate, Enabled = enabled };
           box.MouseDown += (s, e) => Clicks.Add(e.Button + (e.Clicks > 1 ? "x" + e.Clicks : ""));
           window.Controls.Add(box);
           window.Shown += (s, e) => created.Set();
@@ -94,6 +94,12 @@ namespace TA.EditorX.Tests.CheckBoxAutomation
         Assert.Null(app.Player.GetReturnValue);
 
         Assert.Equal("", app.Play("ChangeCheckBoxStatus", "Uncheck".ToLower()));
+        Assert.Equal(CheckState.Checked, app.State);
+      }
+      using (ApplicationUnderTest app = new ApplicationUnderTest(CheckState.Indeterminate))
+      {
+        Assert.Equal("Indeterminate", app.Play("GetCheckBoxStatus"));
+        Assert.Equal("Checked", app.Play("ChangeCheckBoxStatus", "Check"));
         Assert.Equal(CheckState.Checked, app.State);
       }
     }
