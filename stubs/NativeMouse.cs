@@ -62,16 +62,6 @@ namespace NativeInput
       return true;
     }
 
-    /// <summary>Gets the cursor's screen position.</summary>
-    public static bool GetCursorPos(out Point point)
-    {
-      lock (sync)
-      {
-        point = cursor;
-      }
-      return true;
-    }
-
     /// <summary>
     /// Synthesises button events at the cursor (dx, dy, dwData and dwExtraInfo are not used for
     /// buttons); the events of one call reach the control together.

@@ -48,22 +48,18 @@ namespace System.Windows.Automation
   /// <summary>The kind of control an element is.</summary>
   public sealed class ControlType
   {
-    private ControlType(string name)
+    private ControlType()
     {
-      ProgrammaticName = name;
     }
 
     /// <summary>A check box.</summary>
-    public static readonly ControlType CheckBox = new ControlType("ControlType.CheckBox");
+    public static readonly ControlType CheckBox = new ControlType();
 
     /// <summary>A top-level window.</summary>
-    public static readonly ControlType Window = new ControlType("ControlType.Window");
+    public static readonly ControlType Window = new ControlType();
 
     /// <summary>Any other control.</summary>
-    public static readonly ControlType Custom = new ControlType("ControlType.Custom");
-
-    /// <summary>The type's name, e.g. "ControlType.CheckBox".</summary>
-    public string ProgrammaticName { get; }
+    public static readonly ControlType Custom = new ControlType();
   }
 
   /// <summary>A test that an element passes or not.</summary>
