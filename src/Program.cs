@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Automation.Core.TaskModel;
 using Automation.Core.TaskModel.CommandModel;
+using CheckBoxAutomation;
 using TA.EditorX.UI;
+using TA.Primer.MWC;
 
 namespace TA.EditorX
 {
@@ -10,7 +16,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection" };
+    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "PlayCheckBox" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -25,6 +31,8 @@ namespace TA.EditorX
           return EditCommand("VariableOperation", command => new frmVariableOperation(command));
         case "InternetConnection":
           return EditCommand("IntCon", command => new frmInternetConnection(command));
+        case "PlayCheckBox":
+          return PlayCheckBox(args, Console.Out);
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
@@ -51,6 +59,56 @@ namespace TA.EditorX
       {
         Console.WriteLine(parameter.Key + "=" + Convert.ToString(parameter.Value));
       }
+      return 0;
+    }
+
+    /// <summary>
+    /// PlayCheckBox &lt;Action&gt; [&lt;CheckBoxStatus&gt;]: opens a window with one check box as the
+    /// application under test, plays the step on that box as the play engine would, and prints
+    /// what PlayAction returned, GetReturnValue, the box's state and the mouse buttons it got
+    /// to <paramref name="output"/>.
+    /// </summary>
+    internal static int PlayCheckBox(string[] args, TextWriter output)
+    {
+      if (args.Length < 2)
+      {
+        output.WriteLine("Usage: TA.EditorX.exe PlayCheckBox <Action> [<CheckBoxStatus>]");
+        return 1;
+      }
+      const string title = "Application under test";
+      Form window = null;
+      CheckBox box = null;
+      List<string> clicks = new List<string>();
+      ManualResetEvent shown = new ManualResetEvent(false);
+      Thread application = new Thread(() =>
+      {
+        window = new Form { Text = title, ClientSize = new Size(240, 80) };
+        box = new CheckBox { Name = "chkAccept", Text = "Accept", Location = new Point(20, 20) };
+        box.MouseDown += (s, e) => clicks.Add(e.Button + (e.Clicks > 1 ? "x" + e.Clicks : ""));
+        window.Controls.Add(box);
+        window.Shown += (s, e) => shown.Set();
+        Application.Run(window);
+      });
+      application.SetApartmentState(ApartmentState.STA);
+      application.Start();
+      shown.WaitOne();
+
+      CheckBoxPlayer player = new CheckBoxPlayer
+      {
+        Action = args[1],
+        CheckBoxStatus = args.Length > 2 ? args[2] : "",
+        mwcObject = new MWCObject(title, "Accept")
+      };
+      string result = player.PlayAction(true);
+      window.Invoke((MethodInvoker)(() =>
+      {
+        output.WriteLine("PlayAction: " + result);
+        output.WriteLine("GetReturnValue: " + player.GetReturnValue);
+        output.WriteLine("CheckBox: " + box.CheckState);
+        output.WriteLine("Mouse buttons: " + string.Join(" ", clicks));
+        window.Close();
+      }));
+      application.Join();
       return 0;
     }
   }
