@@ -10,7 +10,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection" };
+    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "PDFIntegration", "ActiveDirectory" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -25,6 +25,10 @@ namespace TA.EditorX
           return EditCommand("VariableOperation", command => new frmVariableOperation(command));
         case "InternetConnection":
           return EditCommand("IntCon", command => new frmInternetConnection(command));
+        case "PDFIntegration":
+          return EditCommand("PDFIntegration", command => new FrmPDFIntegration(command));
+        case "ActiveDirectory":
+          return EditCommand("ActiveDirectory", command => new FrmActiveDir(command));
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));

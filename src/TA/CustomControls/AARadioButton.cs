@@ -113,7 +113,7 @@ namespace TA.CustomControls
       }
     }
 
-    /// <summary>A value kept with the selection.</summary>
+    /// <summary>A value kept with the selection; a click sets it to the clicked caption.</summary>
     public string SelectedValue { get; set; }
 
     #endregion
@@ -162,6 +162,7 @@ namespace TA.CustomControls
     {
       ((RadioButton)sender).Checked = true;
       selectedItem = ((RadioButton)sender).Text;
+      SelectedValue = selectedItem;
       if (OnRadioButtonClick != null)
       {
         OnRadioButtonClick(this, e);

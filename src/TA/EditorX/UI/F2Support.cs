@@ -202,5 +202,21 @@ namespace TA.EditorX.UI
     }
 
     #endregion
+
+    #region Help
+
+    /// <summary>
+    /// Key handler of a command editor itself: F2 pressed while no field that takes variables has
+    /// the focus tells how a variable is inserted.
+    /// </summary>
+    public static void ShowHelpOnKeyDown(object sender, KeyEventArgs e)
+    {
+      if (e.KeyCode == Keys.F2)
+      {
+        MessageBox.Show("Press F2 in a field to insert a variable.", SelectorTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+      }
+    }
+
+    #endregion
   }
 }

@@ -477,5 +477,255 @@ namespace TA.EditorX.UI
             fillControls();
             shouldRepaint = false;
         }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Loads the values stored in the command into the controls: the stored mode is selected
+        /// and its panel shown.
+        /// </summary>
+        private void fillControls()
+        {
+            string mode = refCmd.GetParameter("Mode") as string;
+            if (!string.IsNullOrEmpty(mode))
+            {
+                this.rbModes.SelectedItem = mode;
+                changeMode(mode);
+            }
+        }
+
+        private void footerPanel_OnCancelClick(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.headerPanel = new AAHeaderPanel();
+            this.footerPanel = new AAFooterPanel();
+            this.pnlMain = new AAPanel();
+            this.lblSelectMode = new AALabel();
+            this.rbModes = new AARadioButton();
+            this.pnlSubView = new System.Windows.Forms.Panel();
+            this.lbMode = new AALabel();
+            this.pnlNormalViews = new System.Windows.Forms.Panel();
+            this.lblNormalCombo1 = new AALabel();
+            this.cmbNormal1 = new AACombobox();
+            this.lblNormalCombo2 = new AALabel();
+            this.cmbNormal2 = new AACombobox();
+            this.pnlAddForm = new System.Windows.Forms.Panel();
+            this.lblFieldName = new AALabel();
+            this.txtFieldName = new AATextBox();
+            this.lblFieldValue = new AALabel();
+            this.txtFieldValue = new AATextBox();
+            this.pnlDecrypt = new System.Windows.Forms.Panel();
+            this.lblDecryptPassword = new AALabel();
+            this.txtDecryptPassword = new AATextBox();
+            this.pnlMerge = new System.Windows.Forms.Panel();
+            this.lblMergeOutput = new AALabel();
+            this.txtMerge = new AATextBox();
+            this.pnlExtract = new System.Windows.Forms.Panel();
+            this.lblExtract3 = new AALabel();
+            this.cmbExtract = new AACombobox();
+            this.lblExtract4 = new AALabel();
+            this.txtExtract1 = new AATextBox();
+            this.pnlEncrypt = new System.Windows.Forms.Panel();
+            this.lblUserPassword = new AALabel();
+            this.txtUserPassword = new AATextBox();
+            this.lblOwnerPassword = new AALabel();
+            this.txtOwnerPassword = new AATextBox();
+            this.pnlConvertImage = new System.Windows.Forms.Panel();
+            this.lblImagePassword = new AALabel();
+            this.txtImagePassword = new AATextBox();
+            this.pnlBottom = new System.Windows.Forms.Panel();
+            this.btnAdvancedView = new AACommandButton();
+            this.pnlLeft = new AAPanel();
+            this.BtnNormalView = new AACommandButton();
+            this.pnlMain.SuspendLayout();
+            this.pnlSubView.SuspendLayout();
+            this.pnlLeft.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // headerPanel
+            //
+            this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.headerPanel.HeaderText = "PDF Integration";
+            this.headerPanel.Name = "headerPanel";
+            this.headerPanel.Size = new System.Drawing.Size(675, 50);
+            //
+            // footerPanel
+            //
+            this.footerPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.footerPanel.Name = "footerPanel";
+            this.footerPanel.Size = new System.Drawing.Size(675, 37);
+            this.footerPanel.OnCancelClick += new System.EventHandler(this.footerPanel_OnCancelClick);
+            //
+            // pnlMain: the mode selector above the panel of the chosen mode
+            //
+            this.pnlMain.Controls.Add(this.lblSelectMode);
+            this.pnlMain.Controls.Add(this.rbModes);
+            this.pnlMain.Controls.Add(this.pnlSubView);
+            this.pnlMain.Location = new System.Drawing.Point(8, 56);
+            this.pnlMain.Name = "pnlMain";
+            this.pnlMain.Size = new System.Drawing.Size(392, 300);
+            this.lblSelectMode.AutoSize = true;
+            this.lblSelectMode.Location = new System.Drawing.Point(10, 8);
+            this.lblSelectMode.Name = "lblSelectMode";
+            this.lblSelectMode.Text = "Select the action:";
+            this.rbModes.Location = new System.Drawing.Point(10, 26);
+            this.rbModes.Name = "rbModes";
+            this.rbModes.SetRadioCaption = new string[] {
+                ProcessMemoryPatcher.DecryptStringResource(20250),
+                ProcessMemoryPatcher.DecryptStringResource(20278),
+                ProcessMemoryPatcher.DecryptStringResource(20306),
+                ProcessMemoryPatcher.DecryptStringResource(20334),
+                ProcessMemoryPatcher.DecryptStringResource(20362),
+                ProcessMemoryPatcher.DecryptStringResource(20390),
+                ProcessMemoryPatcher.DecryptStringResource(20418)};
+            this.rbModes.SetTotalColumns = 2;
+            this.rbModes.TotalRadioButtons = 7;
+            this.rbModes.SelectedItem = ProcessMemoryPatcher.DecryptStringResource(20446);
+            this.rbModes.SelectedValue = ProcessMemoryPatcher.DecryptStringResource(20446);
+            this.rbModes.Size = new System.Drawing.Size(370, 92);
+            this.rbModes.TabIndex = 0;
+            this.rbModes.OnRadioButtonClick += new System.EventHandler(this.radioButton_CheckedChanged);
+            //
+            // pnlSubView: the mode's name, its panel and the bottom strip
+            //
+            this.pnlSubView.Controls.Add(this.lbMode);
+            this.pnlSubView.Controls.Add(this.pnlNormalViews);
+            this.pnlSubView.Controls.Add(this.pnlAddForm);
+            this.pnlSubView.Controls.Add(this.pnlDecrypt);
+            this.pnlSubView.Controls.Add(this.pnlMerge);
+            this.pnlSubView.Controls.Add(this.pnlExtract);
+            this.pnlSubView.Controls.Add(this.pnlEncrypt);
+            this.pnlSubView.Controls.Add(this.pnlConvertImage);
+            this.pnlSubView.Controls.Add(this.pnlBottom);
+            this.pnlSubView.Location = new System.Drawing.Point(0, 120);
+            this.pnlSubView.Name = "pnlSubView";
+            this.pnlSubView.Size = new System.Drawing.Size(390, 160);
+            this.lbMode.AutoSize = true;
+            this.lbMode.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
+            this.lbMode.Location = new System.Drawing.Point(10, 2);
+            this.lbMode.Name = "lbMode";
+            //
+            // pnlNormalViews: how the document opens
+            //
+            InitModePanel(this.pnlNormalViews, "pnlNormalViews", 90);
+            InitRow(this.pnlNormalViews, this.lblNormalCombo1, "Page layout:", this.cmbNormal1, 8);
+            InitRow(this.pnlNormalViews, this.lblNormalCombo2, "Page mode:", this.cmbNormal2, 38);
+            this.cmbNormal1.Items.AddRange(new object[] { "SinglePage", "OneColumn", "TwoColumnLeft", "TwoColumnRight" });
+            this.cmbNormal2.Items.AddRange(new object[] { "UseNone", "UseOutlines", "UseThumbs", "FullScreen" });
+            //
+            // pnlAddForm: a form field to add
+            //
+            InitModePanel(this.pnlAddForm, "pnlAddForm", 120);
+            InitRow(this.pnlAddForm, this.lblFieldName, "Field name:", this.txtFieldName, 8);
+            InitRow(this.pnlAddForm, this.lblFieldValue, "Field value:", this.txtFieldValue, 38);
+            //
+            // pnlDecrypt
+            //
+            InitModePanel(this.pnlDecrypt, "pnlDecrypt", 60);
+            InitRow(this.pnlDecrypt, this.lblDecryptPassword, "Password:", this.txtDecryptPassword, 8);
+            //
+            // pnlMerge
+            //
+            InitModePanel(this.pnlMerge, "pnlMerge", 75);
+            InitRow(this.pnlMerge, this.lblMergeOutput, "Output file:", this.txtMerge, 8);
+            //
+            // pnlExtract: how the document is split
+            //
+            InitModePanel(this.pnlExtract, "pnlExtract", 105);
+            InitRow(this.pnlExtract, this.lblExtract3, "Split by:", this.cmbExtract, 8);
+            InitRow(this.pnlExtract, this.lblExtract4, "Pages:", this.txtExtract1, 38);
+            this.cmbExtract.Items.AddRange(new object[] { "Page range", "Pages per file", "Bookmark level" });
+            //
+            // pnlEncrypt
+            //
+            InitModePanel(this.pnlEncrypt, "pnlEncrypt", 135);
+            InitRow(this.pnlEncrypt, this.lblUserPassword, "User password:", this.txtUserPassword, 8);
+            InitRow(this.pnlEncrypt, this.lblOwnerPassword, "Owner password:", this.txtOwnerPassword, 38);
+            //
+            // pnlConvertImage
+            //
+            InitModePanel(this.pnlConvertImage, "pnlConvertImage", 150);
+            InitRow(this.pnlConvertImage, this.lblImagePassword, "Password:", this.txtImagePassword, 8);
+            //
+            // pnlBottom
+            //
+            this.pnlBottom.Controls.Add(this.btnAdvancedView);
+            this.pnlBottom.Name = "pnlBottom";
+            this.pnlBottom.Size = new System.Drawing.Size(390, 30);
+            this.btnAdvancedView.Location = new System.Drawing.Point(270, 3);
+            this.btnAdvancedView.Name = "btnAdvancedView";
+            this.btnAdvancedView.Size = new System.Drawing.Size(110, 23);
+            this.btnAdvancedView.Text = "Advanced >>";
+            this.btnAdvancedView.Click += new System.EventHandler(this.FrmPDFIntegration_Load);
+            //
+            // pnlLeft: the side of the wide layout
+            //
+            this.pnlLeft.Controls.Add(this.BtnNormalView);
+            this.pnlLeft.Location = new System.Drawing.Point(404, 56);
+            this.pnlLeft.Name = "pnlLeft";
+            this.pnlLeft.Size = new System.Drawing.Size(262, 300);
+            this.BtnNormalView.Location = new System.Drawing.Point(142, 8);
+            this.BtnNormalView.Name = "BtnNormalView";
+            this.BtnNormalView.Size = new System.Drawing.Size(110, 23);
+            this.BtnNormalView.Text = "<< Normal";
+            this.BtnNormalView.Click += new System.EventHandler(this.cmdNormalView_Click);
+            //
+            // FrmPDFIntegration
+            //
+            this.ClientSize = new System.Drawing.Size(675, 450);
+            this.Controls.Add(this.pnlMain);
+            this.Controls.Add(this.pnlLeft);
+            this.Controls.Add(this.headerPanel);
+            this.Controls.Add(this.footerPanel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmPDFIntegration";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "PDF Integration";
+            this.Load += new System.EventHandler(this.FrmPDFIntegration_Load);
+            this.Shown += new System.EventHandler(this.FrmInsertPDF_Show);
+            this.pnlLeft.ResumeLayout(false);
+            this.pnlSubView.ResumeLayout(false);
+            this.pnlMain.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>A mode panel of <paramref name="height"/> pixels below the mode's name, hidden until its mode is chosen.</summary>
+        private void InitModePanel(System.Windows.Forms.Panel panel, string name, int height)
+        {
+            panel.Location = new System.Drawing.Point(0, 20);
+            panel.Name = name;
+            panel.Size = new System.Drawing.Size(390, height);
+            panel.Visible = false;
+        }
+
+        /// <summary>A row of a mode panel: a caption and its text box or list, which takes F2.</summary>
+        private void InitRow(System.Windows.Forms.Panel panel, AALabel label, string caption, Control input, int top)
+        {
+            label.AutoSize = true;
+            label.Location = new System.Drawing.Point(10, top + 3);
+            label.Text = caption;
+            input.Location = new System.Drawing.Point(130, top);
+            input.Size = new System.Drawing.Size(250, 21);
+            input.KeyDown += new KeyEventHandler(this.callF2);
+            if (input is AATextBox)
+            {
+                ((AATextBox)input).EnableF2Support = true;
+            }
+            else
+            {
+                ((AACombobox)input).DropDownStyle = ComboBoxStyle.DropDownList;
+            }
+            panel.Controls.Add(label);
+            panel.Controls.Add(input);
+        }
+
+        #endregion
     }
 }

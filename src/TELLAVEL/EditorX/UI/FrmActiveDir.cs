@@ -1,4 +1,4 @@
-namespace TELLAVEL.EditorX.UI
+namespace TA.EditorX.UI
 {
     using ProcessMemory;
     using System;
@@ -10,13 +10,13 @@ namespace TELLAVEL.EditorX.UI
     {
         /// <summary>
         /// Runs when the browse dialog closes. It adds a list entry only when the chosen object's
-        /// schema class name equals "ObjectClass"; any other choice shows a message and leaves the
+        /// schema class name is "group"; any other choice shows a message and leaves the
         /// list unchanged. The same group can be added more than once, since nothing checks for
         /// duplicates.
         /// </summary>
         private void AddBrowsedObject(object sender, FormClosedEventArgs e)
         {
-            if (((ADBrowse) sender).ObjectPath.SchemaClassName.Equals("ObjectClass"))
+            if (((ADBrowse) sender).ObjectPath.SchemaClassName.Equals("group"))
             {
                 ListViewItem item = null;
                 // Drops the first three characters of the object name, so a name like "CN=Sales"
@@ -53,9 +53,9 @@ namespace TELLAVEL.EditorX.UI
             {
                 this.SetPath(form, this.commentTextBox.Text);
             }
-            else if (!string.IsNullOrEmpty(this.directoryPathTextBox.Text))
+            else if (!string.IsNullOrEmpty(this.pathTextBox.Text))
             {
-                this.SetPath(form, this.directoryPathTextBox.Text);
+                this.SetPath(form, this.pathTextBox.Text);
             }
             // The dialog is modal, so the result is read only after it closes. On cancel the path
             // box keeps its text.
@@ -132,7 +132,7 @@ namespace TELLAVEL.EditorX.UI
             this.userLabel.Visible = true;
             this.userTextBox.Visible = true;
             this.anonymousCheckBox.Visible = true;
-            this.anonymousSearchCheckBox.Visible = true;
+            this.credentialsCheckBox.Visible = true;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
             this.applyButton.Visible = false;
@@ -157,7 +157,7 @@ namespace TELLAVEL.EditorX.UI
         {
             this.userLabel.Visible = false;
             this.userTextBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             this.anonymousCheckBox.Visible = false;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
@@ -172,7 +172,7 @@ namespace TELLAVEL.EditorX.UI
         {
             this.userLabel.Visible = false;
             this.userTextBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             this.anonymousCheckBox.Visible = false;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
@@ -255,7 +255,7 @@ namespace TELLAVEL.EditorX.UI
             this.userLabel.Visible = true;
             this.userTextBox.Visible = true;
             this.anonymousCheckBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
             this.applyButton.Visible = false;
@@ -271,7 +271,7 @@ namespace TELLAVEL.EditorX.UI
             this.userLabel.Visible = false;
             this.userTextBox.Visible = false;
             this.anonymousCheckBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
             this.applyButton.Visible = false;
@@ -325,7 +325,7 @@ namespace TELLAVEL.EditorX.UI
             this.userLabel.Visible = true;
             this.userTextBox.Visible = true;
             this.anonymousCheckBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
             this.applyButton.Visible = false;
@@ -345,7 +345,7 @@ namespace TELLAVEL.EditorX.UI
             this.userLabel.Visible = false;
             this.userTextBox.Visible = false;
             this.anonymousCheckBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             this.browseLabel.Visible = false;
             this.commentTextBox.Visible = false;
             this.applyButton.Visible = false;
@@ -363,7 +363,7 @@ namespace TELLAVEL.EditorX.UI
             this.userLabel.Visible = false;
             this.userTextBox.Visible = false;
             this.anonymousCheckBox.Visible = false;
-            this.anonymousSearchCheckBox.Visible = false;
+            this.credentialsCheckBox.Visible = false;
             // This is the only details layout that shows the browse label, path box and apply
             // button.
             this.browseLabel.Visible = true;
@@ -441,6 +441,83 @@ namespace TELLAVEL.EditorX.UI
             panelArray3.Add(this.MoveX(this.advancedPanel, new Point(0x12, 0x117)));
             panelArray3.Add(this.MoveX(this.expressionPanel, new Point(12, 0x180)));
             this.resizeControls(panelArray3);
+        }
+
+        /// <summary>
+        /// Opens the directory browser at the directory path; when it closes, the chosen group is
+        /// added to the list (AddBrowsedObject).
+        /// </summary>
+        private void OnAddClick(object sender, EventArgs e)
+        {
+            ADBrowse form = new ADBrowse();
+            if (!string.IsNullOrEmpty(this.pathTextBox.Text))
+            {
+                this.SetPath(form, this.pathTextBox.Text);
+            }
+            form.FormClosed += new FormClosedEventHandler(this.AddBrowsedObject);
+            form.ShowDialog();
+        }
+
+        /// <summary>
+        /// Cancel closes the editor and leaves the command as it was.
+        /// </summary>
+        private void OnCancelClick(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        /// <summary>
+        /// Points the directory browser at the entry with the LDAP path <paramref name="path"/>.
+        /// </summary>
+        private void SetPath(ADBrowse form, string path)
+        {
+            form.ObjectPath = new System.DirectoryServices.DirectoryEntry(path);
+        }
+
+        /// <summary>
+        /// Moves <paramref name="panel"/> to <paramref name="location"/> and returns it, for the
+        /// list of panels that a layout shows.
+        /// </summary>
+        private Panel MoveX(Panel panel, Point location)
+        {
+            panel.Location = location;
+            return panel;
+        }
+
+        /// <summary>
+        /// Moves <paramref name="panel"/> to <paramref name="location"/>, gives it
+        /// <paramref name="size"/> and returns it, for the list of panels that a layout shows.
+        /// </summary>
+        private Panel resizeControlShiftY(Panel panel, Point location, Size size)
+        {
+            panel.Location = location;
+            panel.Size = size;
+            return panel;
+        }
+
+        /// <summary>
+        /// Shows the panels of a layout, given top to bottom, hides the panels of the layout shown
+        /// before that are not among them, and fits the form's height to the lowest panel.
+        /// </summary>
+        private void resizeControls(List<Panel> panelList)
+        {
+            if (this.panels != null)
+            {
+                foreach (Panel panel in this.panels)
+                {
+                    panel.Visible = panelList.Contains(panel);
+                }
+            }
+            int bottom = 0;
+            foreach (Panel panel in panelList)
+            {
+                panel.Visible = true;
+                bottom = Math.Max(bottom, panel.Bottom);
+            }
+            this.panels = panelList;
+            // 50 pixels below the lowest panel hold the footer with the Save and Cancel buttons.
+            this.ClientSize = new Size(this.ClientSize.Width, bottom + 50);
         }
     }
 }
