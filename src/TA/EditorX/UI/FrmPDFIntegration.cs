@@ -666,10 +666,10 @@ namespace TA.EditorX.UI
             // pnlLeft: the side of the wide layout
             //
             this.pnlLeft.Controls.Add(this.BtnNormalView);
-            this.pnlLeft.Location = new System.Drawing.Point(404, 56);
+            this.pnlLeft.Location = new System.Drawing.Point(424, 56);
             this.pnlLeft.Name = "pnlLeft";
-            this.pnlLeft.Size = new System.Drawing.Size(262, 300);
-            this.BtnNormalView.Location = new System.Drawing.Point(142, 8);
+            this.pnlLeft.Size = new System.Drawing.Size(250, 300);
+            this.BtnNormalView.Location = new System.Drawing.Point(130, 8);
             this.BtnNormalView.Name = "BtnNormalView";
             this.BtnNormalView.Size = new System.Drawing.Size(110, 23);
             this.BtnNormalView.Text = "<< Normal";
