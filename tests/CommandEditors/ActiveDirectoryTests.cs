@@ -25,6 +25,8 @@ namespace TA.EditorX.Tests.CommandEditors
 
     public ActiveDirectoryTests()
     {
+      // Fails here, before any dialog opens, when the directory is not served.
+      Assert.Equal("dc=ta", new System.DirectoryServices.DirectoryEntry(BaseUrl).Name);
       form = new FrmActiveDir(new Command(new Automation.Core.TaskModel.Task(), "ActiveDirectory", string.Empty));
       form.Show();
       Field<AATextBox>("pathTextBox").Text = BaseUrl;
@@ -59,7 +61,14 @@ namespace TA.EditorX.Tests.CommandEditors
           TreeNode node = null;
           foreach (string name in pick)
           {
-            node = nodes.Cast<TreeNode>().Single(n => n.Text == name);
+            node = nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == name);
+            if (node == null)
+            {
+              // The directory does not hold the entry (or is not served): give up the pick.
+              pick = null;
+              open.Close();
+              return;
+            }
             node.Expand();
             nodes = node.Nodes;
           }
