@@ -602,12 +602,12 @@ namespace TA.EditorX.UI
             this.pnlSubView.Controls.Add(this.pnlEncrypt);
             this.pnlSubView.Controls.Add(this.pnlConvertImage);
             this.pnlSubView.Controls.Add(this.pnlBottom);
-            this.pnlSubView.Location = new System.Drawing.Point(0, 120);
+            this.pnlSubView.Location = new System.Drawing.Point(4, 120);
             this.pnlSubView.Name = "pnlSubView";
-            this.pnlSubView.Size = new System.Drawing.Size(390, 160);
+            this.pnlSubView.Size = new System.Drawing.Size(382, 160);
             this.lbMode.AutoSize = true;
             this.lbMode.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
-            this.lbMode.Location = new System.Drawing.Point(10, 2);
+            this.lbMode.Location = new System.Drawing.Point(6, 2);
             this.lbMode.Name = "lbMode";
             //
             // pnlNormalViews: how the document opens
@@ -656,8 +656,8 @@ namespace TA.EditorX.UI
             //
             this.pnlBottom.Controls.Add(this.btnAdvancedView);
             this.pnlBottom.Name = "pnlBottom";
-            this.pnlBottom.Size = new System.Drawing.Size(390, 30);
-            this.btnAdvancedView.Location = new System.Drawing.Point(270, 3);
+            this.pnlBottom.Size = new System.Drawing.Size(382, 30);
+            this.btnAdvancedView.Location = new System.Drawing.Point(262, 3);
             this.btnAdvancedView.Name = "btnAdvancedView";
             this.btnAdvancedView.Size = new System.Drawing.Size(110, 23);
             this.btnAdvancedView.Text = "Advanced >>";
@@ -701,7 +701,7 @@ namespace TA.EditorX.UI
         {
             panel.Location = new System.Drawing.Point(0, 20);
             panel.Name = name;
-            panel.Size = new System.Drawing.Size(390, height);
+            panel.Size = new System.Drawing.Size(382, height);
             panel.Visible = false;
         }
 
@@ -709,9 +709,9 @@ namespace TA.EditorX.UI
         private void InitRow(System.Windows.Forms.Panel panel, AALabel label, string caption, Control input, int top)
         {
             label.AutoSize = true;
-            label.Location = new System.Drawing.Point(10, top + 3);
+            label.Location = new System.Drawing.Point(6, top + 3);
             label.Text = caption;
-            input.Location = new System.Drawing.Point(130, top);
+            input.Location = new System.Drawing.Point(126, top);
             input.Size = new System.Drawing.Size(250, 21);
             input.KeyDown += new KeyEventHandler(this.callF2);
             if (input is AATextBox)
