@@ -9,13 +9,17 @@ namespace Automation.Common
     /// <summary>The part of the product that writes an entry.</summary>
     public enum Modules
     {
-      UI
+      UI,
+      AvatarDesigner,
+      Avatar_Manager,
+      AvatarManager
     }
 
     /// <summary>The kind of an entry.</summary>
     public enum LogTypes
     {
-      Error
+      Error,
+      Err
     }
 
     /// <summary>Appends an entry to the log file; a log that can't be written is passed over.</summary>

@@ -34,5 +34,12 @@ namespace Automation.Common
     {
       return SystemIcons.Application;
     }
+
+    /// <summary>The path of the global avatar file (setting EditorX/Avatar/GlobalAvatarFile; by default GlobalAvatars.xml in the application's folder).</summary>
+    public static string GetGlobalAvatarFilePath()
+    {
+      return Configuration.ProductConfiguration.GetValue(Configuration.ProductComponents.EditorX, "Avatar", "GlobalAvatarFile",
+        Path.Combine(GetApplicationPath(), "GlobalAvatars.xml"));
+    }
   }
 }

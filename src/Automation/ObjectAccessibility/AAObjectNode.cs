@@ -1,7 +1,28 @@
+using System.Collections.Generic;
+
 namespace Automation.ObjectAccessibility
 {
   /// <summary>A node of a captured window's object tree.</summary>
   public class AAObjectNode
   {
+    /// <summary>The object at this node.</summary>
+    public AAOABObject objNode = new AAOABObject();
+
+    /// <summary>The nodes below this one.</summary>
+    public List<AAObjectNode> Children = new List<AAObjectNode>();
+
+    /// <summary>The object's properties by name.</summary>
+    public Dictionary<string, string> Properties
+    {
+      get
+      {
+        Dictionary<string, string> properties = new Dictionary<string, string>();
+        foreach (Automation.ObjectModel.AAOABObjectProperty property in objNode.Properties)
+        {
+          properties[property.Name] = property.Value;
+        }
+        return properties;
+      }
+    }
   }
 }
