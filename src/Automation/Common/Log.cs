@@ -12,7 +12,8 @@ namespace Automation.Common
       UI,
       AvatarDesigner,
       Avatar_Manager,
-      AvatarManager
+      AvatarManager,
+      Common
     }
 
     /// <summary>The kind of an entry.</summary>
