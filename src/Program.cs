@@ -10,7 +10,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection" };
+    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "AvatarManager" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -25,6 +25,8 @@ namespace TA.EditorX
           return EditCommand("VariableOperation", command => new frmVariableOperation(command));
         case "InternetConnection":
           return EditCommand("IntCon", command => new frmInternetConnection(command));
+        case "AvatarManager":
+          return OpenAvatarManager(args.Length > 1 ? args[1] : null);
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
@@ -50,6 +52,24 @@ namespace TA.EditorX
       foreach (var parameter in command.Parameters)
       {
         Console.WriteLine(parameter.Key + "=" + Convert.ToString(parameter.Value));
+      }
+      return 0;
+    }
+
+    /// <summary>
+    /// Opens the Avatar Manager on the global avatar file; a file given first becomes the global
+    /// avatar file (setting EditorX/Avatar/GlobalAvatarFile).
+    /// </summary>
+    internal static int OpenAvatarManager(string globalAvatarFile)
+    {
+      if (!string.IsNullOrEmpty(globalAvatarFile))
+      {
+        Automation.Common.Configuration.ProductConfiguration.SetValue(Automation.Common.Configuration.ProductComponents.EditorX,
+          "Avatar", "GlobalAvatarFile", System.IO.Path.GetFullPath(globalAvatarFile));
+      }
+      using (Form manager = new TA.Main.frmAvatarManager())
+      {
+        manager.ShowDialog();
       }
       return 0;
     }

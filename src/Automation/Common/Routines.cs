@@ -55,5 +55,22 @@ namespace Automation.Common
     {
       return ProductTypes.Native;
     }
+
+    /// <summary>An image of the application's Images folder by name (a blank placeholder if it is missing).</summary>
+    public static Image GetImage(string name)
+    {
+      string file = Path.Combine(Path.Combine(GetApplicationPath(), "Images"), name);
+      return File.Exists(file) ? Image.FromFile(file) : new Bitmap(16, 16);
+    }
+
+    /// <summary>Opens a topic of the help (Help/&lt;topic&gt;.htm in the application's folder), if it is there.</summary>
+    public static void ShowHelp(int topic, bool showIndex)
+    {
+      string file = Path.Combine(Path.Combine(GetApplicationPath(), "Help"), topic + ".htm");
+      if (File.Exists(file))
+      {
+        System.Diagnostics.Process.Start(file);
+      }
+    }
   }
 }

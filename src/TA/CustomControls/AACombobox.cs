@@ -11,7 +11,7 @@ namespace TA.CustomControls
     public bool EnableF2Support { get; set; }
 
     /// <summary>The form that F2 opens in place of the variable picker; null for the picker.</summary>
-    public Form F2Form { get; set; }
+    public object F2Form { get; set; }
 
     /// <summary>Whether the box keeps its own font when the form's font changes.</summary>
     public bool DoNotChangeFont { get; set; }

@@ -57,5 +57,18 @@ namespace TA.CustomControls
 
     /// <summary>Whether the rounded help button shows.</summary>
     public bool RoundedHelp { get; set; }
+
+    /// <summary>Raised when the header is clicked while it offers the rounded help.</summary>
+    public event System.EventHandler OnHelpClick;
+
+    /// <summary>Raises OnHelpClick when the rounded help is offered.</summary>
+    protected override void OnClick(System.EventArgs e)
+    {
+      base.OnClick(e);
+      if (RoundedHelp && OnHelpClick != null)
+      {
+        OnHelpClick(this, e);
+      }
+    }
   }
 }

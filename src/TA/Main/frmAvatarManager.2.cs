@@ -500,7 +500,7 @@ namespace TA.Main
                 DetailsLayout.Visible = false;
                 PanelHeader.Visible = false;
                 ContentPanel.Visible = false;
-                el3UNSKK1N.Visible = AvatarCountLabel.Visible = false;
+                searchPanel.Visible = AvatarCountLabel.Visible = false;
                 LoadButtonImages();
                 RefreshWindowList();
 

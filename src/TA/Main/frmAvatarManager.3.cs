@@ -133,20 +133,20 @@ namespace TA.Main
                 // list in that order.
                 List<AAOABObjectProperty> allAttributes = new List<AAOABObjectProperty>(AttributeItems);
                 allAttributes.AddRange(PropertyItems);
-                eBoAlJarCo.DataSource = allAttributes;
+                propertiesGrid.DataSource = allAttributes;
                 // The "Editable" column exists only once DataSource has generated columns from
                 // AAOABObjectProperty, so the layout and per-row rules apply only then.
-                if (eBoAlJarCo.Columns.Contains("Editable"))
+                if (propertiesGrid.Columns.Contains("Editable"))
                 {
-                    eBoAlJarCo.Columns["Value"].Frozen = true;
-                    eBoAlJarCo.Columns["Editable"].HeaderText = "";
-                    eBoAlJarCo.Columns["Editable"].Width = 80;
-                    eBoAlJarCo.Columns["Name"].ReadOnly = true;
+                    propertiesGrid.Columns["Value"].Frozen = true;
+                    propertiesGrid.Columns["Editable"].HeaderText = "";
+                    propertiesGrid.Columns["Editable"].Width = 80;
+                    propertiesGrid.Columns["Name"].ReadOnly = true;
                     // Clearing CurrentCell stops the first row from appearing selected or in edit
                     // mode.
-                    eBoAlJarCo.CurrentCell = null;
+                    propertiesGrid.CurrentCell = null;
 
-                    foreach (DataGridViewRow gridItem in eBoAlJarCo.Rows)
+                    foreach (DataGridViewRow gridItem in propertiesGrid.Rows)
                     {
                         // Rows whose name is in HiddenAvatarIds are hidden. The exception is a row
                         // whose value is "TrueType", which stays visible unless the node's
@@ -189,7 +189,7 @@ namespace TA.Main
                             dgrStyle.ForeColor = Color.DarkGray;
                             // This check is always true here, since the enclosing block already
                             // requires the column, so only the Editable cell is restyled.
-                            if (eBoAlJarCo.Columns.Contains("Editable"))
+                            if (propertiesGrid.Columns.Contains("Editable"))
                             {
                                 gridItem.Cells["Editable"].Style = dgrStyle;
                             }
@@ -307,7 +307,7 @@ namespace TA.Main
                     // Each chained assignment gives every control the same visibility, either all
                     // shown or all hidden.
                     EmptyLabel.Visible = AvatarsHeaderLabel.Visible = AvatarFlowPanel.Controls.Count <= 0;
-                    bool hasAvatars = AvatarCountLabel.Visible = el3UNSKK1N.Visible = PanelHeader.Visible = ContentPanel.Visible = AvatarFlowPanel.Controls.Count > 0;
+                    bool hasAvatars = AvatarCountLabel.Visible = searchPanel.Visible = PanelHeader.Visible = ContentPanel.Visible = AvatarFlowPanel.Controls.Count > 0;
                     SetMenuEnabled(ButtonNew.ButtonEnabled, hasAvatars, hasAvatars, OkButton.ButtonEnabled, hasAvatars, true, !EmptyLabel.Visible);
                     // The Tag holds a format string with a {0} slot for the avatar count, for
                     // example "{0} avatars" becomes "3 avatars".
@@ -618,7 +618,7 @@ namespace TA.Main
                     }
                     else
                     {
-                        creationContext.objOperationType = FrmCreateAvatar.AvatarOperationType.Create;
+                        creationContext.objOperationType = FrmCreateAvatar.AvatarOperationType.New;
                         FrmCreateAvatar frmCreateAvatar = new FrmCreateAvatar(out creationContext.objAvatarStructure, creationContext.objOperationType, "", this.GlobalAvatarRepository, this.LocalAvatarRepository);
                         frmCreateAvatar.StartPosition = FormStartPosition.CenterParent;
 

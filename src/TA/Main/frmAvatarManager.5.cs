@@ -207,7 +207,7 @@ namespace TA.Main
         /// <param name="e">CommandAction arguements</param>
         private void OnOkClick(object sender, System.EventArgs e)
         {
-            OnCommandButtonAction(OkButton, null);
+            OperateAvatar_Click(OkButton, null);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace TA.Main
         /// <param name="e">CommandAction arguements</param>
         private void OnCancelClick(object sender, System.EventArgs e)
         {
-            OnCommandButtonAction(ButtonSelect, null);
+            OperateAvatar_Click(ButtonSelect, null);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace TA.Main
         {
             try
             {
-                if (eBoAlJarCo.SelectedCells.Count <= 0)
+                if (propertiesGrid.SelectedCells.Count <= 0)
                 {
                     return;
                 }
@@ -238,13 +238,13 @@ namespace TA.Main
                 {
                     return;
                 }
-                if (!(eBoAlJarCo.Columns.Contains(UIC.NonVirtualOABTechnologies) || eBoAlJarCo.Columns.Contains(UIC.NonVirtualOABMappingInfo)))
+                if (!(propertiesGrid.Columns.Contains(UIC.NonVirtualOABTechnologies) || propertiesGrid.Columns.Contains(UIC.NonVirtualOABMappingInfo)))
                 {
                     return;
                 }
                 // The cell still holds the old name and value here, so the pair identifies the
                 // edited item; the new text comes from e.FormattedValue.
-                AAOABObjectProperty objProperty = new AAOABObjectProperty(eBoAlJarCo.Rows[e.RowIndex].Cells[UIC.DgwOABProperties_NameColumn].Value.ToString(), eBoAlJarCo.Rows[e.RowIndex].Cells[UIC.DgwOABProperties_ValueColumn].Value.ToString());
+                AAOABObjectProperty objProperty = new AAOABObjectProperty(propertiesGrid.Rows[e.RowIndex].Cells[UIC.DgwOABProperties_NameColumn].Value.ToString(), propertiesGrid.Rows[e.RowIndex].Cells[UIC.DgwOABProperties_ValueColumn].Value.ToString());
                 int Index = FindIndexFromList(AttributeItems, objProperty);
                 int MapIndex = FindIndexFromList(PropertyItems, objProperty);
                 // Attribute items are checked first; a property is updated only when no attribute

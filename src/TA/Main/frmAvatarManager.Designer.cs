@@ -427,7 +427,7 @@ namespace TA.Main
       this.WindowTitleCombo.Size = new System.Drawing.Size(447, 25);
       this.WindowTitleCombo.TabIndex = 252;
       this.WindowTitleCombo.ToolTip = "";
-      this.WindowTitleCombo.OnRefreshClick += new EventHandler(this.OnWindowTitleRefresh);
+      this.WindowTitleCombo.OnRefreshClick += new EventHandler(this.OnWindowListRefresh);
       this.WindowTitleCombo.OnLeaveComboBox += new EventHandler(this.UpdateSelectedWindowTitle);
       this.WindowTitleCombo.OnComboBoxKeyDown += new KeyEventHandler(this.OnComboKeyDownF2);
       this.WindowTitleCombo.OnSelectedIndexChanged += new EventHandler(this.OnComboLeave);
@@ -703,7 +703,7 @@ namespace TA.Main
       this.ButtonSelect.Text = ProcessMemoryPatcher.DecryptStringResource(531684);
       this.ButtonSelect.ToolTip = "";
       this.ButtonSelect.UseVisualStyleBackColor = false;
-      this.ButtonSelect.OnButtonClick += new EventHandler(this.OnToolbarButtonClick);
+      this.ButtonSelect.OnButtonClick += new EventHandler(this.OperateAvatar_Click);
       this.OkButton.AccessibleName = ProcessMemoryPatcher.DecryptStringResource(531720);
       this.OkButton.BackColor = Color.FromArgb(210, 210, this.ThumbnailWidth);
       this.OkButton.ButtonBackGroundImage = (Image) null;
@@ -721,7 +721,7 @@ namespace TA.Main
       this.OkButton.Text = ProcessMemoryPatcher.DecryptStringResource(531776);
       this.OkButton.ToolTip = "";
       this.OkButton.UseVisualStyleBackColor = false;
-      this.OkButton.OnButtonClick += new EventHandler(this.OnToolbarButtonClick);
+      this.OkButton.OnButtonClick += new EventHandler(this.OperateAvatar_Click);
       this.headerBar.BackColor = Color.FromArgb(210, 210, this.ThumbnailWidth);
       this.headerBar.Dock = DockStyle.Right;
       this.headerBar.ExampleVisible = true;
@@ -753,7 +753,7 @@ namespace TA.Main
       this.StartPosition = FormStartPosition.CenterParent;
       this.Text = ProcessMemoryPatcher.DecryptStringResource(531922);
       this.Deactivate += new EventHandler(this.ResetMultiSelect);
-      this.FormClosing += new FormClosingEventHandler(this.OnFormClosing);
+      this.FormClosing += new FormClosingEventHandler(this.OnAvatarManagerClosing);
       this.Load += new EventHandler(this.OnFormLoad);
       this.KeyDown += new KeyEventHandler(this.HandleComboKeyDown);
       this.KeyUp += new KeyEventHandler(this.OnComboKeyUp);

@@ -60,11 +60,11 @@ namespace TA.Main
         private const string RecorderTechnologyKey = "RecorderTechnology";
 
         /// <summary>
-        /// The width of one Avatar tile, paired with AvatarTileHeight.
+        /// The width of one Avatar thumbnail, paired with ThumbnailHeight.
         /// </summary>
-        private const int AvatarTileWidth = 119;
+        private int ThumbnailWidth = 190;
 
-        private const int AvatarTileHeight = 190;
+        private int ThumbnailHeight = 119;
 
         #endregion
 
@@ -73,62 +73,62 @@ namespace TA.Main
         private IContainer components;
         private MenuStrip menuStrip;
         private ToolStripMenuItem fileMenuItem;
-        private ToolStripMenuItem newMenuItem;
-        private ToolStripSeparator fileMenuSeparator1;
-        private ToolStripMenuItem importMenuItem;
-        private ToolStripMenuItem exportMenuItem;
-        private ToolStripSeparator fileMenuSeparator2;
+        private ToolStripMenuItem MenuExport;
+        private ToolStripSeparator fileMenuSeparator;
+        private ToolStripMenuItem MenuRemoveAvatar;
+        private ToolStripMenuItem MenuRename;
+        private ToolStripSeparator exportMenuSeparator;
         private ToolStripMenuItem closeMenuItem;
         private ToolStripMenuItem editMenuItem;
         private ToolStripMenuItem deleteMenuItem;
-        private ToolStripMenuItem deleteAllMenuItem;
+        private ToolStripMenuItem MenuEdit;
         private ToolStripMenuItem viewMenuItem;
         private ToolStripMenuItem refreshMenuItem;
-        private ToolStripMenuItem helpMenuItem;
-        private ToolStripMenuItem aboutMenuItem;
-        private TableLayoutPanel mainTableLayoutPanel;
-        private TableLayoutPanel contentTableLayoutPanel;
-        private AAPanel avatarListPanel;
-        private AAPanel avatarThumbsPanel;
-        private FlowLayoutPanel avatarFlowLayoutPanel;
+        private ToolStripMenuItem exitMenuItem;
+        private ToolStripMenuItem contextMenuItem;
+        private TableLayoutPanel mainLayoutPanel;
+        private TableLayoutPanel contentLayoutPanel;
+        private AAPanel leftPanel;
+        private AAPanel PanelHeader;
+        private FlowLayoutPanel AvatarFlowPanel;
         private AALabel titleLabel;
-        private AALabel avatarCountLabel;
+        private AALabel AvatarCountLabel;
         private AAPanel detailsPanel;
-        private TableLayoutPanel detailsTableLayoutPanel;
-        private TableLayoutPanel propertiesTableLayoutPanel;
-        private Panel previewPanel;
-        private AALabel previewLabel;
-        private AvatarControl avatarControl;
-        private Panel buttonPanel;
-        private AACommandButton loadButton;
-        private AALabel avatarNameLabel;
+        private TableLayoutPanel DetailsLayout;
+        private TableLayoutPanel detailLayoutPanel;
+        private Panel toolbarPanel;
+        private AALabel statusLabel;
+        private AvatarControl AvatarPreview;
+        private Panel gridPanel;
+        private AACommandButton ButtonBrowse;
+        private AALabel LabelAvatarInfo;
         private AALineControl separatorLine;
-        private AALabel descriptionLabel;
-        private AACommandButton captureButton;
-        private Panel headerContainerPanel;
-        private AAHeaderPanel headerPanel;
-        private AACommandButton newButton;
-        private AACommandButton deleteButton;
-        private AACommandButton saveButton;
+        private AALabel repositoryLabel;
+        private AACommandButton browseButton;
+        private Panel avatarInfoPanel;
+        private AAPanel headerPanel;
+        private AACommandButton OkButton;
+        private AACommandButton ApplyButton;
+        private AACommandButton ButtonNew;
         private AACommandButton cancelButton;
         private Panel footerPanel;
-        private BackgroundWorker backgroundWorker;
-        private TableLayoutPanel technologyTableLayoutPanel;
-        private Panel technologyPanel;
-        private AACombobox technologyComboBox;
-        private AALabel technologyLabel;
-        private System.Windows.Forms.Label technologyInfoLabel;
-        private TableLayoutPanel propertiesLayoutPanel;
-        private Panel primaryPropertiesPanel;
-        private Panel secondaryPropertiesPanel;
-        private DataGridView primaryPropertiesGrid;
-        private DataGridView secondaryPropertiesGrid;
-        private AALabel propertiesLabel;
-        private Panel propertiesHeaderPanel;
+        private BackgroundWorker LoadWorker;
+        private TableLayoutPanel statusLayoutPanel;
+        private Panel ContentPanel;
+        private AACombobox AvatarComboBox;
+        private AALabel AvatarsHeaderLabel;
+        private System.Windows.Forms.Label EmptyLabel;
+        private TableLayoutPanel listLayoutPanel;
+        private Panel GridPanel;
+        private Panel gridHostPanel;
+        private DataGridView AvatarGrid;
+        private DataGridView propertiesGrid;
+        private AALabel nameLabel;
+        private Panel searchPanel;
         private ToolStripMenuItem toolsMenuItem;
-        private Panel windowPanel;
-        private AALabel windowLabel;
-        private AAComboRefresh windowComboRefresh;
+        private Panel ThumbnailsPanel;
+        private AALabel refreshLabel;
+        private AAComboRefresh WindowTitleCombo;
         private ToolStripMenuItem registerMenuItem;
         private ToolStripMenuItem unregisterMenuItem;
 
@@ -141,22 +141,22 @@ namespace TA.Main
         /// The Avatar currently shown in the details panel; it is set to null when the form is
         /// disposed.
         /// </summary>
-        private AvatarInfo selectedAvatarInfo;
+        private AvatarInfo selectedAvatar;
 
         /// <summary>
         /// Represents ABBridge Register repository manager
         /// </summary>
-        private TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager accessBridgeRepositoryManager;
+        private TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager GlobalAvatarRepository;
 
         /// <summary>
         /// Represents SL Register repository manager
         /// </summary>
-        private TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager slRepositoryManager;
+        private TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager LocalAvatarRepository;
 
         /// <summary>
         /// Represents Load avatar form
         /// </summary>
-        private FrmLoadAvatar loadAvatarForm;
+        private FrmLoadAvatar LoadAvatarForm;
 
         /// <summary>
         /// List of added avatar ids while loading avatar
@@ -189,16 +189,16 @@ namespace TA.Main
         /// <summary>
         /// Represents wait form
         /// </summary>
-        private FrmLoading loadingForm;
+        private FrmLoading LoadingForm;
 
         /// <summary>
         /// Primary and secondary properties are kept in separate lists, each with its own list of
         /// selected entries.
         /// </summary>
-        private List<AAOABObjectProperty> primaryObjectProperties;
-        private List<AAOABObjectProperty> secondaryObjectProperties;
-        private List<AAOABObjectProperty> primarySelectedProperties;
-        private List<AAOABObjectProperty> secondarySelectedProperties;
+        private List<AAOABObjectProperty> AttributeItems;
+        private List<AAOABObjectProperty> PropertyItems;
+        private List<AAOABObjectProperty> NodeAttributes;
+        private List<AAOABObjectProperty> emxAibm4ti;
         /// <summary>
         /// Set while an Avatar load is running.
         /// </summary>
@@ -206,7 +206,7 @@ namespace TA.Main
         /// <summary>
         /// Keys of the Avatars picked in the list, which delete and export act on.
         /// </summary>
-        private List<string> selectedAvatarKeys;
+        private List<string> selectedAvatarIds;
         private Window currentWindow;
         /// <summary>
         /// Public so the caller can set it before showing the form.
@@ -237,9 +237,101 @@ namespace TA.Main
         /// </summary>
         private bool isAccessBridgeConnected = false;
 
+        private ToolStripMenuItem MenuNewAvatar;
+        private ToolStripMenuItem MenuSelect;
+        private ToolStripMenuItem clearSelectionMenuItem;
+        private ToolStripMenuItem MenuLoadAvatars;
+        private AACommandButton ButtonSelect;
+        private AAHeaderPanel headerBar;
+
+        /// <summary>
+        /// Handlers run when the selected avatar changes, each given the repository to load it from.
+        /// </summary>
+        private ParameterizedThreadStart refreshRequestedHandlers;
+
+        /// <summary>
+        /// Set while the avatar grid is rebound, so its selection events are ignored.
+        /// </summary>
+        private bool isUpdatingGrid;
+
+        /// <summary>
+        /// Set while Ctrl is held, so clicked avatars are added to the selection.
+        /// </summary>
+        private bool isMultiSelecting;
+
+        /// <summary>
+        /// Set while the window-title combo is changed by code rather than by the user.
+        /// </summary>
+        private bool IsUpdatingWindowTitle;
+
+        /// <summary>
+        /// Whether both repositories were opened; if not, the editing commands stay disabled.
+        /// </summary>
+        private bool IsInitialized;
+
+        /// <summary>
+        /// The thread of the last keyboard navigation.
+        /// </summary>
+        private Thread keyThread;
+
+        /// <summary>
+        /// Window titles left out of the window-title combo.
+        /// </summary>
+        private List<string> excludedWindowTitles;
+
+        /// <summary>
+        /// The open windows, for the window-title combo.
+        /// </summary>
+        private VisibleWindowList windowList;
+
+        /// <summary>
+        /// Names of the property rows that are not shown.
+        /// </summary>
+        private List<object> HiddenAvatarIds;
+
+        /// <summary>
+        /// Names of the attribute rows hidden for Metro travel nodes.
+        /// </summary>
+        private List<string> TechnologyExcludedNames;
+
+        /// <summary>
+        /// The Editable values of the property rows that are shown read-only.
+        /// </summary>
+        private List<object> eK8Anerox0;
+
+        private delegate void UpdateAvatarCountHandler(ToolStripMenuItem parentMenu, AAComboRefresh avatarSelectorCombo, int avatarCount);
+        private delegate void SetAvatarSelectionHandler(string avatarID, bool bDrawRect, bool bAllAvatar);
+        private delegate void ShowLoadAvatarFormHandler();
+        private delegate void LoadAvatarsDelegate(bool clear_Combo, bool clear_FlowLayout_After_Load, bool showLoading);
+        private delegate void AddAvatarThumbDelegate(ref FlowLayoutPanel flwPanel, AvatarControl objAvatarCnt);
+        private delegate void UpdateAvatarThumbDelegate(ref FlowLayoutPanel flowLayoutPanel, Automation.Core.CommonFiles.Avatar.Avatar updatedAvatar);
+
         #endregion
 
         #region Constructor, destructor
+
+        /// <summary>
+        /// Opens the Avatar Manager on the global avatar file, with an empty local working copy.
+        /// </summary>
+        public frmAvatarManager()
+        {
+            InitializeComponent();
+            Tag = "Global";
+            selectedAvatarIds = new List<string>();
+            addedAvatarIds = new List<string>();
+            excludedWindowTitles = new List<string>();
+            windowList = new VisibleWindowList();
+            AttributeItems = new List<AAOABObjectProperty>();
+            PropertyItems = new List<AAOABObjectProperty>();
+            HiddenAvatarIds = new List<object>();
+            TechnologyExcludedNames = new List<string>();
+            eK8Anerox0 = new List<object> { false };
+            GlobalAvatarRepository = new AvatarRepositoryManager(new Automation.Core.CommonFiles.Avatar.AvatarFile(Automation.Common.Routines.GetGlobalAvatarFilePath()));
+            GlobalAvatarRepository.ParentWindow = this;
+            CreateLocalRepository();
+            RepositoryChanged += LoadSelectedAvatar;
+            IsInitialized = true;
+        }
 
         /// <summary>
         /// Releases the unmanaged resources used by the component and optionally 
@@ -258,33 +350,33 @@ namespace TA.Main
 
             // These two managers and addedAvatarIds are used here without a null check, whatever
             // the value of disposing, so they must be assigned before the form can be disposed.
-            accessBridgeRepositoryManager.Dispose();
-            slRepositoryManager.Dispose();
+            GlobalAvatarRepository.Dispose();
+            LocalAvatarRepository.Dispose();
             addedAvatarIds.Clear();
-            selectedAvatarInfo = null;
+            selectedAvatar = null;
             // The loading dialog may never have been created, so it is disposed only when present.
-            if (loadingForm != null)
+            if (LoadingForm != null)
             {
-                loadingForm.Dispose();
+                LoadingForm.Dispose();
             }
 
             // The property lists are emptied rather than set to null; each may still be unassigned
             // when the form closes.
-            if (primaryObjectProperties != null)
+            if (AttributeItems != null)
             {
-                primaryObjectProperties.Clear();
+                AttributeItems.Clear();
             }
-            if (secondaryObjectProperties != null)
+            if (PropertyItems != null)
             {
-                secondaryObjectProperties.Clear();
+                PropertyItems.Clear();
             }
-            if (primarySelectedProperties != null)
+            if (NodeAttributes != null)
             {
-                primarySelectedProperties.Clear();
+                NodeAttributes.Clear();
             }
-            if (secondarySelectedProperties != null)
+            if (emxAibm4ti != null)
             {
-                secondarySelectedProperties.Clear();
+                emxAibm4ti.Clear();
             }
             // The base form runs after the fields are released, so its own disposal sees the
             // repositories already disposed.

@@ -202,5 +202,22 @@ namespace TA.EditorX.UI
     }
 
     #endregion
+
+    /// <summary>The image scaled to fit a size, its proportions kept, centred on a white ground of that size.</summary>
+    public static Image GetThumbnailImg(Size size, Image image)
+    {
+      Bitmap thumbnail = new Bitmap(size.Width, size.Height);
+      using (Graphics graphics = Graphics.FromImage(thumbnail))
+      {
+        graphics.Clear(Color.White);
+        if (image != null)
+        {
+          float scale = Math.Min((float)size.Width / image.Width, (float)size.Height / image.Height);
+          int width = (int)(image.Width * scale), height = (int)(image.Height * scale);
+          graphics.DrawImage(image, (size.Width - width) / 2, (size.Height - height) / 2, width, height);
+        }
+      }
+      return thumbnail;
+    }
   }
 }

@@ -363,5 +363,24 @@ namespace TA.EditorX.UI
 
         /// <summary>The caption of the DOWN direction in the Mouse Scroll editor.</summary>
         public static string DOWN = ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(372232);
+
+        ///<summary>Status shown while the Avatar Manager saves the repository</summary>
+        public static string msg_AvatarRefreshAvatarList = "Saving the Avatar repository. Please wait...";
+        ///<summary>The object-id column of the Avatar Manager's object grid</summary>
+        public static string DgwAvatar_ObjectIdColumn = "TargetId";
+        ///<summary>The unique-id column of the Avatar Manager's object grid</summary>
+        public static string DgwAvatar_UniqueIdColumn = "TargetId";
+        ///<summary>A column of the property grid while its values may be edited</summary>
+        public static string NonVirtualOABTechnologies = "Editable";
+        ///<summary>A column of the property grid while its values may be edited</summary>
+        public static string NonVirtualOABMappingInfo = "Value";
+        ///<summary>The name column of the property grid</summary>
+        public static string DgwOABProperties_NameColumn = "Name";
+        ///<summary>The value column of the property grid</summary>
+        public static string DgwOABProperties_ValueColumn = "Value";
+        ///<summary>The control of the Avatar Manager whose keys do not move the avatar selection (the window-title combo)</summary>
+        public static string AvatarManager_KeyNavigationExcludedControl = ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(530384);
+        ///<summary>The name of an object's technology property</summary>
+        public static string OABTechnologyPropertyName = "Technology";
     }
 }
