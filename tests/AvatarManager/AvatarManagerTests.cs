@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Automation.Common;
+using Automation.Common.Configuration;
+using Automation.Core.CommonFiles.Avatar;
+using TA.CustomControls;
+using TA.Main;
+using Xunit;
+
+namespace TA.EditorX.Tests.AvatarManager
+{
+  public class AvatarManagerTests
+  {
+    private const string TargetTitle = "Avatar target 7";
+
+    #region Helpers
+    /// <summary>
+    /// The one thread that runs the tests' forms (the toolkit delivers a worker's completion to
+    /// the first thread that made a form, so all forms live on one thread).
+    /// </summary>
+    private static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
+
+    private static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+    {
+      var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+      Thread thread = new Thread(() =>
+      {
+        foreach (Action action in work.GetConsumingEnumerable())
+        {
+          action();
+        }
+      });
+      thread.IsBackground = true;
+      thread.SetApartmentState(ApartmentState.STA);
+      thread.Start();
+      return work;
+    }
+
+    /// <summary>Runs the body on the forms' thread, with a window to capture shown.</summary>
+    private static void WithTarget(Action<Form> body)
+    {
+      Exception error = null;
+      using (ManualResetEvent done = new ManualResetEvent(false))
+      {
+        uiWork.Add(() =>
+        {
+          try
+          {
+            using (Form target = new Form { Text = TargetTitle, StartPosition = FormStartPosition.Manual, Location = new Point(600, 500), Size = new Size(300, 200) })
+            {
+              target.Controls.Add(new Button { Name = "okButton", Text = "OK", Location = new Point(20, 20), Size = new Size(100, 30) });
+              target.Controls.Add(new TextBox { Name = "nameBox", Location = new Point(20, 80), Size = new Size(200, 20) });
+              target.Show();
+              Pump(() => VisibleWindowTitles().Contains(TargetTitle));
+              body(target);
+            }
+          }
+          catch (Exception e)
+          {
+            error = e;
+          }
+          finally
+          {
+            done.Set();
+          }
+        });
+        done.WaitOne();
+      }
+      if (error != null)
+      {
+        throw new Exception(error.Message, error);
+      }
+    }
+
+    private static List<string> VisibleWindowTitles()
+    {
+      return new TA.EditorX.UI.Shared.VisibleWindowList().FillWindows(null, false, null);
+    }
+
+    private static void Pump(Func<bool> done, int timeout = 15000)
+    {
+      DateTime end = DateTime.Now.AddMilliseconds(timeout);
+      while (!done())
+      {
+        Assert.True(DateTime.Now < end, "timed out; open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+        Application.DoEvents();
+        Thread.Sleep(10);
+      }
+    }
+
+    /// <summary>A new global avatar file, set as the global one; it holds copies of the given avatars.</summary>
+    private static string NewGlobalFile(params Avatar[] avatars)
+    {
+      string file = Path.Combine(Path.GetTempPath(), "am7-" + Guid.NewGuid().ToString("N") + ".xml");
+      AvatarFile avatarFile = new AvatarFile(file);
+      avatarFile.Avatars.AddRange(avatars);
+      avatarFile.Save();
+      ProductConfiguration.SetValue(ProductComponents.EditorX, "Avatar", "GlobalAvatarFile", file);
+      return file;
+    }
+
+    private static frmAvatarManager Open()
+    {
+      frmAvatarManager manager = new frmAvatarManager();
+      manager.Show();
+      Pump(() => !Get<System.ComponentModel.BackgroundWorker>(manager, "LoadWorker").IsBusy && Get<Form>(manager, "LoadingForm") != null && Get<Form>(manager, "LoadingForm").IsDisposed);
+      Application.DoEvents();
+      return manager;
+    }
+
+    private static T Get<T>(object owner, string field)
+    {
+      return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+    }
+
+    /// <summary>Acts on the next form opened (a dialog or a message box) that matches, from inside its modal loop.</summary>
+    private static void WhenOpened(Func<Form, bool> match, Action<Form> act)
+    {
+      HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+      System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+      timer.Tick += delegate
+      {
+        Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && match(f));
+        if (form != null)
+        {
+          timer.Stop();
+          act(form);
+        }
+      };
+      timer.Start();
+    }
+
+    /// <summary>The text of a message box form.</summary>
+    private static string MessageText(Form box)
+    {
+      return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+    }
+
+    /// <summary>Answers the next message box with the button of that result and returns its text.</summary>
+    private static Func<string> AnswerMessage(DialogResult answer)
+    {
+      string text = null;
+      WhenOpened(f => f.GetType().Name == "MessageBoxForm", box =>
+      {
+        text = MessageText(box);
+        box.DialogResult = answer;
+        box.Close();
+      });
+      return () => text;
+    }
+    #endregion
+
+    [Fact]
+    public void OpenListsTheAvatarsOfTheGlobalFile()
+    {
+      NewGlobalFile(Sample("first"), Sample("second"));
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          AACombobox combo = Get<AACombobox>(manager, "AvatarComboBox");
+          Assert.Equal(new[] { "first", "second" }, combo.Items.Cast<AAAvatarAccessBridge.AvatarInfo>().Select(a => a.WindowTitle));
+          Assert.Equal(2, Get<FlowLayoutPanel>(manager, "AvatarFlowPanel").Controls.Count);
+          Assert.Equal(string.Format(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(530116), 2), Get<AALabel>(manager, "AvatarCountLabel").Text);
+        }
+      });
+    }
+
+    [Fact]
+    public void NewAvatarCapturesAWindowAndSaveWritesItToTheGlobalFile()
+    {
+      string file = NewGlobalFile();
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          CreateAvatar(manager);
+          Get<AACommandButton>(manager, "ButtonNew").PerformClick();
+          Assert.False(Get<AACommandButton>(manager, "ButtonNew").ButtonEnabled);
+        }
+        AvatarFile saved = new AvatarFile(file);
+        saved.Load();
+        Avatar avatar = Assert.Single(saved.Avatars);
+        Assert.Equal(TargetTitle, avatar.WindowTitle);
+        Assert.NotNull(avatar.Image);
+        Assert.Contains(avatar.RootNode.Children, n => n.objNode.Name == "okButton" && n.objNode.Role == AccessibleRole.PushButton);
+        using (frmAvatarManager manager = Open())
+        {
+          Assert.Single(Get<FlowLayoutPanel>(manager, "AvatarFlowPanel").Controls.Cast<Control>());
+        }
+      });
+    }
+
+    /// <summary>Creates an avatar of the target window with New.</summary>
+    private static void CreateAvatar(frmAvatarManager manager)
+    {
+      FlowLayoutPanel thumbnails = Get<FlowLayoutPanel>(manager, "AvatarFlowPanel");
+      int count = thumbnails.Controls.Count;
+      WhenOpened(f => f is TA.EditorX.UI.FrmCreateAvatar, dialog =>
+      {
+        dialog.Controls["windowCombo"].Text = TargetTitle;
+        ((Button)dialog.Controls["captureButton"]).PerformClick();
+      });
+      Get<AACommandButton>(manager, "OkButton").PerformClick();
+      Pump(() => thumbnails.Controls.Count == count + 1);
+      Assert.True(Get<AACommandButton>(manager, "ButtonNew").ButtonEnabled);
+    }
+
+    private static Avatar Sample(string title)
+    {
+      return new Avatar
+      {
+        ID = Guid.NewGuid().ToString("N"),
+        WindowTitle = title,
+        Technology = "AAWin32",
+        Image = new Bitmap(40, 30),
+        RootNode = new Automation.ObjectAccessibility.AAObjectNode()
+      };
+    }
+  }
+}
