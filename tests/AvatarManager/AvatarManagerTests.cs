@@ -197,6 +197,45 @@ namespace TA.EditorX.Tests.AvatarManager
       });
     }
 
+    [Fact]
+    public void UpdateRecaptureAndChangeWindowTitleChangeAvatarsAndSaveKeepsThem()
+    {
+      string file = NewGlobalFile();
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          CreateAvatar(manager);
+          CreateAvatar(manager);
+          Get<AACommandButton>(manager, "ButtonNew").PerformClick();
+        }
+        using (frmAvatarManager manager = Open())
+        {
+          target.Controls["nameBox"].Text = "updated";
+          WhenOpened(f => f is TA.EditorX.UI.FrmCreateAvatar, dialog => ((Button)dialog.Controls["captureButton"]).PerformClick());
+          Get<AACommandButton>(manager, "ButtonSelect").PerformClick();
+          target.BackColor = Color.Red;
+          target.Refresh();
+          Get<AACommandButton>(manager, "browseButton").PerformClick();
+          Get<ToolStripMenuItem>(manager, "clearSelectionMenuItem").PerformClick();
+          WhenOpened(f => f is TA.EditorX.UI.frmChangeWindowTitle, dialog =>
+          {
+            dialog.Controls["newTitleCombo"].Text = "renamed";
+            ((Button)dialog.Controls["replaceButton"]).PerformClick();
+          });
+          Get<ToolStripMenuItem>(manager, "MenuLoadAvatars").PerformClick();
+          Get<AACommandButton>(manager, "ButtonNew").PerformClick();
+        }
+        AvatarFile saved = new AvatarFile(file);
+        saved.Load();
+        Assert.Equal(new[] { "renamed", "renamed" }, saved.Avatars.Select(a => a.WindowTitle));
+        Avatar first = saved.Avatars[0];
+        Assert.Contains(first.RootNode.Children, n => n.objNode.Name == "nameBox" && n.objNode.Properties.Any(p => p.Name == "Text" && p.Value == "updated"));
+        Assert.Equal(Color.Red.ToArgb(), ((Bitmap)first.Image).GetPixel(first.Image.Width - 5, first.Image.Height - 5).ToArgb());
+        Assert.NotEqual(Color.Red.ToArgb(), ((Bitmap)saved.Avatars[1].Image).GetPixel(5, 5).ToArgb());
+      });
+    }
+
     /// <summary>Creates an avatar of the target window with New.</summary>
     private static void CreateAvatar(frmAvatarManager manager)
     {
