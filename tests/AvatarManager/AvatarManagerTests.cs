@@ -236,6 +236,39 @@ namespace TA.EditorX.Tests.AvatarManager
       });
     }
 
+    [Fact]
+    public void DeleteAsksAndRemovesOneOrSeveralAvatarsAndNoKeepsThem()
+    {
+      string file = NewGlobalFile(Sample("first"), Sample("second"), Sample("third"));
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          FlowLayoutPanel thumbnails = Get<FlowLayoutPanel>(manager, "AvatarFlowPanel");
+          Pump(() => Get<List<string>>(manager, "selectedAvatarIds").Count == 1);
+          Func<string> question = AnswerMessage(DialogResult.No);
+          Get<AACommandButton>(manager, "ApplyButton").PerformClick();
+          Assert.Equal(string.Format(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(535836), "first"), question());
+          Assert.Equal(3, thumbnails.Controls.Count);
+
+          AnswerMessage(DialogResult.Yes);
+          Get<AACommandButton>(manager, "ApplyButton").PerformClick();
+          Assert.Equal(new[] { "second", "third" }, Get<AACombobox>(manager, "AvatarComboBox").Items.Cast<AAAvatarAccessBridge.AvatarInfo>().Select(a => a.WindowTitle));
+          Assert.Equal(2, thumbnails.Controls.Count);
+
+          Get<ToolStripMenuItem>(manager, "clearSelectionMenuItem").PerformClick();
+          question = AnswerMessage(DialogResult.Yes);
+          Get<AACommandButton>(manager, "ApplyButton").PerformClick();
+          Assert.Equal(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(535726), question());
+          Assert.Empty(thumbnails.Controls);
+          Get<AACommandButton>(manager, "ButtonNew").PerformClick();
+        }
+        AvatarFile saved = new AvatarFile(file);
+        saved.Load();
+        Assert.Empty(saved.Avatars);
+      });
+    }
+
     /// <summary>Creates an avatar of the target window with New.</summary>
     private static void CreateAvatar(frmAvatarManager manager)
     {
