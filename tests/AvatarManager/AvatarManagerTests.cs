@@ -269,6 +269,48 @@ namespace TA.EditorX.Tests.AvatarManager
       });
     }
 
+    [Fact]
+    public void ClickOnThePreviewFindsTheObjectThereAndItsDetailsEndInTheLicenceRefusal()
+    {
+      NewGlobalFile();
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          CreateAvatar(manager);
+          Automation.ObjectAccessibility.AAOABObject button = Get<AAAvatarAccessBridge.AvatarInfo>(manager, "selectedAvatar").FirstChild.Children
+            .Select(n => n.objNode).Single(o => o.Name == "okButton");
+          AvatarControl preview = Get<AvatarControl>(manager, "AvatarPreview");
+          typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(preview, new object[] { new MouseEventArgs(MouseButtons.Left, 1, button.Left + 5, button.Top + 5, 0) });
+          DataGridView found = Get<DataGridView>(manager, "AvatarGrid");
+          Assert.Contains(found.Rows.Cast<DataGridViewRow>(), r => "Name".Equals(r.Cells["Key"].Value) && "okButton".Equals(r.Cells["Value"].Value));
+          Assert.Equal(0, Get<DataGridView>(manager, "propertiesGrid").Rows.Count);
+        }
+      });
+    }
+
+    [Fact]
+    public void ClosingWithUnsavedChangesAsksYesSavesNoDiscards()
+    {
+      foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+      {
+        string file = NewGlobalFile();
+        WithTarget(target =>
+        {
+          frmAvatarManager manager = Open();
+          CreateAvatar(manager);
+          Func<string> question = AnswerMessage(answer);
+          manager.Close();
+          Assert.Equal(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(536772), question());
+          Assert.True(manager.IsDisposed);
+        });
+        AvatarFile saved = new AvatarFile(file);
+        saved.Load();
+        Assert.Equal(answer == DialogResult.Yes ? 1 : 0, saved.Avatars.Count);
+      }
+    }
+
     /// <summary>Creates an avatar of the target window with New.</summary>
     private static void CreateAvatar(frmAvatarManager manager)
     {
@@ -281,6 +323,8 @@ namespace TA.EditorX.Tests.AvatarManager
       });
       Get<AACommandButton>(manager, "OkButton").PerformClick();
       Pump(() => thumbnails.Controls.Count == count + 1);
+      DateTime settled = DateTime.Now.AddSeconds(1);
+      Pump(() => DateTime.Now > settled);
       Assert.True(Get<AACommandButton>(manager, "ButtonNew").ButtonEnabled);
     }
 
