@@ -270,6 +270,43 @@ namespace TA.EditorX.Tests.AvatarManager
     }
 
     [Fact]
+    public void ExportWritesGlobalAndLocalAvatarsToOneFileAndImportBringsThemIntoAFreshGlobalFile()
+    {
+      NewGlobalFile(Sample("first"), Sample("second"));
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          // The file dialogs' filters are hidden strings; their tokens are no valid filter, so the menus stop there.
+          Assert.IsType<ArgumentException>(Record.Exception(() => Get<ToolStripMenuItem>(manager, "MenuRename").PerformClick()));
+          Assert.IsType<ArgumentException>(Record.Exception(() => Get<ToolStripMenuItem>(manager, "MenuRemoveAvatar").PerformClick()));
+        }
+      });
+      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager global = Repository(Routines.GetGlobalAvatarFilePath(), false);
+      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager local = Repository(Path.GetTempFileName(), true);
+      local.MoveAvatar(global, global.AvatarList.First().Key);
+      string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+      string[] ids = global.AvatarList.Select(a => a.Key).ToArray();
+      Assert.True(global.ExportAvatarToFile(export, ids) && local.ExportAvatarToFile(export, ids));
+
+      string fresh = NewGlobalFile();
+      global = Repository(fresh, false);
+      local = Repository(Path.GetTempFileName(), true);
+      List<string> imported;
+      Assert.True(local.ImportAvatarToFile(export, new Dictionary<string, string>(), out imported));
+      global.SyncAvatarFiles(local);
+      AvatarFile saved = new AvatarFile(fresh);
+      saved.Load();
+      Assert.Equal(new[] { "second", "first" }, saved.Avatars.Select(a => a.WindowTitle));
+      Assert.Equal(ids.Reverse(), imported);
+    }
+
+    private static TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager Repository(string file, bool local)
+    {
+      return new TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager(new AvatarFile(file)) { IsSingleInstance = local };
+    }
+
+    [Fact]
     public void ClickOnThePreviewFindsTheObjectThereAndItsDetailsEndInTheLicenceRefusal()
     {
       NewGlobalFile();
