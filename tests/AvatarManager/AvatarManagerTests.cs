@@ -282,16 +282,16 @@ namespace TA.EditorX.Tests.AvatarManager
           Assert.IsType<ArgumentException>(Record.Exception(() => Get<ToolStripMenuItem>(manager, "MenuRemoveAvatar").PerformClick()));
         }
       });
-      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager global = Repository(Routines.GetGlobalAvatarFilePath(), false);
-      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager local = Repository(Path.GetTempFileName(), true);
+      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager global = Repository(Routines.GetGlobalAvatarFilePath());
+      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager local = Repository(Path.GetTempFileName());
       local.MoveAvatar(global, global.AvatarList.First().Key);
       string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
       string[] ids = global.AvatarList.Select(a => a.Key).ToArray();
       Assert.True(global.ExportAvatarToFile(export, ids) && local.ExportAvatarToFile(export, ids));
 
       string fresh = NewGlobalFile();
-      global = Repository(fresh, false);
-      local = Repository(Path.GetTempFileName(), true);
+      global = Repository(fresh);
+      local = Repository(Path.GetTempFileName());
       List<string> imported;
       Assert.True(local.ImportAvatarToFile(export, new Dictionary<string, string>(), out imported));
       global.SyncAvatarFiles(local);
@@ -301,9 +301,9 @@ namespace TA.EditorX.Tests.AvatarManager
       Assert.Equal(ids.Reverse(), imported);
     }
 
-    private static TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager Repository(string file, bool local)
+    private static TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager Repository(string file)
     {
-      return new TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager(new AvatarFile(file)) { IsSingleInstance = local };
+      return new TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager(new AvatarFile(file));
     }
 
     [Fact]

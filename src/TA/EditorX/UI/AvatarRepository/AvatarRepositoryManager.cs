@@ -14,9 +14,8 @@ namespace TA.EditorX.UI.AvatarRepository
 {
   /// <summary>
   /// A repository of avatars over one avatar file: looks avatars and objects up, creates,
-  /// updates, moves, deletes, imports and exports them, and keeps each avatar's state against
-  /// the file (a global repository is written only when it is synchronised with a local one; a
-  /// local repository writes its file on every change).
+  /// updates, moves, deletes, imports and exports them (each change is written to the file),
+  /// and keeps each avatar's state (replaced, deleted, new) until it is synchronised.
   /// </summary>
   public class AvatarRepositoryManager : IDisposable
   {
@@ -378,13 +377,9 @@ namespace TA.EditorX.UI.AvatarRepository
       Save();
     }
 
-    /// <summary>Writes the file of a repository that is used by one form (a local one).</summary>
     private void Save()
     {
-      if (IsSingleInstance)
-      {
-        avatarFile.Save();
-      }
+      avatarFile.Save();
     }
 
     private static void Fill(Avatar avatar, AvatarStructure avatarStructure)
