@@ -13,6 +13,9 @@ using TA.CustomControls;
 using TA.Main;
 using Xunit;
 
+// Mono's forms are not safe on several threads at once: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TA.EditorX.Tests.AvatarManager
 {
   public class AvatarManagerTests
@@ -21,8 +24,8 @@ namespace TA.EditorX.Tests.AvatarManager
 
     #region Helpers
     /// <summary>
-    /// The one thread that runs the tests' forms (the toolkit delivers a worker's completion to
-    /// the first thread that made a form, so all forms live on one thread).
+    /// The one thread that runs the tests' forms. Its context posts to a control of its own (mono's
+    /// forms context posts to the first thread that made a control, which may be another test's).
     /// </summary>
     private static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
 
@@ -31,6 +34,10 @@ namespace TA.EditorX.Tests.AvatarManager
       var work = new System.Collections.Concurrent.BlockingCollection<Action>();
       Thread thread = new Thread(() =>
       {
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+        Control marshal = new Control();
+        marshal.CreateControl();
+        SynchronizationContext.SetSynchronizationContext(new UiContext(marshal));
         foreach (Action action in work.GetConsumingEnumerable())
         {
           action();
@@ -40,6 +47,31 @@ namespace TA.EditorX.Tests.AvatarManager
       thread.SetApartmentState(ApartmentState.STA);
       thread.Start();
       return work;
+    }
+
+    private sealed class UiContext : SynchronizationContext
+    {
+      private readonly Control marshal;
+
+      public UiContext(Control marshal)
+      {
+        this.marshal = marshal;
+      }
+
+      public override void Post(SendOrPostCallback callback, object state)
+      {
+        marshal.BeginInvoke(callback, state);
+      }
+
+      public override void Send(SendOrPostCallback callback, object state)
+      {
+        marshal.Invoke(callback, state);
+      }
+
+      public override SynchronizationContext CreateCopy()
+      {
+        return this;
+      }
     }
 
     /// <summary>Runs the body on the forms' thread, with a window to capture shown.</summary>
@@ -94,6 +126,13 @@ namespace TA.EditorX.Tests.AvatarManager
       }
     }
 
+    /// <summary>Lets the form's threads and queued calls finish (a second).</summary>
+    private static void Settle()
+    {
+      DateTime settled = DateTime.Now.AddSeconds(1);
+      Pump(() => DateTime.Now > settled);
+    }
+
     /// <summary>A new global avatar file, set as the global one; it holds copies of the given avatars.</summary>
     private static string NewGlobalFile(params Avatar[] avatars)
     {
@@ -110,7 +149,7 @@ namespace TA.EditorX.Tests.AvatarManager
       frmAvatarManager manager = new frmAvatarManager();
       manager.Show();
       Pump(() => !Get<System.ComponentModel.BackgroundWorker>(manager, "LoadWorker").IsBusy && Get<Form>(manager, "LoadingForm") != null && Get<Form>(manager, "LoadingForm").IsDisposed);
-      Application.DoEvents();
+      Settle();
       return manager;
     }
 
@@ -360,8 +399,7 @@ namespace TA.EditorX.Tests.AvatarManager
       });
       Get<AACommandButton>(manager, "OkButton").PerformClick();
       Pump(() => thumbnails.Controls.Count == count + 1);
-      DateTime settled = DateTime.Now.AddSeconds(1);
-      Pump(() => DateTime.Now > settled);
+      Settle();
       Assert.True(Get<AACommandButton>(manager, "ButtonNew").ButtonEnabled);
     }
 

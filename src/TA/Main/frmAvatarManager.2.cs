@@ -247,8 +247,7 @@ namespace TA.Main
                     if (this.InvokeRequired)
                     {
                         SetAvatarSelectionHandler c = new SetAvatarSelectionHandler(SetAvatarSelection);
-                        // The finally block also runs on this calling thread, so the wait cursor
-                        // is reset from both threads.
+                        // The invoked call resets the wait cursor on the UI thread.
                         this.Invoke(c, new object[] { avatarID, bDrawRect, bAllAvatar});
                     }
                     else
@@ -283,7 +282,10 @@ namespace TA.Main
             }
             finally
             {
-                AvatarFlowPanel.UseWaitCursor = false;
+                if (!this.InvokeRequired)
+                {
+                    AvatarFlowPanel.UseWaitCursor = false;
+                }
             }
         }
         /// <summary>
