@@ -1,8 +1,11 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Automation.Core.TaskModel;
 using Automation.Core.TaskModel.CommandModel;
 using TA.EditorX.UI;
+using TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass;
+using TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms;
 
 namespace TA.EditorX
 {
@@ -10,7 +13,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection" };
+    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "WebRecorder" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -25,6 +28,8 @@ namespace TA.EditorX
           return EditCommand("VariableOperation", command => new frmVariableOperation(command));
         case "InternetConnection":
           return EditCommand("IntCon", command => new frmInternetConnection(command));
+        case "WebRecorder":
+          return StartWebRecorder(args);
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
@@ -50,6 +55,34 @@ namespace TA.EditorX
       foreach (var parameter in command.Parameters)
       {
         Console.WriteLine(parameter.Key + "=" + Convert.ToString(parameter.Value));
+      }
+      return 0;
+    }
+
+    /// <summary>
+    /// WebRecorder &lt;url&gt; &lt;task file&gt;: records a browsing session that starts at the URL,
+    /// until the toolbar stops it and saves the task file; then prints the recorded commands.
+    /// </summary>
+    private static int StartWebRecorder(string[] args)
+    {
+      if (args.Length < 3)
+      {
+        Console.WriteLine("Usage: TA.EditorX.exe WebRecorder <url> <task file>");
+        return 1;
+      }
+      WRLogger.BeginTask(Path.GetFullPath(args[2]));
+      IERecorder recorder = new IERecorder();
+      recorder.StartURL = args[1];
+      recorder.StartRecordingIE();
+      FrmIEToolBar toolbar = WRLogger.FrmToolBarDeligate;
+      if (toolbar != null && !toolbar.IsDisposed)
+      {
+        toolbar.FormClosed += delegate { Application.ExitThread(); };
+        Application.Run();
+      }
+      foreach (ICommand command in WRLogger.WebRecorderTask.Commands)
+      {
+        Console.WriteLine(command.Name + "\t" + command.GetParameter(ControllerConstants.URLLocation));
       }
       return 0;
     }

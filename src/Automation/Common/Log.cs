@@ -10,13 +10,17 @@ namespace Automation.Common
     public enum Modules
     {
       UI,
-      Common
+      Common,
+      WebRecorder,
+      WebBrowserApplicationContext,
+      TestEditor
     }
 
     /// <summary>The kind of an entry.</summary>
     public enum LogTypes
     {
-      Error
+      Error,
+      Exception
     }
 
     /// <summary>Appends an entry to the log file; a log that can't be written is passed over.</summary>

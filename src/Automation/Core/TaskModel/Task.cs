@@ -13,5 +13,8 @@ namespace Automation.Core.TaskModel
 
     /// <summary>The task's user variables.</summary>
     public VariableCollection Variables { get; private set; }
+
+    /// <summary>The task's commands, in the order they run.</summary>
+    public System.Collections.Generic.List<CommandModel.ICommand> Commands { get; } = new System.Collections.Generic.List<CommandModel.ICommand>();
   }
 }

@@ -70,5 +70,10 @@ namespace TA.EditorX.UI
         public static string title_Task = "Task";
         public static string title_SaveWorkFlow = "Save Workflow";
         public static string title_SaveReport = "Save Report";
+
+        /// <summary>The parameter of a web command that holds its page's URL.</summary>
+        public const string URLLocation = "URLLocation";
+        /// <summary>The parameter of a web command that holds its recorded step as XML.</summary>
+        public const string HtmlObject = "HtmlObject";
     }
 }

@@ -571,14 +571,15 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
 		}
 
 		/// <summary>
-		/// Going back is saved as a step with CommandIndex 8, holding the URL read right after
-		/// GoBack is called.
+		/// Going back is saved as a step with CommandIndex 8, holding the URL of the page it went
+		/// back to.
 		/// </summary>
 		public static void DoBack()
 		{
 			try
 			{
 				ArrIERecorder[ArrIEIndex].IE.GoBack();
+				WRLogger.WaitForPageToLoad(ArrIERecorder[ArrIEIndex].IE);
 				AAHtmlControl Row = new AAHtmlControl();
 				Row.CommandIndex = 8;
 				Row.IEWindowIndicator = ArrIEIndex;

@@ -4,34 +4,27 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
-using Automation.Core;
 using Automation.Common;
-using TELLAVEL.CustomControls;
+using TA.CustomControls;
 using System.ComponentModel;
 using System.Linq;
 using Automation.Core.TaskModel.CommandModel;
 using Automation.Core.TaskModel;
 using Automation.Common.Configuration;
 using System.Drawing.Imaging;
-using Automation.Core.TaskModel.TaskInformationModel;
-using Automation.Common.ApplicationContexts;
 using System.Xml.XPath;
 using System.Text.RegularExpressions;
-using Automation.Common.WaitHelper;
 using Automation.ObjectModel;
-using System.Windows.Automation;
 using System.Timers;
 using Automation.ObjectAccessibility;
-using Automation.ObjectInteraction;
-using Automation.ObjectInteraction.UIElementInteractionModel;
-using TELLAVEL.EditorX.UI.AppHelpLibrary;
-using TELLAVEL.EditorX.UI.WebAutomation.CommonFiles;
+using TA.EditorX.UI.AppHelpLibrary;
+using TA.EditorX.UI.WebAutomation.CommonFiles;
 
-namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
+namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
 {
 	public class FrmIEToolBar : Form
 	{
-        public TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass.IERecorder IeRecorder;
+        public TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass.IERecorder IeRecorder;
         public FrmIEToolBar()
 		{
             InitializeComponent();
@@ -43,10 +36,10 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             {
                 WebAutomationClass.WRLogger.GoBackCommand = goBackCommandButtonEx;
                 Form frm = this;
-                frm.Left = Convert.ToInt32(ProductConfiguration.GetValue(ProductComponents.EditorX, AppConstants.LastPositionConfigSection, "ToolBarFormXPos", "ToolBarFormXPos"));
-                frm.Top = Convert.ToInt32(ProductConfiguration.GetValue(ProductComponents.EditorX, AppConstants.LastPositionConfigSection, "ToolBarFormYPos", "ToolBarFormYPos"));
+                frm.Left = Convert.ToInt32(ProductConfiguration.GetValue(ProductComponents.EditorX, AppConstants.LastPositionConfigSection, "ToolBarFormXPos", "0"));
+                frm.Top = Convert.ToInt32(ProductConfiguration.GetValue(ProductComponents.EditorX, AppConstants.LastPositionConfigSection, "ToolBarFormYPos", "0"));
                 global::ControlHelpers.ControlIndexSetter.SetBounds(ref frm);
-                if (ProductConfiguration.GetValue(ProductComponents.EditorX, AppConstants.EnableDisableWarningForm, AppConstants.EnableDisableWarningPl, null).Equals("1"))
+                if (ProductConfiguration.GetValue(ProductComponents.EditorX, AppConstants.EnableDisableWarningForm, AppConstants.EnableDisableWarningPl, "0").Equals("1"))
                 {
                     ShowWarningForm();
                 }
@@ -74,7 +67,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
         {
             try
             {
-                TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass.IERecorder.DoBack();
+                TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass.IERecorder.DoBack();
             }
             catch (Exception ex)
             {
@@ -99,7 +92,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
         {
             try
             {
-                TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass.IERecorder.DoBack();
+                TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass.IERecorder.DoBack();
             }
             catch (Exception ex)
             {
@@ -215,12 +208,12 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.goBackCommandButtonEx = new TELLAVEL.CustomControls.AACommandButton();
-            this.navigateToCommandButtonEx = new TELLAVEL.CustomControls.AACommandButton();
-            this.extractDataCommandButtonEx = new TELLAVEL.CustomControls.AACommandButton();
-            this.nextCaptureCommandButtonEx = new TELLAVEL.CustomControls.AACommandButton();
+            this.goBackCommandButtonEx = new TA.CustomControls.AACommandButton();
+            this.navigateToCommandButtonEx = new TA.CustomControls.AACommandButton();
+            this.extractDataCommandButtonEx = new TA.CustomControls.AACommandButton();
+            this.nextCaptureCommandButtonEx = new TA.CustomControls.AACommandButton();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.insertCheckpointCommandButton = new TELLAVEL.CustomControls.AACommandButton();
+            this.insertCheckpointCommandButton = new TA.CustomControls.AACommandButton();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -236,7 +229,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.goBackCommandButtonEx.Enabled = false;
             this.goBackCommandButtonEx.IsDefault = false;
             this.goBackCommandButtonEx.Location = new System.Drawing.Point(3, 3);
-            this.goBackCommandButtonEx.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Hand;
+            this.goBackCommandButtonEx.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Hand;
             this.goBackCommandButtonEx.Name = "goBackCommandButtonEx";
             this.goBackCommandButtonEx.Size = new System.Drawing.Size(83, 21);
             this.goBackCommandButtonEx.TabIndex = 4;
@@ -256,7 +249,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.navigateToCommandButtonEx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.navigateToCommandButtonEx.IsDefault = false;
             this.navigateToCommandButtonEx.Location = new System.Drawing.Point(92, 3);
-            this.navigateToCommandButtonEx.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Hand;
+            this.navigateToCommandButtonEx.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Hand;
             this.navigateToCommandButtonEx.Name = "navigateToCommandButtonEx";
             this.navigateToCommandButtonEx.Size = new System.Drawing.Size(98, 21);
             this.navigateToCommandButtonEx.TabIndex = 5;
@@ -276,7 +269,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.extractDataCommandButtonEx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.extractDataCommandButtonEx.IsDefault = false;
             this.extractDataCommandButtonEx.Location = new System.Drawing.Point(196, 3);
-            this.extractDataCommandButtonEx.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Hand;
+            this.extractDataCommandButtonEx.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Hand;
             this.extractDataCommandButtonEx.Name = "extractDataCommandButtonEx";
             this.extractDataCommandButtonEx.Size = new System.Drawing.Size(98, 21);
             this.extractDataCommandButtonEx.TabIndex = 6;
@@ -296,7 +289,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.nextCaptureCommandButtonEx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.nextCaptureCommandButtonEx.IsDefault = false;
             this.nextCaptureCommandButtonEx.Location = new System.Drawing.Point(404, 3);
-            this.nextCaptureCommandButtonEx.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Hand;
+            this.nextCaptureCommandButtonEx.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Hand;
             this.nextCaptureCommandButtonEx.Name = "nextCaptureCommandButtonEx";
             this.nextCaptureCommandButtonEx.Size = new System.Drawing.Size(98, 21);
             this.nextCaptureCommandButtonEx.TabIndex = 7;
@@ -329,7 +322,7 @@ namespace TELLAVEL.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.insertCheckpointCommandButton.Cursor = System.Windows.Forms.Cursors.Hand;
             this.insertCheckpointCommandButton.IsDefault = false;
             this.insertCheckpointCommandButton.Location = new System.Drawing.Point(300, 3);
-            this.insertCheckpointCommandButton.MousePointer = TELLAVEL.CustomControls.AACommandButton.MouseSymbol.Hand;
+            this.insertCheckpointCommandButton.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Hand;
             this.insertCheckpointCommandButton.Name = "insertCheckpointCommandButton";
             this.insertCheckpointCommandButton.Size = new System.Drawing.Size(98, 21);
             this.insertCheckpointCommandButton.TabIndex = 8;
