@@ -29,6 +29,8 @@ namespace TA.EditorX.Tests.WebRecorder
       File.WriteAllText(Path.Combine(dir, "b.html"), "<html><head><title>Page B</title></head><body>B</body></html>");
       File.WriteAllText(Path.Combine(dir, "frames.html"), "<html><head><title>Frames</title></head><body>" +
         "<iframe name=\"f1\" id=\"if1\" src=\"b.html\"></iframe><iframe name=\"f2\" src=\"b.html\"></iframe></body></html>");
+      File.WriteAllText(Path.Combine(dir, "frameset.html"), "<html><head><title>Set</title></head>" +
+        "<frameset><frame name=\"left\" src=\"a.html\"><frame name=\"right\" src=\"b.html\"></frameset></html>");
     }
 
     public void Dispose()
@@ -209,28 +211,38 @@ namespace TA.EditorX.Tests.WebRecorder
       });
     }
 
+    /// <summary>The frame info of the sink advised on <paramref name="doc"/>.</summary>
+    private static FrameInfo Sink(object doc)
+    {
+      IConnectionPoint point;
+      Guid events = typeof(HTMLDocumentEvents2).GUID;
+      ((IConnectionPointContainer)doc).FindConnectionPoint(ref events, out point);
+      IEnumConnections sinks;
+      point.EnumConnections(out sinks);
+      CONNECTDATA[] sink = new CONNECTDATA[1];
+      Assert.Equal(0, sinks.Next(1, sink, IntPtr.Zero));
+      return ((IEHTMLDocumentEvents)sink[0].pUnk).FrameDetail;
+    }
+
     [Fact]
-    public void IframeDocumentsGetSinksWithTheirFrameInfo()
+    public void FrameAndIframeDocumentsGetSinksWithTheirFrameInfo()
     {
       OnWindowThread(() =>
       {
         IERecorder recorder = Start("frames.html");
         IHTMLElementCollection iframes = ((HTMLDocument)recorder.IE.Document).getElementsByTagName("IFRAME");
-        FrameInfo[] frames = Enumerable.Range(0, iframes.length).Select(i =>
-        {
-          IConnectionPoint point;
-          Guid events = typeof(HTMLDocumentEvents2).GUID;
-          ((IConnectionPointContainer)((HTMLIFrameClass)iframes.item(i, i)).contentWindow.document).FindConnectionPoint(ref events, out point);
-          IEnumConnections sinks;
-          point.EnumConnections(out sinks);
-          CONNECTDATA[] sink = new CONNECTDATA[1];
-          Assert.Equal(0, sinks.Next(1, sink, IntPtr.Zero));
-          return ((IEHTMLDocumentEvents)sink[0].pUnk).FrameDetail;
-        }).ToArray();
+        FrameInfo[] frames = Enumerable.Range(0, iframes.length).Select(i => Sink(((HTMLIFrameClass)iframes.item(i, i)).contentWindow.document)).ToArray();
         Assert.True(frames.All(f => f.HasFrame && f.FrameSrc == null));
         Assert.Equal(new[] { "f1", "f2" }, frames.Select(f => f.FrameName));
         Assert.Equal(new[] { "if1", "" }, frames.Select(f => f.FrameId));
         Assert.Equal(new[] { 1, 2 }, frames.Select(f => f.FrameIndexCounter));
+
+        recorder.Navigate(Path.Combine(dir, "frameset.html"));
+        HTMLDocument frameset = (HTMLDocument)recorder.IE.Document;
+        Assert.False(Sink(frameset).HasFrame);
+        FrameInfo right = Sink(((DispHTMLFrameElement)frameset.getElementsByTagName("FRAME").item(1, 1)).contentWindow.document);
+        Assert.True(right.HasFrame);
+        Assert.Equal("right", right.FrameName);
       });
     }
 
