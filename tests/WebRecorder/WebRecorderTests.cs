@@ -16,7 +16,17 @@ using Xunit;
 
 namespace TA.EditorX.Tests.WebRecorder
 {
+  /// <summary>
+  /// Runs the web recorder's tests alone: a modal dialog of a test running beside them would
+  /// disable their windows.
+  /// </summary>
+  [CollectionDefinition("WebRecorder", DisableParallelization = true)]
+  public class WebRecorderCollection
+  {
+  }
+
   /// <summary>The web recorder's jobs, each recorded on pages written to a temp folder.</summary>
+  [Collection("WebRecorder")]
   public class WebRecorderTests : IDisposable
   {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "webrec" + Guid.NewGuid().ToString("N"));

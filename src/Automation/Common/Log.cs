@@ -13,14 +13,18 @@ namespace Automation.Common
       Common,
       WebRecorder,
       WebBrowserApplicationContext,
-      TestEditor
+      TestEditor,
+      AvatarDesigner,
+      Avatar_Manager,
+      AvatarManager
     }
 
     /// <summary>The kind of an entry.</summary>
     public enum LogTypes
     {
       Error,
-      Exception
+      Exception,
+      Err
     }
 
     /// <summary>Appends an entry to the log file; a log that can't be written is passed over.</summary>

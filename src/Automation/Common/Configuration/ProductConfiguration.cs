@@ -1,6 +1,5 @@
-using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Xml;
 
 namespace Automation.Common.Configuration
 {
@@ -8,81 +7,70 @@ namespace Automation.Common.Configuration
   public enum ProductComponents
   {
     EditorX,
+    AADesignerConfiguration,
+    EDITORX,
     WebAutomation
   }
 
   /// <summary>
-  /// The product's settings: one XML file in the application's folder, a value under component,
-  /// section and key. A key that is not there gives the caller's default.
+  /// The product's settings: values by component, section and key, kept in the file
+  /// ProductConfiguration.txt in the application's folder, one "component|section|key=value" a line.
   /// </summary>
   public static class ProductConfiguration
   {
-    /// <summary>The settings file.</summary>
-    public static string ConfigurationFile
+    private static readonly object sync = new object();
+
+    private static string FilePath
     {
-      get { return Path.Combine(Routines.GetApplicationPath(), "ProductConfiguration.xml"); }
+      get { return Path.Combine(Routines.GetApplicationPath(), "ProductConfiguration.txt"); }
     }
 
-    /// <summary>The value of <paramref name="key"/>, or <paramref name="defaultValue"/> when it is not set.</summary>
+    /// <summary>The value of a setting; defaultValue when it is not set.</summary>
     public static string GetValue(ProductComponents component, string section, string key, string defaultValue)
     {
-      XmlDocument doc = Load();
-      XmlElement element = Find(doc, component, section, key, false);
-      return element == null ? defaultValue : element.GetAttribute("Value");
+      string value;
+      return Read().TryGetValue(Key(component, section, key), out value) ? value : defaultValue;
     }
 
-    /// <summary>Sets <paramref name="key"/> to <paramref name="value"/> and saves the file.</summary>
+    /// <summary>Sets a setting and writes the file.</summary>
     public static void SetValue(ProductComponents component, string section, string key, string value)
     {
-      XmlDocument doc = Load();
-      Find(doc, component, section, key, true).SetAttribute("Value", value);
-      doc.Save(ConfigurationFile);
+      lock (sync)
+      {
+        Dictionary<string, string> values = Read();
+        values[Key(component, section, key)] = value;
+        List<string> lines = new List<string>();
+        foreach (KeyValuePair<string, string> pair in values)
+        {
+          lines.Add(pair.Key + "=" + pair.Value);
+        }
+        File.WriteAllLines(FilePath, lines);
+      }
     }
 
-    private static XmlDocument Load()
+    private static string Key(ProductComponents component, string section, string key)
     {
-      XmlDocument doc = new XmlDocument();
-      if (File.Exists(ConfigurationFile))
-      {
-        doc.Load(ConfigurationFile);
-      }
-      else
-      {
-        doc.AppendChild(doc.CreateElement("Configuration"));
-      }
-      return doc;
+      return component + "|" + section + "|" + key;
     }
 
-    /// <summary>The Key element under Component and Section, made when <paramref name="create"/> is set.</summary>
-    private static XmlElement Find(XmlDocument doc, ProductComponents component, string section, string key, bool create)
+    private static Dictionary<string, string> Read()
     {
-      XmlElement node = doc.DocumentElement;
-      string[][] path = { new[] { "Component", component.ToString() }, new[] { "Section", section }, new[] { "Key", key } };
-      foreach (string[] step in path)
+      Dictionary<string, string> values = new Dictionary<string, string>();
+      lock (sync)
       {
-        XmlElement child = null;
-        foreach (XmlNode candidate in node.ChildNodes)
+        if (File.Exists(FilePath))
         {
-          XmlElement element = candidate as XmlElement;
-          if (element != null && element.Name == step[0] && element.GetAttribute("Name") == step[1])
+          foreach (string line in File.ReadAllLines(FilePath))
           {
-            child = element;
-            break;
+            int equals = line.IndexOf('=');
+            if (equals > 0)
+            {
+              values[line.Substring(0, equals)] = line.Substring(equals + 1);
+            }
           }
         }
-        if (child == null)
-        {
-          if (!create)
-          {
-            return null;
-          }
-          child = doc.CreateElement(step[0]);
-          child.SetAttribute("Name", step[1]);
-          node.AppendChild(child);
-        }
-        node = child;
       }
-      return node;
+      return values;
     }
   }
 }
