@@ -8,6 +8,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
   public class RecordChildWindowActivity
   {
     private static RecordChildWindowActivity active;
+    private static bool paused;
 
     /// <summary>Watches the browser window <paramref name="ieHwnd"/>.</summary>
     public RecordChildWindowActivity(long ieHwnd)
@@ -18,14 +19,11 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
     /// <summary>The handle of the browser window watched.</summary>
     public long IeHwnd { get; set; }
 
-    /// <summary>Whether the active watch is paused.</summary>
-    public static bool IsPaused { get; private set; }
-
     /// <summary>Makes this the active watch.</summary>
     public void Start()
     {
       active = this;
-      IsPaused = false;
+      paused = false;
     }
 
     /// <summary>Ends this watch.</summary>
@@ -40,13 +38,13 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
     /// <summary>Pauses the active watch.</summary>
     public static void Pause()
     {
-      IsPaused = true;
+      paused = true;
     }
 
     /// <summary>Resumes the active watch.</summary>
     public static void Resume()
     {
-      IsPaused = false;
+      paused = false;
     }
 
     /// <summary>
