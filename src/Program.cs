@@ -9,6 +9,8 @@ using Automation.Core.TaskModel.CommandModel;
 using CheckBoxAutomation;
 using TA.EditorX.UI;
 using TA.Primer.MWC;
+using TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass;
+using TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms;
 
 namespace TA.EditorX
 {
@@ -16,7 +18,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "PlayCheckBox", "PDFIntegration", "ActiveDirectory", "AvatarManager" };
+    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "PlayCheckBox", "PDFIntegration", "ActiveDirectory", "AvatarManager", "WebRecorder" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -37,6 +39,8 @@ namespace TA.EditorX
           return EditCommand("PDFIntegration", command => new FrmPDFIntegration(command));
         case "ActiveDirectory":
           return EditCommand("ActiveDirectory", command => new FrmActiveDir(command));
+        case "WebRecorder":
+          return StartWebRecorder(args);
         case "AvatarManager":
           return OpenAvatarManager(args.Length > 1 ? args[1] : null);
         default:
@@ -115,6 +119,34 @@ namespace TA.EditorX
         window.Close();
       }));
       application.Join();
+      return 0;
+    }
+
+    /// <summary>
+    /// WebRecorder &lt;url&gt; &lt;task file&gt;: records a browsing session that starts at the URL,
+    /// until the toolbar stops it and saves the task file; then prints the recorded commands.
+    /// </summary>
+    private static int StartWebRecorder(string[] args)
+    {
+      if (args.Length < 3)
+      {
+        Console.WriteLine("Usage: TA.EditorX.exe WebRecorder <url> <task file>");
+        return 1;
+      }
+      WRLogger.BeginTask(Path.GetFullPath(args[2]));
+      IERecorder recorder = new IERecorder();
+      recorder.StartURL = args[1];
+      recorder.StartRecordingIE();
+      FrmIEToolBar toolbar = WRLogger.FrmToolBarDeligate;
+      if (toolbar != null && !toolbar.IsDisposed)
+      {
+        toolbar.FormClosed += delegate { Application.ExitThread(); };
+        Application.Run();
+      }
+      foreach (ICommand command in WRLogger.WebRecorderTask.Commands)
+      {
+        Console.WriteLine(command.Name + "\t" + command.GetParameter(ControllerConstants.URLLocation));
+      }
       return 0;
     }
 

@@ -10,16 +10,20 @@ namespace Automation.Common
     public enum Modules
     {
       UI,
+      Common,
+      WebRecorder,
+      WebBrowserApplicationContext,
+      TestEditor,
       AvatarDesigner,
       Avatar_Manager,
-      AvatarManager,
-      Common
+      AvatarManager
     }
 
     /// <summary>The kind of an entry.</summary>
     public enum LogTypes
     {
       Error,
+      Exception,
       Err
     }
 
