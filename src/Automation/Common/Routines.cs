@@ -17,6 +17,14 @@ namespace Automation.Common
       Native
     }
 
+    /// <summary>The editions a licence certificate can grant.</summary>
+    public enum CertificateTypes
+    {
+      OfficialEdition,
+      FreeEdition,
+      Credential
+    }
+
     /// <summary>The product's title, as shown in message box captions.</summary>
     public static string GetProductTitle()
     {
@@ -40,6 +48,12 @@ namespace Automation.Common
     {
       return Configuration.ProductConfiguration.GetValue(Configuration.ProductComponents.EditorX, "Avatar", "GlobalAvatarFile",
         Path.Combine(GetApplicationPath(), "GlobalAvatars.xml"));
+    }
+
+    /// <summary>The kind of product this build is: the desktop editor.</summary>
+    public static ProductTypes GetProductType()
+    {
+      return ProductTypes.Native;
     }
   }
 }
