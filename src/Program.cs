@@ -10,7 +10,7 @@ namespace TA.EditorX
   internal static class Program
   {
     /// <summary>The tools this build offers, as args[0] names them.</summary>
-    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "AvatarManager" };
+    internal static readonly string[] Tools = { "MouseScroll", "SetVariable", "InternetConnection", "AvatarManager", "SMARTRecorder" };
 
     [STAThread]
     private static int Main(string[] args)
@@ -27,6 +27,8 @@ namespace TA.EditorX
           return EditCommand("IntCon", command => new frmInternetConnection(command));
         case "AvatarManager":
           return OpenAvatarManager(args.Length > 1 ? args[1] : null);
+        case "SMARTRecorder":
+          return EditCommand("SMARTRecorder", command => OpenSMARTRecorder(command, args.Length > 1 ? args[1] : null));
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
           Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
@@ -72,6 +74,20 @@ namespace TA.EditorX
         manager.ShowDialog();
       }
       return 0;
+    }
+  
+
+    /// <summary>
+    /// The SMART Recorder editor on a command, as the recorder opens it; the task's own avatars
+    /// are those of <paramref name="avatarFile"/> when one is given.
+    /// </summary>
+    internal static Form OpenSMARTRecorder(ICommand command, string avatarFile)
+    {
+      if (avatarFile != null)
+      {
+        ((Task)command.ParentTask).LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(avatarFile);
+      }
+      return new frmSMARTRecorder(new TA.SMARTRecording.SMARTRecorderCommand(command), frmSMARTRecorder.CommandFrom.SMARTRecorder);
     }
   }
 }

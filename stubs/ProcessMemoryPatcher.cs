@@ -11,10 +11,13 @@ namespace ProcessMemory
       return "#" + id;
     }
 
+    /// <summary>The ids whose guarded code runs when the predicate is false (the call site returns on true).</summary>
+    private static readonly int[] RunsOnFalse = { 4456, 4464, 4472, 4476, 4480, 4488, 4492 };
+
     /// <summary>The opaque predicate: the value under which the guarded code runs.</summary>
     public static bool DecryptAndVerify(int id)
     {
-      return true;
+      return System.Array.IndexOf(RunsOnFalse, id) < 0;
     }
   }
 }

@@ -30,6 +30,12 @@ namespace Automation.Common
 
     /// <summary>{0},{1}: the avatar's size; {2},{3}: the window's size.</summary>
     public const string MessageBox_RecaptureSizeChanged = "The Avatar is {0} x {1} pixels but the window is now {2} x {3}. Do you want to recapture it?";
+
+    /// <summary>Shown when the global avatar file exists but can not be opened ({0}: its path).</summary>
+    public const string MessageBox_GlobalAvatarFileInaccessible = "The global avatar file '{0}' can not be opened. It may be in use or read-only.";
+
+    /// <summary>Shown when a capture is cancelled.</summary>
+    public const string MessageBox_CaptureCancelled = "The capture was cancelled.";
   }
 
   /// <summary>The texts of the editor's log entries.</summary>

@@ -13,7 +13,9 @@ namespace Automation.Common
       AvatarDesigner,
       Avatar_Manager,
       AvatarManager,
-      Common
+      Common,
+      EditorX,
+      AALib
     }
 
     /// <summary>The kind of an entry.</summary>

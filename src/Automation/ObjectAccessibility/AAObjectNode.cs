@@ -24,5 +24,12 @@ namespace Automation.ObjectAccessibility
         return properties;
       }
     }
+  
+
+    /// <summary>The properties (names, or AAOABObjectPropertyName members) that find the object when a command plays.</summary>
+    public List<object> SearchCriteria = new List<object>();
+
+    /// <summary>The items of a list-like object (combo box, list).</summary>
+    public List<AAObjectItem> Items = new List<AAObjectItem>();
   }
 }

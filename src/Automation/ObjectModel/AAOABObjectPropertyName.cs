@@ -9,6 +9,8 @@ namespace Automation.ObjectModel
     ObjectID,
     FileURI,
     FilePath,
-    AAOABPROP_NAME
+    AAOABPROP_NAME,
+    BACKGROUNDCOLOR,
+    FORECOLOR
   }
 }

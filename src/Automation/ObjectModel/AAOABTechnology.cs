@@ -5,5 +5,8 @@ namespace Automation.ObjectModel
   {
     /// <summary>The kind of technology.</summary>
     public AAOABTechnologyType techType;
+
+    /// <summary>The application the object was captured in (a browser's name for web objects).</summary>
+    public string applicationType;
   }
 }

@@ -11,7 +11,9 @@ namespace TA.CustomControls
     public enum MouseSymbol
     {
       Arrow,
-      Hand
+      Hand,
+      None,
+      Default
     }
 
     private readonly ToolTip toolTip = new ToolTip();
@@ -80,6 +82,14 @@ namespace TA.CustomControls
       {
         OnButtonClick(this, e);
       }
+    }
+  
+
+    /// <summary>Raised when a mouse button is pressed over the button.</summary>
+    public new event MouseEventHandler OnMouseDown
+    {
+      add { MouseDown += value; }
+      remove { MouseDown -= value; }
     }
   }
 }

@@ -11,7 +11,8 @@ namespace TA.CustomControls
     public enum MouseSymbol
     {
       Default,
-      HandPoint
+      HandPoint,
+      Arrow
     }
 
     /// <summary>The Save button; a click raises <see cref="OnSaveClick"/>.</summary>

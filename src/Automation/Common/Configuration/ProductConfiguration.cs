@@ -72,5 +72,9 @@ namespace Automation.Common.Configuration
       }
       return values;
     }
+  
+
+    /// <summary>The key of the setting that makes captured avatars record the product version.</summary>
+    public const string SMC_ENABLE_AVATARSAVEAS = "SMC_ENABLE_AVATARSAVEAS";
   }
 }

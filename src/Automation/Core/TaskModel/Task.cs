@@ -13,5 +13,12 @@ namespace Automation.Core.TaskModel
 
     /// <summary>The task's user variables.</summary>
     public VariableCollection Variables { get; private set; }
+  
+
+    /// <summary>The task's own (local) avatars; a task without a file has none.</summary>
+    public Automation.Core.CommonFiles.Avatar.AvatarFile LocalAvatar { get; set; } = new Automation.Core.CommonFiles.Avatar.AvatarFile();
+
+    /// <summary>The windows that the task's commands refer to.</summary>
+    public WindowModel.WindowCollection Windows { get; } = new WindowModel.WindowCollection();
   }
 }

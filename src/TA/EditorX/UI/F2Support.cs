@@ -219,5 +219,25 @@ namespace TA.EditorX.UI
       }
       return thumbnail;
     }
+  
+
+    /// <summary>Whether the text is a whole number (digits only).</summary>
+    public static bool IsNumber(string text)
+    {
+      return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, "^[0-9]+$");
+    }
+
+    /// <summary>Whether the text is a date.</summary>
+    public static bool IsDate(string text)
+    {
+      DateTime date;
+      return DateTime.TryParse(text, out date);
+    }
+
+    /// <summary>Whether the text is one $Name$ of a variable of the command's task or of a system variable.</summary>
+    public static bool IsValidVariable(string text, ICommand command)
+    {
+      return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, @"^\$[^$]+\$$") && IsContainVariable(text, command);
+    }
   }
 }

@@ -42,7 +42,7 @@ namespace TA.EditorX.UI
         /// <summary>
         /// A null value throws at GetType. The result is null when no text is attached.
         /// </summary>
-        public static string GetStringValue(Enum value)
+        public static string GetStringValue(this Enum value)
         {
             string output = null;
             Type type = value.GetType();
@@ -63,6 +63,24 @@ namespace TA.EditorX.UI
                 output = attrs[0].Value;
             }
             return output;
+        }
+
+        /// <summary>
+        /// The member of <paramref name="enumType"/> whose text is <paramref name="value"/>, or
+        /// null when no member carries that text.
+        /// </summary>
+        public static object GetEnumByStringvalue(string value, Type enumType)
+        {
+            foreach (System.Reflection.FieldInfo fi in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                StringValueAttribute[] attrs =
+                    (StringValueAttribute[])fi.GetCustomAttributes(typeof(StringValueAttribute), false);
+                if (attrs.Length > 0 && attrs[0].Value == value)
+                {
+                    return fi.GetValue(null);
+                }
+            }
+            return null;
         }
     }
 }

@@ -70,7 +70,7 @@ namespace TA.EditorX.UI
         ///<summary>Variable to store SelectionStart to 0</summary>
         public static int ComboSelectionStart = 0;
         ///<summary>string variable which is used for Wild Card Dialogs</summary>
-        public static string WildCardMsgTitleElement;
+        public static string WildCardMsgTitleElement = "<Title>";
         ///<summary>string variable which is used for Line Scrolling at End</summary>
         public static string Const_MinScrollAfterLine;
         /// <summary>
@@ -164,7 +164,7 @@ namespace TA.EditorX.UI
         /// <summary>
         /// string variable which is used for Select correct window message
         /// </summary>
-        public static string Msg_SelectCorrectWin;
+        public static string Msg_SelectCorrectWin = "Please select a window.";
         /// <summary>
         /// string variable which is used for Session IP and Port  message
         /// </summary>
@@ -208,7 +208,7 @@ namespace TA.EditorX.UI
         /// <summary>
         /// string variable used for Variable validation
         /// </summary>
-        public static string Msg_VariableValidation;
+        public static string Msg_VariableValidation = "Please select a variable.";
         /// <summary>
         /// string variable used for Invalid image path - message 
         /// </summary>
@@ -224,7 +224,7 @@ namespace TA.EditorX.UI
         /// <summary>
         /// string variable used for WildCardMessage
         /// </summary>
-        public static string Msg_WildCard;
+        public static string Msg_WildCard = "No open window matches '<Title>'. Please select a window that is open.";
         /// <summary>
         /// string variable to store message for Invalid URL
         /// </summary>
@@ -236,7 +236,7 @@ namespace TA.EditorX.UI
         /// <summary>
         /// string variable used for variable capture validation
         /// </summary>
-        public static string Msg_VariableCaptureValidation;
+        public static string Msg_VariableCaptureValidation = "A window title with a variable can not be captured. Please select an open window.";
         /// <summary>
         /// string variable used for All Wild Cards message
         /// </summary>
@@ -264,7 +264,7 @@ namespace TA.EditorX.UI
         /// <summary>
         /// Message to be shown when name is not valid
         /// </summary>
-        public static string Msg_ValidVarName;
+        public static string Msg_ValidVarName = "Please enter a valid variable name.";
         /// <summary>
         /// string variable used for Message ScreenCapture and Image Location Path.
         /// </summary>
@@ -382,5 +382,27 @@ namespace TA.EditorX.UI
         public static string AvatarManager_KeyNavigationExcludedControl = ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(530384);
         ///<summary>The name of an object's technology property</summary>
         public static string OABTechnologyPropertyName = "Technology";
+        ///<summary>Command the recorder returns to when the global avatar file can not be reached</summary>
+        public static string AddPropertyValidationCommand = "Control";
+        ///<summary>Caption of the SMART recorder's Object play mode</summary>
+        public static string Msg_AttachObject = "Select the object that the command works on.";
+        ///<summary>Caption of the SMART recorder's Coordinate play mode</summary>
+        public static string Msg_AttachCoordinate = "Click the position in the window that the command clicks.";
+        ///<summary>Caption of the SMART recorder's Image play mode</summary>
+        public static string Msg_AttachImage = "Drag over the image that the command looks for.";
+        ///<summary>Image of the play mode tabs with Object selected</summary>
+        public static string msg_SelecteActiveButton = "PlayModeSelObject";
+        ///<summary>Image of the play mode tabs with Coordinate selected</summary>
+        public static string imgPlayModeSelControl = "PlayModeSelControl";
+        ///<summary>Image of the play mode tabs with Image selected</summary>
+        public static string imgPlayModeSelImage = "PlayModeSelImage";
+        ///<summary>Image of an active expand button</summary>
+        public static string msg_expandBtnIconActive = "ExpandBtnIconActive";
+        ///<summary>The placeholder entry of a selection list</summary>
+        public static string msg_SelectOne = "<Select One>";
+        ///<summary>Tooltip of the SMART recorder when the avatar changed since the object was chosen</summary>
+        public static string Msg_AvatarChanged = "The avatar has changed since the object was chosen.";
+        ///<summary>Tooltip of the SMART recorder when the window title differs from the avatar's</summary>
+        public static string Msg_AvatarWindowChanged = "The window title differs from the avatar's window title.";
     }
 }

@@ -15,7 +15,6 @@ namespace TA.EditorX.UI
 	using TA.CustomControls;
 	using TA.SMARTRecording;
 
-	[LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
 	public partial class frmSMARTRecorder : Form
 	{
 		#region Methods
@@ -123,7 +122,7 @@ namespace TA.EditorX.UI
 					{
 						return false;
 					}
-					UpdateControlData(eYsnBCRUSO.Text);
+					SetAssignedVariable(actionCombo.Text);
 					break;
 				case AAOABObjectAction.ChunkGetElementValue:
 					if (!ValidateVariableSelected())
@@ -134,7 +133,7 @@ namespace TA.EditorX.UI
 					{
 						return false;
 					}
-					UpdateControlData(eYsnBCRUSO.Text);
+					SetAssignedVariable(actionCombo.Text);
 					recorderCommand.Row = rowBox.Text;
 					recorderCommand.Column = columnBox.Text;
 					break;
@@ -147,7 +146,7 @@ namespace TA.EditorX.UI
 					{
 						return false;
 					}
-					UpdateControlData(eYsnBCRUSO.Text);
+					SetAssignedVariable(actionCombo.Text);
 					recorderCommand.TextValue = delayTextBox.Text;
 					break;
 				case AAOABObjectAction.WaitForImage:
@@ -161,7 +160,7 @@ namespace TA.EditorX.UI
 						return false;
 					}
 					recorderCommand.TextValue = delayTextBox.Text;
-					recorderCommand.Delay = ePsfeCdSma.Text;
+					recorderCommand.Delay = valueTextBox.Text;
 					break;
 				case AAOABObjectAction.CheckBoxIsChecked:
 				case AAOABObjectAction.CheckBoxIsEnabled:
@@ -193,7 +192,7 @@ namespace TA.EditorX.UI
 					{
 						return false;
 					}
-					recorderCommand.TextValue = eYsnBCRUSO.Text;
+					recorderCommand.TextValue = actionCombo.Text;
 					break;
 				case AAOABObjectAction.WriteToCSV:
 					if (!ValidateValueRowColumn())
@@ -228,7 +227,7 @@ namespace TA.EditorX.UI
 					{
 						return false;
 					}
-					UpdateControlData(eYsnBCRUSO.Text);
+					SetAssignedVariable(actionCombo.Text);
 					recorderCommand.PropertyName = folderCombo.Text;
 					break;
 				case AAOABObjectAction.GetMonthNumber:
@@ -288,7 +287,7 @@ namespace TA.EditorX.UI
 		/// </summary>
 		private bool ValidateVariableSelected()
 		{
-			if (eYsnBCRUSO.SelectedIndex == 0 || eYsnBCRUSO.Text == ProcessMemoryPatcher.DecryptStringResource(562178))
+			if (actionCombo.SelectedIndex == 0 || actionCombo.Text == ProcessMemoryPatcher.DecryptStringResource(562178))
 			{
 				MessageBox.Show(UIConstants.Msg_VariableValidation, UIConstants.msg_TitleElveRo, MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
@@ -563,7 +562,7 @@ namespace TA.EditorX.UI
 
 		private bool ValidateGetCSVRowCount()
 		{
-			if (string.IsNullOrEmpty(eYsnBCRUSO.Text))
+			if (string.IsNullOrEmpty(actionCombo.Text))
 			{
 				MessageBox.Show(ProcessMemoryPatcher.DecryptStringResource(563270), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);

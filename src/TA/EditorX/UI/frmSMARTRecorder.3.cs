@@ -37,33 +37,33 @@ namespace TA.EditorX.UI
                     case AAOABObjectAction.CaptureAnElement:
                     case AAOABObjectAction.CaptureProperty:
                     case AAOABObjectAction.CaptureAWindow:
-                        eYsnBCRUSO.Text=(GetAssignedVariable());
+                        actionCombo.Text=(GetAssignedVariable());
                         break;
                     case AAOABObjectAction.GetTableCellData:
-                        eYsnBCRUSO.Text=(GetAssignedVariable());
+                        actionCombo.Text=(GetAssignedVariable());
                         rowBox.Text=(recorderCommand.Row);
                         columnBox.Text=(recorderCommand.Column);
                         break;
                     case AAOABObjectAction.GetSelectedItem:
-                        eYsnBCRUSO.Text=(GetAssignedVariable());
+                        actionCombo.Text=(GetAssignedVariable());
                         delayTextBox.Text=(recorderCommand.TextValue);
                         break;
 
                     case AAOABObjectAction.Click:
                     case AAOABObjectAction.DoubleClick:
                         delayTextBox.Text=(recorderCommand.TextValue);
-                        ePsfeCdSma.Text=(recorderCommand.Delay);
+                        valueTextBox.Text=(recorderCommand.Delay);
                         break;
                     case AAOABObjectAction.Check:
                     case AAOABObjectAction.UnCheck:
                     case AAOABObjectAction.CheckLocalAnchor:
-                        eYsnBCRUSO.Text=(recorderCommand.StatusToSet.ToString());
+                        actionCombo.Text=(recorderCommand.StatusToSet.ToString());
                         break;
                     case AAOABObjectAction.SelectItemByPosition:
                         delayTextBox.Text=(recorderCommand.Index);
                         break;
                     case AAOABObjectAction.SelectAComboboxItem:
-                        eYsnBCRUSO.Text=(recorderCommand.TextValue);
+                        actionCombo.Text=(recorderCommand.TextValue);
                         break;
                     case AAOABObjectAction.SelectTableRow:
                         coordinateYTextBox.Text=(recorderCommand.TextValue);
@@ -78,7 +78,7 @@ namespace TA.EditorX.UI
                         delayTextBox.Text=(recorderCommand.CsvPath);
                         break;
                     case AAOABObjectAction.GetProperty:
-                        eYsnBCRUSO.Text=(GetAssignedVariable());
+                        actionCombo.Text=(GetAssignedVariable());
                         // The combo must be populated before its text is set, so the stored
                         // property name can match an entry.
                         PopulatePropertyCombo();
@@ -424,7 +424,7 @@ namespace TA.EditorX.UI
                 if (string.IsNullOrEmpty(NameTextBox.Text) || NameTextBox.Text.Trim() == string.Empty || !F2Support.IsNumber(NameTextBox.Text))
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(563952), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Object)
+                    if (playMode != PlayMode.Object)
                     {
                         tblPlayModeTab.BackgroundImage= Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564066));
                         ApplyPlayMode(PlayMode.Object, false);
@@ -448,25 +448,25 @@ namespace TA.EditorX.UI
         {
             try
             {
-                if (!F2Support.IsContainVariable(ePsfeCdSma.Text, recorderCommand.MyCommand))
+                if (!F2Support.IsContainVariable(valueTextBox.Text, recorderCommand.MyCommand))
                 {
-                    if (string.IsNullOrEmpty(ePsfeCdSma.Text.Trim()))
+                    if (string.IsNullOrEmpty(valueTextBox.Text.Trim()))
                     {
-                        ePsfeCdSma.Text=ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564102);
+                        valueTextBox.Text=ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564102);
                         return true;
                     }
-                    else if (!F2Support.IsNumber(ePsfeCdSma.Text))
+                    else if (!F2Support.IsNumber(valueTextBox.Text))
                     {
                         MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564108), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        ePsfeCdSma.Focus();
+                        valueTextBox.Focus();
                         return false;
                     }
 
                 }
-                else if (!string.IsNullOrEmpty(Validation.isValidVariable(ePsfeCdSma.Text, UIConstants.msg_TitleElveRo, recorderCommand.MyCommand)))
+                else if (!string.IsNullOrEmpty(Validation.isValidVariable(valueTextBox.Text, UIConstants.msg_TitleElveRo, recorderCommand.MyCommand)))
                 {
                     MessageBox.Show(UIConstants.Msg_ValidVarName, UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    ePsfeCdSma.Focus();
+                    valueTextBox.Focus();
                     return false;
                 }
                 return true;
@@ -496,7 +496,7 @@ namespace TA.EditorX.UI
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564232),
                         UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Image)
+                    if (playMode != PlayMode.Image)
                     {
                         tblPlayModeTab.BackgroundImage= Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564310));
                         ApplyPlayMode(PlayMode.Image, false);
@@ -510,7 +510,7 @@ namespace TA.EditorX.UI
                 if (Convert.ToInt64(PercentageTextBox.Text) < 1 || Convert.ToInt64(PercentageTextBox.Text) > 100)
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564344), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Image)
+                    if (playMode != PlayMode.Image)
                     {
                         tblPlayModeTab.BackgroundImage= Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564448));
                         ApplyPlayMode(PlayMode.Image, false);
@@ -601,7 +601,7 @@ namespace TA.EditorX.UI
                 if (string.IsNullOrEmpty(MouseXTextBox.Text) || MouseXTextBox.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564832), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Coordinate)
+                    if (playMode != PlayMode.Coordinate)
                     {
                         tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564900));
                         ApplyPlayMode(PlayMode.Coordinate, false);
@@ -613,7 +613,7 @@ namespace TA.EditorX.UI
                     !F2Support.IsNumber(MouseXTextBox.Text.Trim()))
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564944), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Coordinate)
+                    if (playMode != PlayMode.Coordinate)
                     {
                         tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565012));
                         ApplyPlayMode(PlayMode.Coordinate, false);
@@ -624,7 +624,7 @@ namespace TA.EditorX.UI
                 if (string.IsNullOrEmpty(MouseYTextBox.Text) || MouseYTextBox.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565056), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Coordinate)
+                    if (playMode != PlayMode.Coordinate)
                     {
                         tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565124));
                         ApplyPlayMode(PlayMode.Coordinate, false);
@@ -636,7 +636,7 @@ namespace TA.EditorX.UI
                     !F2Support.IsNumber(MouseYTextBox.Text.Trim()))
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565168), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (eYFR3gHITG != PlayMode.Coordinate)
+                    if (playMode != PlayMode.Coordinate)
                     {
                         tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565236));
                         ApplyPlayMode(PlayMode.Coordinate, false);
@@ -683,10 +683,10 @@ namespace TA.EditorX.UI
         {
             try
             {
-                if (eAunbsYEyB.Text == ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565392))
+                if (actionTypeCombo.Text == ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565392))
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565422), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    eAunbsYEyB.Focus();
+                    actionTypeCombo.Focus();
                     return false;
                 }
                 return true;
@@ -714,15 +714,15 @@ namespace TA.EditorX.UI
         {
             try
             {
-                eAunbsYEyB.Items.Clear();
+                actionTypeCombo.Items.Clear();
                 List<string> actionList = new List<string>();
-                if (eYFR3gHITG == PlayMode.Object)
+                if (playMode == PlayMode.Object)
                 {
                     // When no object type is stored, the smart-object defaults supply the action
                     // list.
                     if (string.IsNullOrEmpty(recorderCommand.ObjectType))
                     {
-                        actionList = recorderCommand.GetActionList(Automation.ObjectModel.StringEnum.GetStringValue(AAOABObjectType.AASmartObject), AAOABTechnologyType.AASmartTechnology);
+                        actionList = recorderCommand.GetActionList(StringEnum.GetStringValue(AAOABObjectType.AASmartObject), AAOABTechnologyType.AASmartTechnology);
                     }
                     else
                     {
@@ -734,15 +734,15 @@ namespace TA.EditorX.UI
                     actionList = recorderCommand.GetActionForImageOrMouse();
                 }
 
-                eAunbsYEyB.Items.Add(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565474));
+                actionTypeCombo.Items.Add(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(565474));
 
                 foreach (string action in actionList)
                 {
-                    eAunbsYEyB.Items.Add(action);
+                    actionTypeCombo.Items.Add(action);
                 }
 
 
-                eAunbsYEyB.SelectedIndex = 0;
+                actionTypeCombo.SelectedIndex = 0;
 
             }
             catch

@@ -17,7 +17,6 @@ using Automation.Core.CommonFiles;
 using Automation.Core.CommonFiles.Avatar;
 
 using TA.CustomControls;
-using Automation.Engine;
 using TA.EditorX.UI.AvatarRepository;
 using TA.SMARTRecording;
 
@@ -421,7 +420,7 @@ namespace TA.EditorX.UI
                 this.DetailPanel.Width = 217;
                 this.SecondaryPanel.Visible = false;
 
-                this.e5UniLtiqu.Visible = false;
+                this.recordingCaptionLabel.Visible = false;
                 this.playModeCombo.Visible = false;
                 this.tblPlayModeTab.Visible = false;
 
@@ -439,39 +438,39 @@ namespace TA.EditorX.UI
                 this.BrowseButton.Visible = false;
                 this.FourthCommandButton.Visible = false;
 
-                // Heights are reduced by eFcRXTargb so the panel, the help tip, the caption and
+                // Heights are reduced by bottomLefControls so the panel, the help tip, the caption and
                 // the form all move up by the same amount.
-                this.MainPanel2.Size = new Size(465, 318 - this.eFcRXTargb);
+                this.MainPanel2.Size = new Size(465, 318 - this.bottomLefControls);
                 this.ImageButton.Visible = false;
                 this.CoordinateButton.Visible = false;
-                this.HelpTip.Top = this.HelpTip.Top - this.eFcRXTargb;
+                this.HelpTip.Top = this.HelpTip.Top - this.bottomLefControls;
                 this.HelpTip.Visible = true;
                 this.HelpTip.BringToFront();
 
-                this.ModeCaption.Top = this.ModeCaption.Top - this.eFcRXTargb;
+                this.ModeCaption.Top = this.ModeCaption.Top - this.bottomLefControls;
 
                 if (recorderCommand.MyCommand.Group.ToLower().StartsWith(StringCollection.BuildModel))
                 {
-                    this.eRLnvUIPPH.HeaderText = this.Text = "Smart Property Viewer";
-                    this.eRLnvUIPPH.HelpIndexHowToUse = 5170;
-                    this.eRLnvUIPPH.HelpIndexExample = 5175;
+                    this.headerPanel.HeaderText = this.Text = "Smart Property Viewer";
+                    this.headerPanel.HelpIndexHowToUse = 5170;
+                    this.headerPanel.HelpIndexExample = 5175;
                 }
                 else if (recorderCommand.MyCommand.Group.ToLower().StartsWith(StringCollection.VerifyModel))
                 {
-                    this.Text = this.eRLnvUIPPH.HeaderText = "Verify Smart Object Model";
-                    this.eRLnvUIPPH.HelpIndexHowToUse = 5210;
-                    this.eRLnvUIPPH.HelpIndexExample = 5215;
+                    this.Text = this.headerPanel.HeaderText = "Verify Smart Object Model";
+                    this.headerPanel.HelpIndexHowToUse = 5210;
+                    this.headerPanel.HelpIndexExample = 5215;
                 }
                 else
                 {
-                    this.Text = this.eRLnvUIPPH.HeaderText = "Object Utilities";
-                    this.eRLnvUIPPH.HelpIndexHowToUse = 36;
-                    this.eRLnvUIPPH.HelpIndexExample = 509;
+                    this.Text = this.headerPanel.HeaderText = "Object Utilities";
+                    this.headerPanel.HelpIndexHowToUse = 36;
+                    this.headerPanel.HelpIndexExample = 509;
                 }
 
                 this.FooterLabel.Text = "DOM Publishing information";
                 this.FramePanel.Visible = false;
-                Size = new Size(500, 561 - this.eFcRXTargb);
+                Size = new Size(500, 561 - this.bottomLefControls);
             }
             catch
             {

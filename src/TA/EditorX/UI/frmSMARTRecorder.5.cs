@@ -86,9 +86,9 @@ namespace TA.EditorX.UI
                         MessageLabel.Visible = false;
                         if (CommandToCreate == StaticStrings.Control)
                         {
-                            // Control works on the global repository with Global scope. Browser
-                            // works on GlobalAvatarManager with Local scope.
-                            AvatarScope = Avatar.Scopes.Global;
+                            // Control works on the task's own avatars with Local scope. Browser
+                            // works on GlobalAvatarManager with Global scope.
+                            AvatarScope = Avatar.Scopes.Local;
                             avatarRepository = GlobalRepository;
                             avatarRepository.ResetRepository(AvatarRepository.AvatarState.New);
                             workerThread.Start();
@@ -97,7 +97,7 @@ namespace TA.EditorX.UI
                         {
                             try
                             {
-                                AvatarScope = Avatar.Scopes.Local;
+                                AvatarScope = Avatar.Scopes.Global;
                                 avatarRepository = GlobalAvatarManager;
                                 avatarRepository.ResetRepository(AvatarRepository.AvatarState.New);
                                 workerThread.Start();
@@ -541,8 +541,8 @@ namespace TA.EditorX.UI
                     // With bRefPara, the action label and combo move to the top, and the
                     // percentage controls are hidden. ShowImageMode moves them back down below the
                     // percentage box.
-                    ActionLabel.Location = new Point(7, 8);
-                    ActionCombo.Location = new Point(10, 28);
+                    actionTypeLabel.Location = new Point(7, 8);
+                    actionTypeCombo.Location = new Point(10, 28);
                     SecondaryCaption.Visible = false;
                     SecondaryLabel.Visible = false;
                     PercentageTextBox.Visible = false;
@@ -609,9 +609,9 @@ namespace TA.EditorX.UI
                     PercentageTextBox.Visible = true;
                     // The secondary caption takes the spot the action label had. The action label
                     // and combo are then stacked under the percentage box with 8 and 6 px gaps.
-                    SecondaryCaption.Location = ActionLabel.Location;
-                    ActionLabel.Top = PercentageTextBox.Location.Y + PercentageTextBox.Height + 8;
-                    ActionCombo.Top = ActionLabel.Location.Y + ActionLabel.Height + 6;
+                    SecondaryCaption.Location = actionTypeLabel.Location;
+                    actionTypeLabel.Top = PercentageTextBox.Location.Y + PercentageTextBox.Height + 8;
+                    actionTypeCombo.Top = actionTypeLabel.Location.Y + actionTypeLabel.Height + 6;
                 }
                 ModeCaption.Text = UIConstants.Msg_AttachImage;
             }
@@ -640,21 +640,21 @@ namespace TA.EditorX.UI
                         {
                             if (k == 0)
                             {
-                                PlayModeSet = PlayMode.Object;
+                                playMode = PlayMode.Object;
                                 tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(UIConstants.msg_SelecteActiveButton);
-                                ApplyPlayMode(PlayModeSet);
+                                ApplyPlayMode(playMode);
                             }
                             else if (k == 1)
                             {
-                                PlayModeSet = PlayMode.Coordinate;
+                                playMode = PlayMode.Coordinate;
                                 tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(UIConstants.imgPlayModeSelControl);
-                                ApplyPlayMode(PlayModeSet);
+                                ApplyPlayMode(playMode);
                             }
                             else if (k == 2)
                             {
-                                PlayModeSet = PlayMode.Image;
+                                playMode = PlayMode.Image;
                                 tblPlayModeTab.BackgroundImage = Automation.Common.Routines.GetImage(UIConstants.imgPlayModeSelImage);
-                                ApplyPlayMode(PlayModeSet);
+                                ApplyPlayMode(playMode);
                             }
                             return;
                         }
@@ -676,20 +676,20 @@ namespace TA.EditorX.UI
             try
             {
                 // Index 0 is the placeholder entry, so choosing it only resets the panel layout.
-                if (ActionCombo.SelectedIndex == 0)
+                if (actionTypeCombo.SelectedIndex == 0)
                 {
                     ResetPanelLayout();
                     return;
                 }
-                if (playModeCombo.SelectedItem != UIConstants.msg_SelectOne && ActionCombo.Text.Equals(StringEnum.GetStringValue(AAOABObjectAction.IconVerify)))
+                if (playModeCombo.SelectedItem != UIConstants.msg_SelectOne && actionTypeCombo.Text.Equals(StringEnum.GetStringValue(AAOABObjectAction.IconVerify)))
                 {
                     recorderCommand.SelectedAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(StringEnum.GetStringValue(AAOABObjectAction.IconVerify), typeof(AAOABObjectAction));
                     ApplyObjectAction(StringEnum.GetStringValue(AAOABObjectAction.ShowWindow));
                 }
                 else
                 {
-                    recorderCommand.SelectedAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(ActionCombo.Text, typeof(AAOABObjectAction));
-                    ApplyObjectAction(ActionCombo.Text);
+                    recorderCommand.SelectedAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(actionTypeCombo.Text, typeof(AAOABObjectAction));
+                    ApplyObjectAction(actionTypeCombo.Text);
                 }
             }
             catch

@@ -5,27 +5,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Automation;
 using System.Windows.Forms;
-using TA.EditorX.UI.HTML;
 using Automation.Common;
 using Automation.Core.CommonFiles;
 using Automation.Core.CommonFiles.Avatar;
-using Automation.Core.CommonFiles.Avatar.Shaping;
-using Automation.Core.CommonFiles.Avatar.TargetChanging;
-using Automation.Core.ConfigManager;
-using Automation.Core.EditorX;
 using Automation.ObjectAccessibility;
 using Automation.ObjectModel;
-using Automation.PluginAccessibility;
 using TA.CustomControls;
-using TA.CustomControls.LOVSupport;
-using TA.EditorX.UI.BDDParser;
-using TA.EditorX.UI.CommonFiles;
-using TA.EditorX.UI.CommonFiles.Browsers;
-using TA.EditorX.UI.SupportControls;
-using TA.EditorX.UI.XMLParser;
-using Automation.ObjectAccessibility.Slaves.VTOP;
 
 #endregion
 namespace TA.EditorX.UI
@@ -65,7 +51,7 @@ namespace TA.EditorX.UI
 
                 // The action arrives as its display string and is mapped back to the enum value;
                 // action strings with no case below leave only the reset layout.
-                AAOABObjectAction theAction = (AAOABObjectAction)Automation.ObjectModel.StringEnum.GetEnumByStringvalue(action, typeof(AAOABObjectAction));
+                AAOABObjectAction theAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(action, typeof(AAOABObjectAction));
                 switch (theAction)
                 {
                     case AAOABObjectAction.DATA_FETCH_ROW_IN_SPECIFIC_TABLE:
@@ -90,24 +76,24 @@ namespace TA.EditorX.UI
                                 // and a different set of flags from every other action here.
                                 if (action.ToString().ToLower().Contains("row"))
                                 {
-                                    F2Support.FillVariableCombo(recorderCommand.MyCommand, cboF2Support, "SYSTEM, FILE & INPUT", true, false, false, false, false, true);
+                                    F2Support.FillVariableCombo(recorderCommand.MyCommand, actionCombo, "SYSTEM, FILE & INPUT", true, false, false, false, false, true);
                                 }
                                 else
                                 {
-                                    F2Support.FillVariableCombo(recorderCommand.MyCommand, cboF2Support, "", false, false, true, false, true, true);
+                                    F2Support.FillVariableCombo(recorderCommand.MyCommand, actionCombo, "", false, false, true, false, true, true);
                                 }
                             }
                             else
                             {
-                                F2Support.FillVariableCombo(recorderCommand.MyCommand, cboF2Support, "", false, false, true, false, true, true);
+                                F2Support.FillVariableCombo(recorderCommand.MyCommand, actionCombo, "", false, false, true, false, true, true);
                             }
-                            cboF2Support.SelectedIndex = 0;
-                            cboF2Support.DropDownStyle = ComboBoxStyle.DropDownList;
-                            cboF2Support.EnableF2Support = false;
+                            actionCombo.SelectedIndex = 0;
+                            actionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+                            actionCombo.EnableF2Support = false;
                             // In object analysis or image play mode the detail panel is pushed
                             // below the object image, one pixel under its bottom edge.
-                            if (playModeCombo.SelectedItem == "OBJECT ANALYSIS" || currentPlayMode == PlayMode.Image)
-                                actionDetailPanel.Location = new Point(actionDetailPanel.Location.X, pbObjectImage.Top + pbObjectImage.Height + 1);
+                            if (playModeCombo.SelectedItem == "OBJECT ANALYSIS" || playMode == PlayMode.Image)
+                                actionDetailPanel.Location = new Point(actionDetailPanel.Location.X, actionTypeCombo.Top + actionTypeCombo.Height + 1);
                             if (type.Equals(AAOABObjectType.AALITYPE_WEBPAGE) || type.Equals(AAOABObjectType.AALITYPE_WINEDIT))
                             {
                                 if (theAction == AAOABObjectAction.SELECT_RADIO_BUTTON_BASED_ON_VALUE)
@@ -148,14 +134,14 @@ namespace TA.EditorX.UI
                         // box, source combo and action button shown below.
                         percentagePanel.Height = 95;
                         pathLabel.Visible = true;
-                        tbSubText.Visible = true;
-                        comboSource.Visible = true;
+                        valueTextBox.Visible = true;
+                        pathValueLabel.Visible = true;
                         actionButton.Visible = true;
                         ClearPanelInputs(percentagePanel);
-                        comboSource.Text = "ASSIGN AS VARIABLE";
+                        pathValueLabel.Text = "ASSIGN AS VARIABLE";
                         // Same object-image rule as above, but with a 5 pixel gap under the image.
-                        if (playModeCombo.SelectedItem == "OBJECT ANALYSIS" || currentPlayMode == PlayMode.Image)
-                            percentagePanel.Location = new Point(percentagePanel.Location.X, pbObjectImage.Location.Y + pbObjectImage.Height + 5);
+                        if (playModeCombo.SelectedItem == "OBJECT ANALYSIS" || playMode == PlayMode.Image)
+                            percentagePanel.Location = new Point(percentagePanel.Location.X, actionTypeCombo.Location.Y + actionTypeCombo.Height + 5);
                         percentagePanel.BringToFront();
                         break;
 
@@ -207,21 +193,21 @@ namespace TA.EditorX.UI
                             // which this empty catch absorbs before the binding is dropped.
                             try
                             {
-                                cboF2Support.Items.Clear();
-                                cboF2Support.DataSource = null;
+                                actionCombo.Items.Clear();
+                                actionCombo.DataSource = null;
                             }
                             catch
                             {
                             }
                             // Unlike the fixed lists elsewhere, this combo is editable and filled
                             // with the items of the selected object node.
-                            cboF2Support.DropDownStyle = ComboBoxStyle.DropDown;
-                            cboF2Support.EnableF2Support = true;
+                            actionCombo.DropDownStyle = ComboBoxStyle.DropDown;
+                            actionCombo.EnableF2Support = true;
                             if (recorderCommand.AAObjNode != null)
                             {
                                 foreach (AAObjectItem item in recorderCommand.AAObjNode.Items)
                                 {
-                                    cboF2Support.Items.Add(item.Item);
+                                    actionCombo.Items.Add(item.Item);
                                 }
                             }
                         }
@@ -246,10 +232,10 @@ namespace TA.EditorX.UI
                     case AAOABObjectAction.ASSERT_PROPERTY_VALUE:
                         thumbnailHostPanel.Visible = true;
                         actionDetailPanel.Visible = true;
-                        F2Support.FillVariableCombo(recorderCommand.MyCommand, cboF2Support, "", false, false, true, false, true, true);
-                        cboF2Support.SelectedIndex = 0;
-                        cboF2Support.DropDownStyle = ComboBoxStyle.DropDownList;
-                        cboF2Support.EnableF2Support = false;
+                        F2Support.FillVariableCombo(recorderCommand.MyCommand, actionCombo, "", false, false, true, false, true, true);
+                        actionCombo.SelectedIndex = 0;
+                        actionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+                        actionCombo.EnableF2Support = false;
                         // The detail panel sits one pixel below the thumbnail host panel, which is
                         // shown for this action only.
                         actionDetailPanel.Location = new Point(actionDetailPanel.Location.X, thumbnailHostPanel.Location.Y + thumbnailHostPanel.Height + 1);
@@ -390,9 +376,9 @@ namespace TA.EditorX.UI
                 delayTextBox.Location = new Point(2, 24);
                 percentagePanel.Height = 46;
                 pathLabel.Visible = false;
-                tbSubText.Visible = false;
-                comboSource.Visible = false;
-                comboSource.Text = "SOURCE";
+                valueTextBox.Visible = false;
+                pathValueLabel.Visible = false;
+                pathValueLabel.Text = "SOURCE";
                 actionButton.Visible = false;
                 // Removing a handler that is not attached does nothing, so this call is harmless
                 // when no random action was chosen before.

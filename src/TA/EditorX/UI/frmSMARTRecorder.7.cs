@@ -234,21 +234,21 @@ namespace TA.EditorX.UI
                 switch (playModeCombo.SelectedItem)
                 {
                     case "Object":
-                        iPlayMode = PlayMode.Object;
+                        playMode = PlayMode.Object;
                         this.tblPlayModeTab.BackgroundImage = Routines.GetImage("Object-cap-");
                         break;
                     case "Coordinate":
-                        iPlayMode = PlayMode.Coordinate;
+                        playMode = PlayMode.Coordinate;
                         this.tblPlayModeTab.BackgroundImage = Routines.GetImage("Coord-cap-");
                         break;
                     case "Image":
-                        iPlayMode = PlayMode.Image;
+                        playMode = PlayMode.Image;
                         this.tblPlayModeTab.BackgroundImage = Routines.GetImage("Image-cap-");
                         break;
                 }
-                // An unrecognised item leaves iPlayMode unchanged, and that previous mode is
+                // An unrecognised item leaves playMode unchanged, and that previous mode is
                 // applied again.
-                ApplyPlayMode(iPlayMode, true);
+                ApplyPlayMode(playMode, true);
                 LoadActionItems();
             }
             catch { }
@@ -302,6 +302,7 @@ namespace TA.EditorX.UI
                                 recorderCommand.ImageIndicator = imgObj;
                                 recorderCommand.ImageFile = imgObj;
                                 recorderCommand.AAObjNode = objNode;
+                                RefreshDetails();
                             }
                         }
                     }
@@ -616,7 +617,7 @@ namespace TA.EditorX.UI
                     if (!postValue)
                     {
                         recorderCommand.AvatarId = avatarCombo.SelectedValue.ToString();
-                        recorderCommand.WindowTitle = avatarInfo.AvatarName;
+                        recorderCommand.WindowTitle = avatarInfo.WindowTitle;
                         try
                         {
                             // Enum.Parse throws on an unknown technology name. The error is
@@ -677,9 +678,7 @@ namespace TA.EditorX.UI
             if (e.KeyCode == Keys.F2)
             {
                 Control objSnder = (Control)sender;
-                // This compares the exact runtime type name, so TextBox subclasses skip this
-                // branch and reach the plain TextBox branch below.
-                if (objSnder.GetType().ToString().Equals("System.Windows.Forms.TextBox"))
+                if (objSnder is AATextBox)
                 {
 
                     AATextBox objCOB = (AATextBox)objSnder;
@@ -708,7 +707,7 @@ namespace TA.EditorX.UI
                 }
 
 
-                else if (objSnder.GetType().ToString().Equals("TA.Controls.AACombobox"))
+                else if (objSnder is AACombobox)
                 {
                     AACombobox objCOB = (AACombobox)objSnder;
                     if (objCOB.EnableF2Support)

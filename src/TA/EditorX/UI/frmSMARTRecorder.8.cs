@@ -61,7 +61,7 @@ namespace TA.EditorX.UI {
                             // Reads the window's size before capturing, so the recapture check can
                             // compare it against the stored avatar. Right minus Left gives the
                             // width and Bottom minus Top gives the height.
-                            Automation.ObjectModel.RECT wndRect;
+                            TA.EditorX.UI.Shared.RECT wndRect;
                             var windowHandle = TA.EditorX.UI.Shared.VisibleWindowList.FindWindow(null, k);
                             TA.EditorX.UI.Shared.Capture.GetWindowRect(windowHandle, out wndRect);
 

@@ -8,31 +8,12 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
-using TA.BaseLogging;
-using TA.EditorX.Properties;
-using TA.DataTierLibrary;
-using TA.PluginBaseLibrary;
-using TA.PluginData;
-using TA.RepoSynchronizationLib;
-using TA.Utility;
-using TA.Utility.Constants;
 using Automation.Common;
-using Automation.Common.ObjectIdentification;
-using Automation.Common.Recorder;
 using Automation.ObjectModel;
-using TA.Plugin.Utility.IDUtility;
-using TA.Plugin.Utility.ESUtility;
 using Automation.ObjectAccessibility;
 using TA.CustomControls;
-using TA.CaptureX;
-using TA.MiscUtility;
 using System.Diagnostics.CodeAnalysis;
-using TA.DataLib;
 using System.Drawing.Printing;
-using TA.PluginAccessibility;
-using TA.ImageProvider;
-using TA.Utility.Analyzers;
-using TA.Utility.Serialization;
 
 namespace TA.EditorX.UI
 {
@@ -64,6 +45,9 @@ namespace TA.EditorX.UI
             IfLoopCheckPoint = 0,
             SMARTRecorder = 1,
             BulkEdit = 2,
+            Undefined = 3,
+            Editor = 4,
+            IntellipFileEditor = 5,
         }
 
         private enum PlayMode
@@ -71,7 +55,33 @@ namespace TA.EditorX.UI
             Object = 0,
             Coordinate = 1,
             Image = 2,
+            [HiddenDescription(570464)]
+            Window = 3,
+            [HiddenDescription(570492)]
+            LocalAvatar = 4,
+            [HiddenDescription(570520)]
+            GlobalAvatar = 5,
+            Test = 6,
+            Avatar = 7,
         }
+
+        /// <summary>
+        /// The description of a source kind: the hidden name that the source radios give it.
+        /// </summary>
+        [AttributeUsage(AttributeTargets.Field)]
+        private sealed class HiddenDescriptionAttribute : System.ComponentModel.DescriptionAttribute
+        {
+            public HiddenDescriptionAttribute(int id)
+                : base(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(id))
+            {
+            }
+        }
+
+        /// <summary>Runs a step of the avatar list on the form's thread.</summary>
+        private delegate void delegagteSetMainImageProperties();
+
+        /// <summary>Adds an avatar thumbnail to a panel on the panel's thread.</summary>
+        public delegate void AddAvatarThumbHandler(ref FlowLayoutPanel flwPanel, AvatarControl objAvatarCnt);
 
         private enum TypeOfCommad
         {

@@ -982,7 +982,7 @@ namespace TA.EditorX.UI
                 this.BackgroundViewer.Size = new global::System.Drawing.Size(16, 16);
                 this.BackgroundViewer.TabIndex = 260;
                 this.BackgroundViewer.Click += new global::System.EventHandler(this.SaveChanges);
-                this.BackgroundViewer.MouseEnter += new global::System.EventHandler(this.OnMainViewerEnter);
+                this.BackgroundViewer.MouseEnter += new global::System.EventHandler(this.OnBackgroundViewerEnter);
                 this.BackgroundViewer.MouseLeave += new global::System.EventHandler(this.OnMainViewerLeave);
                 // 
                 // objectHeaderFlow
@@ -1717,7 +1717,7 @@ namespace TA.EditorX.UI
                 this.windowTitleCombo.Size = new global::System.Drawing.Size(340, 25);
                 this.windowTitleCombo.TabIndex = 252;
                 this.windowTitleCombo.ToolTip = "";
-                this.windowTitleCombo.OnRefreshClick += new global::System.EventHandler(this.OnWindowTitleRefreshClick);
+                this.windowTitleCombo.OnRefreshClick += new global::System.EventHandler(this.OnRefreshClick);
                 this.windowTitleCombo.OnLeaveComboBox += new global::System.EventHandler(this.OnWindowTitleChanged);
                 this.windowTitleCombo.OnComboBoxKeyDown += new global::System.Windows.Forms.KeyEventHandler(this.HandleF2Support);
                 this.windowTitleCombo.OnSelectedIndexChanged += new global::System.EventHandler(this.OnWindowTitleCommitted);
@@ -1802,7 +1802,7 @@ namespace TA.EditorX.UI
                 this.AvatarHostPanel.Name = global::ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(577206);
                 this.AvatarHostPanel.Size = new global::System.Drawing.Size(450, 189);
                 this.AvatarHostPanel.TabIndex = 0;
-                this.AvatarHostPanel.Paint += new global::System.Windows.Forms.PaintEventHandler(this.OnAvatarHostPaint);
+                this.AvatarHostPanel.Paint += new global::System.Windows.Forms.PaintEventHandler(this.OnPanelPaint);
                 // 
                 // AvatarView
                 // 
@@ -2278,7 +2278,7 @@ namespace TA.EditorX.UI
                 this.footerPanel.Size = new global::System.Drawing.Size(762, 37);
                 this.footerPanel.TabIndex = 3;
                 this.footerPanel.OnSaveClick += new global::System.EventHandler(this.OnOkClicked);
-                this.footerPanel.OnCancelClick += new global::System.EventHandler(this.OnCancelClicked);
+                this.footerPanel.OnCancelClick += new global::System.EventHandler(this.OnCancelClick);
                 // 
                 // frmSMARTRecorder
                 // 

@@ -35,7 +35,6 @@ namespace TA.EditorX.UI
         private AAObjectNode selectedObjectNode;
         public Image tempImg;
         private AAObjectAccessibility objectAccessibility;
-        private AAObjectCriteria objectCriteria;
         private string currentWindowTitle;
         private Thread workerThread;
         private Dictionary<string, Image> avatarImages;
@@ -197,11 +196,50 @@ namespace TA.EditorX.UI
         private AALabel SectionLabel;
         private AALabel TechnologyValueLabel;
         private AALabel ObjectTypeValueLabel;
+        private AACombobox actionTypeCombo;
+        private AALabel actionTypeLabel;
+        private AATextBox valueTextBox;
+        private AALabel pathValueLabel;
+        private FlowLayoutPanel objectHeaderFlow;
+        private AALabel recordingCaptionLabel;
+        private FlowLayoutPanel windowTitleFlow;
+        private AALabel instructionLabel;
+        private AALineControl dividerLine;
+        private AALabel captureModeLabel;
+        private int bottomLefControls;
+        private int heightAvtCtrl;
+        private bool postValue;
 
         private event ParameterizedThreadStart keyRepeatHandler;
         #endregion
 
 		#region Methods
+
+        #region Constructor
+        /// <summary>
+        /// Opens the editor on a SMART recorder command.
+        /// </summary>
+        /// <param name="command">The command to edit; OK writes the edits into it.</param>
+        /// <param name="from">Where the editor was opened from.</param>
+        public frmSMARTRecorder(SMARTRecorderCommand command, CommandFrom from)
+        {
+            recorderCommand = command;
+            commandSource = from;
+            WindowSource = new Window();
+            ExcludedWindowTitles = new List<string>();
+            avatarRepository = new AvatarRepositoryManager(command.MyCommand.ParentTask.LocalAvatar);
+            avatarImages = new Dictionary<string, Image>();
+            avatarToolTip = new ToolTip();
+            toolTipAvatar = new ToolTip();
+            hintToolTip = new ToolTip();
+            avatarToolTipText = UIConstants.Msg_AvatarChanged;
+            avatarText = UIConstants.Msg_AvatarWindowChanged;
+            mouseYValue = 120;
+            heightAvtCtrl = 90;
+            postValue = command.MyCommand.IsModified;
+            InitializeComponent();
+        }
+        #endregion
 
         #region Events
         /// <summary>
@@ -250,7 +288,7 @@ namespace TA.EditorX.UI
 
         private void FormLoaded(object sender, EventArgs e)
         {
-            InitializeRecorderControls();
+            InitMyControls();
             // The compact layout is used whenever the dialog is not opened from the SMART
             // recorder.
             if (commandSource != CommandFrom.SMARTRecorder)
@@ -324,12 +362,12 @@ namespace TA.EditorX.UI
                     // together.
                     if (((string)playModeCombo.SelectedItem) != avatarRepository.GetValueDescription(PlayMode.Test) && recorderCommand.SelectedAction == AAOABObjectAction.PressKeyMethod)
                     {
-                        actionCombo.Text = StringEnum.GetStringValue(AAOABObjectAction.ClickXY);
+                        actionTypeCombo.Text = StringEnum.GetStringValue(AAOABObjectAction.ClickXY);
                         ApplyActionToControls(AAOABObjectAction.PressKeyMethod);
                     }
                     else
                     {
-                        actionCombo.Text = StringEnum.GetStringValue(recorderCommand.SelectedAction);
+                        actionTypeCombo.Text = StringEnum.GetStringValue(recorderCommand.SelectedAction);
                         ApplyActionToControls(recorderCommand.SelectedAction);
                     }
 
@@ -483,13 +521,13 @@ namespace TA.EditorX.UI
                 recorderCommand.PlayModeType = (SMARTRecorderBase.PlayMode)System.Enum.Parse(typeof(PlayMode), playModeCombo.SelectedItemIndex.ToString());
                 // This is the reverse of the load mapping: outside Test mode, ClickXY chosen in
                 // the combo is stored as PressKeyMethod.
-                if ((string)playModeCombo.SelectedItem != avatarRepository.GetValueDescription(PlayMode.Test) && actionCombo.Text.Equals(StringEnum.GetStringValue(AAOABObjectAction.ClickXY)))
+                if ((string)playModeCombo.SelectedItem != avatarRepository.GetValueDescription(PlayMode.Test) && actionTypeCombo.Text.Equals(StringEnum.GetStringValue(AAOABObjectAction.ClickXY)))
                 {
                     recorderCommand.SelectedAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(StringEnum.GetStringValue(AAOABObjectAction.PressKeyMethod), typeof(AAOABObjectAction));
                 }
                 else
                 {
-                    recorderCommand.SelectedAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(actionCombo.Text, typeof(AAOABObjectAction));
+                    recorderCommand.SelectedAction = (AAOABObjectAction)StringEnum.GetEnumByStringvalue(actionTypeCombo.Text, typeof(AAOABObjectAction));
                 }
 
                 // Returning here leaves the fields copied above already set on the command, but
@@ -524,6 +562,33 @@ namespace TA.EditorX.UI
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Lays out the columns of the grid's new data source and copies its rows (included flag,
+        /// value, checkpoint flag) into the command's property table, row for row.
+        /// </summary>
+        private void RefreshPropertyColumns()
+        {
+            try
+            {
+                propertyGrid.Columns[0].Width = 20;
+                propertyGrid.Columns[0].HeaderText = string.Empty;
+                propertyGrid.Columns[1].ReadOnly = true;
+                propertyGrid.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                propertyGrid.Columns[3].Visible = false;
+                propertyGrid.Columns[4].Visible = false;
+                for (int i = 0; i < propertyGrid.Rows.Count && i < recorderCommand.PropertyInfoTable.Rows.Count; i++)
+                {
+                    DataRow row = recorderCommand.PropertyInfoTable.Rows[i];
+                    row[(int)SMARTRecorderBase.TableColumn.CheckedStatus] = Convert.ToBoolean(((Image)propertyGrid.Rows[i].Cells[0].Value).Tag);
+                    row[(int)SMARTRecorderBase.TableColumn.Value] = Convert.ToString(propertyGrid.Rows[i].Cells[2].Value);
+                    row[(int)SMARTRecorderBase.TableColumn.CheckpointStatus] = Convert.ToBoolean(((Image)propertyGrid.Rows[i].Cells[4].Value).Tag);
+                }
+            }
+            catch
+            {
+            }
         }
         #endregion
         #endregion

@@ -40,6 +40,33 @@ namespace TA.EditorX.UI
 
         #endregion
 
+        #region Constructor
+
+        /// <summary>
+        /// Opens the dialog on a SMART recorder command's property table.
+        /// </summary>
+        /// <param name="command">The command whose object the properties describe.</param>
+        /// <param name="propertyTable">The rows to show; the dialog edits a copy unless in bulk edit.</param>
+        /// <param name="from">Where the recorder was opened from.</param>
+        /// <param name="onlyEnable">True when rows are only included or excluded, without tracking changed values.</param>
+        public frmSearchCriteria(SMARTRecorderCommand command, DataTable propertyTable, frmSMARTRecorder.CommandFrom from, bool onlyEnable)
+        {
+            myCommand = command;
+            objectPropertyTable = propertyTable;
+            commandFrom = from;
+            isOnlyEnable = onlyEnable;
+            imageToolTip = new ToolTip();
+            toolTip = new ToolTip();
+            avatarLocationColor = Color.Blue;
+            largeImageLocation = string.Empty;
+            InitializeComponent();
+            helpIcon.Tag = false;
+            InitTechnology();
+            Load += new EventHandler(ReLoadGrid);
+        }
+
+        #endregion
+
         #region Methods
 
         #region Property Table
@@ -208,7 +235,7 @@ namespace TA.EditorX.UI
                         currencyManager1.SuspendBinding();
                         gridSearchCriteria.Rows[rowIndex].Visible = false;
                         //object id stays visible unless its technology is excluded
-                        if (gridSearchCriteria.Rows[rowIndex].Cells[1].Value.ToString().Equals(StringEnum.GetStringValue(AAOABObjectPropertyName.OBJECTID)) && !myCommand.ObejctIdExcludeTech.Contains(myCommand.Technology))
+                        if (gridSearchCriteria.Rows[rowIndex].Cells[1].Value.ToString().Equals(StringEnum.GetStringValue(AAOABObjectPropertyName.ObjectID)) && !myCommand.ObejctIdExcludeTech.Contains(myCommand.Technology))
                         {
                             gridSearchCriteria.Rows[rowIndex].Visible = true;
                         }
@@ -312,9 +339,9 @@ namespace TA.EditorX.UI
                     if (e.ColumnIndex == 0 && e.RowIndex >= 0 && gridSearchCriteria.Rows[e.RowIndex].Cells[1].Value.ToString().ToLower() != "imagelocation")
                     {
                         Image img = null;
-                        // The state is read from the Tag of the image currently in the cell. Any
-                        // value other than "true" is treated as unchecked.
-                        if ((gridSearchCriteria.Rows[e.RowIndex].Cells[0].Value as Image).Tag.ToString().ToLower().Equals("true"))
+                        // The state is read from the Tag of the image currently in the cell: an
+                        // unchecked row becomes checked, any other becomes unchecked.
+                        if ((gridSearchCriteria.Rows[e.RowIndex].Cells[0].Value as Image).Tag.ToString().ToLower().Equals("false"))
                         {
                             img = Routines.GetImage(AutomationImage.CheckBoxChecked);
                             img.Tag = true;

@@ -4,7 +4,7 @@ using Automation.ObjectAccessibility;
 namespace Automation.Core.CommonFiles.Avatar
 {
   /// <summary>An avatar: a captured window with its image, titles and object tree.</summary>
-  public class Avatar
+  public class Avatar : Automation.Core.CommonFiles.AbstractEntry
   {
     /// <summary>What an avatar was captured as.</summary>
     public enum AvatarTypes
@@ -37,5 +37,12 @@ namespace Automation.Core.CommonFiles.Avatar
     public AvatarTypes Type;
     /// <summary>The root of the object tree (the window).</summary>
     public AAObjectNode RootNode;
+
+    /// <summary>Where an avatar is kept: the global repository or the task's own.</summary>
+    public enum Scopes
+    {
+      Global,
+      Local
+    }
   }
 }

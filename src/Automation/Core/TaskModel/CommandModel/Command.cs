@@ -157,5 +157,12 @@ namespace Automation.Core.TaskModel.CommandModel
     }
 
     #endregion
+  
+
+    /// <summary>Whether the command was written by its editor before (it holds parameters).</summary>
+    public bool IsModified
+    {
+      get { return parameters.Count > 0; }
+    }
   }
 }

@@ -23,5 +23,9 @@ namespace Automation.Core.TaskModel.CommandModel
 
     /// <summary>Checks the parameters against the command map's rules; "" when they pass, else the message to show.</summary>
     string Validate();
+  
+
+    /// <summary>Whether the command was written by its editor before (it holds parameters).</summary>
+    bool IsModified { get; }
   }
 }

@@ -437,5 +437,90 @@ namespace TA.EditorX.UI.AvatarRepository
       return node;
     }
     #endregion
+  
+
+    #region SMART recorder
+    /// <summary>The description of an enum value (its Description attribute), or its name.</summary>
+    public string GetValueDescription(Enum value)
+    {
+      System.Reflection.FieldInfo field = value.GetType().GetField(value.ToString());
+      System.ComponentModel.DescriptionAttribute[] attributes = field == null ? new System.ComponentModel.DescriptionAttribute[0]
+        : (System.ComponentModel.DescriptionAttribute[])field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
+      return attributes.Length > 0 ? attributes[0].Description : value.ToString();
+    }
+
+    /// <summary>
+    /// Whether the global avatar file can be used: true when there is none, or when it opens for
+    /// reading (readOnly) or for writing; otherwise false, after a message when showMessage.
+    /// </summary>
+    public static bool IsGlobalAvatarFileAccessible(bool showMessage, bool readOnly, Form owner, bool reserved)
+    {
+      string path = Routines.GetGlobalAvatarFilePath();
+      if (!File.Exists(path))
+      {
+        return true;
+      }
+      try
+      {
+        using (new FileStream(path, FileMode.Open, readOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite))
+        {
+        }
+        return true;
+      }
+      catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+      {
+        if (showMessage)
+        {
+          MessageBox.Show(owner, string.Format(MessageConstants.MessageBox_GlobalAvatarFileInaccessible, path), Routines.GetProductTitle(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+        return false;
+      }
+    }
+
+    /// <summary>The number of avatars in the repository.</summary>
+    public int GetTotalAvatar()
+    {
+      return avatarFile.Avatars.Count;
+    }
+
+    /// <summary>
+    /// A stamp of the avatar's current capture (a hash of its image): it changes when the avatar
+    /// is recaptured; empty for an unknown avatar.
+    /// </summary>
+    public string GetObjectAvtUniqueIdFromID(string avatarId)
+    {
+      Avatar avatar = GetAvatarFromId(avatarId);
+      if (avatar == null || avatar.Image == null)
+      {
+        return string.Empty;
+      }
+      using (MemoryStream stream = new MemoryStream())
+      using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+      {
+        avatar.Image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+        return BitConverter.ToString(md5.ComputeHash(stream.ToArray())).Replace("-", string.Empty);
+      }
+    }
+
+    /// <summary>The window title of the avatar; empty for an unknown avatar.</summary>
+    public string GetObjectAvtWindowTitleIdFromID(string avatarId)
+    {
+      Avatar avatar = GetAvatarFromId(avatarId);
+      return avatar == null ? string.Empty : avatar.WindowTitle;
+    }
+
+    /// <summary>The part of the avatar's image that shows the object; null when either is unknown.</summary>
+    public Image GetObjectImageFromObjectID(string avatarId, string objectId)
+    {
+      Avatar avatar = GetAvatarFromId(avatarId);
+      AAObjectNode node = GetObjectNodeFromObjectId(avatarId, objectId);
+      if (avatar == null || avatar.Image == null || node == null)
+      {
+        return null;
+      }
+      Rectangle area = Rectangle.Intersect(new Rectangle(node.objNode.Left, node.objNode.Top, node.objNode.Width, node.objNode.Height), new Rectangle(Point.Empty, avatar.Image.Size));
+      return area.Width <= 0 || area.Height <= 0 ? null : new Bitmap(avatar.Image).Clone(area, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+    }
+    #endregion
   }
 }

@@ -112,5 +112,62 @@ namespace TA.EditorX.UI.Shared
       }
       return IntPtr.Zero;
     }
+  
+
+    /// <summary>The screen rectangle of the window with that title; empty if there is none.</summary>
+    public static Rectangle GetWindowRectangle(string windowTitle)
+    {
+      Rectangle area;
+      return X11Desktop.GetWindowRect(X11Desktop.FindWindow(null, windowTitle), out area) ? area : Rectangle.Empty;
+    }
+
+    /// <summary>
+    /// Shows the window with that title and lets the user click a point in it: the point's
+    /// screen coordinates go into the two boxes, and the window's image is returned. Null, with
+    /// error set, when there is no such window or the user cancels.
+    /// </summary>
+    public static Image MouseClickCommand(string windowTitle, TextBox xBox, TextBox yBox, string caption, ref string error)
+    {
+      Bitmap image = CaptureWindow(windowTitle);
+      if (image == null)
+      {
+        error = string.Format(Automation.Common.MessageConstants.MessageBox_WindowNotFound, windowTitle);
+        return null;
+      }
+      using (CaptureOverlay overlay = new CaptureOverlay(image, GetWindowRectangle(windowTitle), false) { Text = caption })
+      {
+        if (overlay.ShowDialog() != DialogResult.OK)
+        {
+          error = Automation.Common.MessageConstants.MessageBox_CaptureCancelled;
+          return null;
+        }
+        xBox.Text = overlay.ScreenPoint.X.ToString();
+        yBox.Text = overlay.ScreenPoint.Y.ToString();
+      }
+      return image;
+    }
+
+    /// <summary>
+    /// Shows the window with that title and lets the user drag a region over it: bitmap receives
+    /// the window's image and the region (relative to the window) is returned and written into the
+    /// four boxes (left, top, width, height). Empty when there is no such window or the user cancels.
+    /// </summary>
+    public static Rectangle CaptureArea(string windowTitle, IntPtr owner, TextBox leftBox, TextBox topBox, TextBox widthBox, TextBox heightBox, bool bringToFront, ref Bitmap bitmap)
+    {
+      bitmap = CaptureWindow(windowTitle);
+      if (bitmap == null)
+      {
+        return Rectangle.Empty;
+      }
+      using (CaptureOverlay overlay = new CaptureOverlay(bitmap, GetWindowRectangle(windowTitle), true))
+      {
+        Rectangle region = overlay.ShowDialog() == DialogResult.OK ? overlay.Region : Rectangle.Empty;
+        leftBox.Text = region.Left.ToString();
+        topBox.Text = region.Top.ToString();
+        widthBox.Text = region.Width.ToString();
+        heightBox.Text = region.Height.ToString();
+        return region;
+      }
+    }
   }
 }

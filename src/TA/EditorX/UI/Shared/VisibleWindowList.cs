@@ -34,5 +34,30 @@ namespace TA.EditorX.UI.Shared
     {
       return X11Desktop.FindWindow(className, title).ToInt32();
     }
+  
+
+    /// <summary>Raises the window with that class (when given) and title above the others.</summary>
+    public void BringToFront(string className, string title)
+    {
+      IntPtr window = X11Desktop.FindWindow(className, title);
+      if (window != IntPtr.Zero)
+      {
+        X11Desktop.SetForegroundWindow(window);
+        System.Windows.Forms.Application.DoEvents();
+      }
+    }
+
+    /// <summary>Shows (show = true) or hides the application's main form around a capture.</summary>
+    public void ShowHideMainWindow(bool show)
+    {
+      if (System.Windows.Forms.Application.OpenForms.Count > 0)
+      {
+        System.Windows.Forms.Form main = System.Windows.Forms.Application.OpenForms[0];
+        if (!main.InvokeRequired && !main.IsDisposed && !main.Modal)
+        {
+          main.Visible = show;
+        }
+      }
+    }
   }
 }
