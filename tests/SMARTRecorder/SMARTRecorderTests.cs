@@ -20,9 +20,9 @@ namespace TA.EditorX.Tests.SMARTRecorder
 
     private readonly Form target;
     private readonly Button targetButton;
-    private readonly Command command;
-    private readonly SMARTRecorderCommand recorderCommand;
-    private readonly frmSMARTRecorder recorder;
+    private Command command;
+    private SMARTRecorderCommand recorderCommand;
+    private frmSMARTRecorder recorder;
 
     /// <summary>A window to record from, and the recorder on a new command of a new task.</summary>
     public SMARTRecorderTests()
@@ -31,7 +31,17 @@ namespace TA.EditorX.Tests.SMARTRecorder
       targetButton = new Button { Name = "btnTarget", Text = "Go", Location = new Point(40, 50), Size = new Size(100, 40) };
       target.Controls.Add(targetButton);
       target.Show();
-      command = new Command(new Task(), "SMARTRecorder", string.Empty);
+      OpenRecorder(new Task());
+    }
+
+    /// <summary>Opens the recorder, as the SMART recorder does, on a new command of the task.</summary>
+    private void OpenRecorder(Task task)
+    {
+      if (recorder != null)
+      {
+        recorder.Dispose();
+      }
+      command = new Command(task, "SMARTRecorder", string.Empty);
       recorderCommand = new SMARTRecorderCommand(command);
       recorder = new frmSMARTRecorder(recorderCommand, frmSMARTRecorder.CommandFrom.SMARTRecorder);
       recorder.StartPosition = FormStartPosition.Manual;
@@ -52,7 +62,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
 
     private T Get<T>(string field)
     {
-      return (T)typeof(frmSMARTRecorder).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(recorder);
+      return (T)typeof(frmSMARTRecorder).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(recorder);
     }
 
     private static void Raise(Control control, string method, EventArgs e)
@@ -177,6 +187,109 @@ namespace TA.EditorX.Tests.SMARTRecorder
       Assert.Equal(DialogResult.Cancel, recorder.DialogResult);
       Assert.Empty(command.Parameters);
       Assert.False(command.IsModified);
+    }
+
+    #endregion
+
+    #region Play modes
+
+    [Fact]
+    public void CoordinateModeTakesTheClickRelativeToTheWindow()
+    {
+      Raise(Get<TableLayoutPanel>("tblPlayModeTab"), "OnMouseClick", Left(new Point(120, 10)));
+      Assert.True(Get<Panel>("CoordinatePanel").Visible);
+      Assert.False(Get<Panel>("ObjectPanel").Visible);
+
+      Get<AAComboRefresh>("WindowCombo").SelectedText = target.Text;
+      Answering(() => Raise(Get<AACommandButton>("CoordinateButton"), "OnMouseDown", Left(new Point(5, 5))), form =>
+        Raise(form, "OnMouseUp", Left(new Point(30, 40))));
+
+      Assert.True(recorder.Visible);
+      Assert.Equal("30", Get<AATextBox>("MouseXTextBox").Text);
+      Assert.Equal("40", Get<AATextBox>("MouseYTextBox").Text);
+    }
+
+    #endregion
+
+    #region Search criteria
+
+    [Fact]
+    public void SearchCriteriaReturnsIncludedRowsAndEditedValues()
+    {
+      CaptureTargetButton();
+
+      Answering(() => Raise(Get<PictureBox>("ImagePreview"), "OnClick", EventArgs.Empty), form =>
+      {
+        Assert.IsType<frmSearchCriteria>(form);
+        DataGridView grid = (DataGridView)typeof(frmSearchCriteria).GetField("gridSearchCriteria", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        Assert.Equal(5, grid.Rows.Count);
+        Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(0, 2));
+        Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(0, 1));
+        grid.CurrentCell = grid.Rows[0].Cells[2];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = "renamed";
+        grid.EndEdit();
+        ((AACommandButton)typeof(frmSearchCriteria).GetField("cButtonOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+      });
+
+      Assert.Equal(new[] { "+Name=renamed", "Class Name=Button", "+Text=Go", "Role=PushButton", "Bounds=40,50,100,40" }, GridProperties());
+      DataRow text = recorderCommand.PropertyInfoTable.Rows[2];
+      Assert.True((bool)text[SMARTRecorderBase.TableColumn.CheckedStatus.ToString()]);
+    }
+
+    #endregion
+
+    #region Avatar source
+
+    [Fact]
+    public void LocalAvatarListsTheTasksAvatarsAndSelectsTheClickedObject()
+    {
+      string path = System.IO.Path.GetTempFileName();
+      try
+      {
+        Automation.ObjectAccessibility.AAObjectNode window = new Automation.ObjectAccessibility.AAObjectNode();
+        window.objNode.Name = "Form1";
+        window.objNode.UniqueID = "W1";
+        window.objNode.Width = 200;
+        window.objNode.Height = 100;
+        Automation.ObjectAccessibility.AAObjectNode ok = new Automation.ObjectAccessibility.AAObjectNode();
+        ok.objNode.Name = "btnOk";
+        ok.objNode.UniqueID = "O1";
+        ok.objNode.Left = 20;
+        ok.objNode.Top = 30;
+        ok.objNode.Width = 50;
+        ok.objNode.Height = 20;
+        ok.objNode.Properties.Add(new Automation.ObjectModel.AAOABObjectProperty("Name", "btnOk"));
+        window.Children.Add(ok);
+        Automation.Core.CommonFiles.Avatar.AvatarFile file = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
+        file.Avatars.Add(new Automation.Core.CommonFiles.Avatar.Avatar { ID = "A1", Name = "App_Title", WindowTitle = "Title", Technology = "AADotNet", Image = new Bitmap(200, 100), RootNode = window });
+        file.Save();
+        Task task = new Task();
+        task.LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
+        OpenRecorder(task);
+
+        RadioButton local = Get<RadioButton>("LocalAvatarRadio");
+        Assert.True(local.Enabled);
+        local.PerformClick();
+        AACombobox avatars = Get<AACombobox>("avatarCombo");
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (string.IsNullOrEmpty(recorderCommand.AvatarId) && DateTime.Now < end)
+        {
+          Application.DoEvents();
+        }
+        Assert.Equal("A1", recorderCommand.AvatarId);
+        Assert.Equal("Title", recorderCommand.WindowTitle);
+
+        Raise(Get<AvatarControl>("AvatarView"), "OnMouseClick", Left(new Point(30, 35)));
+
+        Assert.Equal("O1", recorderCommand.AAObjNode.objNode.UniqueID);
+        Assert.Equal("O1", recorderCommand.ObjectId);
+        Assert.Equal(new Size(50, 20), Get<PictureBox>("PreviewPicture").BackgroundImage.Size);
+      }
+      finally
+      {
+        System.IO.File.Delete(path);
+      }
     }
 
     #endregion
