@@ -31,17 +31,17 @@ namespace TA.EditorX.Tests.SMARTRecorder
       targetButton = new Button { Name = "btnTarget", Text = "Go", Location = new Point(40, 50), Size = new Size(100, 40) };
       target.Controls.Add(targetButton);
       target.Show();
-      OpenRecorder(new Task());
+      OpenRecorder(new Command(new Task(), "SMARTRecorder", string.Empty));
     }
 
-    /// <summary>Opens the recorder, as the SMART recorder does, on a new command of the task.</summary>
-    private void OpenRecorder(Task task)
+    /// <summary>Opens the recorder on a command, as the SMART recorder does.</summary>
+    private void OpenRecorder(Command edited)
     {
       if (recorder != null)
       {
         recorder.Dispose();
       }
-      command = new Command(task, "SMARTRecorder", string.Empty);
+      command = edited;
       recorderCommand = new SMARTRecorderCommand(command);
       recorder = new frmSMARTRecorder(recorderCommand, frmSMARTRecorder.CommandFrom.SMARTRecorder);
       recorder.StartPosition = FormStartPosition.Manual;
@@ -160,6 +160,26 @@ namespace TA.EditorX.Tests.SMARTRecorder
     }
 
     [Fact]
+    public void ASavedCommandReopensWithItsWaitObjectAndProperties()
+    {
+      CaptureTargetButton();
+      List<string> captured = GridProperties();
+      recorderCommand.CommandSource = SMARTRecorderBase.CommandSourceType.Window;
+      recorderCommand.WindowTitle = target.Text;
+      recorderCommand.Wait = "10";
+      recorderCommand.SaveCommand();
+      Assert.True(command.IsModified);
+
+      OpenRecorder(command);
+
+      Assert.Equal("10", Get<AATextBox>("NameTextBox").Text);
+      Assert.Equal(captured, GridProperties());
+      Assert.Equal("btnTarget", recorderCommand.AAObjNode.objNode.Name);
+      Assert.Equal(target.Text, recorderCommand.WindowTitle);
+      Assert.Equal(targetButton.Size, recorderCommand.ImageFile.Size);
+    }
+
+    [Fact]
     public void OkChecksWindowWaitAndObjectAndKeepsTheDialogOpen()
     {
       Assert.Equal(new[] { UIConstants.Msg_SelectCorrectWin }, ClickOk());
@@ -266,7 +286,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
         file.Save();
         Task task = new Task();
         task.LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
-        OpenRecorder(task);
+        OpenRecorder(new Command(task, "SMARTRecorder", string.Empty));
 
         RadioButton local = Get<RadioButton>("LocalAvatarRadio");
         Assert.True(local.Enabled);

@@ -168,11 +168,36 @@ namespace TA.SMARTRecording
             ImageIndicator = ReadImage("ImageIndicator");
             string table = Read("PropertyInfoTable");
             PropertyInfoTable = CreatePropertyTable();
+            objectNode = null;
             if (table.Length > 0)
             {
                 PropertyInfoTable = new DataTable();
                 PropertyInfoTable.ReadXml(new StringReader(table));
+                objectNode = ReadObjectNode();
             }
+        }
+
+        /// <summary>The command's object as its property table describes it.</summary>
+        private AAObjectNode ReadObjectNode()
+        {
+            AAObjectNode node = new AAObjectNode();
+            node.objNode.UniqueID = ObjectId;
+            node.objNode.WindowTitle = WindowTitle;
+            foreach (DataRow row in PropertyInfoTable.Rows)
+            {
+                string name = Convert.ToString(row[(int)TableColumn.Property]);
+                string value = Convert.ToString(row[(int)TableColumn.Value]);
+                node.objNode.Properties.Add(new AAOABObjectProperty(name, value));
+                if (name == AAOABObjectPropertyName.Name.ToString())
+                {
+                    node.objNode.Name = value;
+                }
+                if (Convert.ToBoolean(row[(int)TableColumn.CheckedStatus]))
+                {
+                    node.SearchCriteria.Add(name);
+                }
+            }
+            return node;
         }
 
         /// <summary>Writes the values into the command's parameters.</summary>
