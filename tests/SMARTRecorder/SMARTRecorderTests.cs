@@ -12,6 +12,9 @@ using TA.EditorX.UI;
 using TA.SMARTRecording;
 using Xunit;
 
+// The tests open windows and answer modal dialogs on the one X display: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TA.EditorX.Tests.SMARTRecorder
 {
   public class SMARTRecorderTests : IDisposable
@@ -97,6 +100,10 @@ namespace TA.EditorX.Tests.SMARTRecorder
         {
           foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
           {
+            if (form.InvokeRequired)
+            {
+              continue;
+            }
             if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
             {
               FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
