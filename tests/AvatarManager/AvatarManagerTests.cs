@@ -13,6 +13,9 @@ using TA.CustomControls;
 using TA.Main;
 using Xunit;
 
+// Mono's forms are not safe on several threads at once: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TA.EditorX.Tests.AvatarManager
 {
   public class AvatarManagerTests
@@ -21,8 +24,8 @@ namespace TA.EditorX.Tests.AvatarManager
 
     #region Helpers
     /// <summary>
-    /// The one thread that runs the tests' forms (the toolkit delivers a worker's completion to
-    /// the first thread that made a form, so all forms live on one thread).
+    /// The one thread that runs the tests' forms. Its context posts to a control of its own (mono's
+    /// forms context posts to the first thread that made a control, which may be another test's).
     /// </summary>
     private static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
 
@@ -31,6 +34,10 @@ namespace TA.EditorX.Tests.AvatarManager
       var work = new System.Collections.Concurrent.BlockingCollection<Action>();
       Thread thread = new Thread(() =>
       {
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+        Control marshal = new Control();
+        marshal.CreateControl();
+        SynchronizationContext.SetSynchronizationContext(new UiContext(marshal));
         foreach (Action action in work.GetConsumingEnumerable())
         {
           action();
@@ -40,6 +47,31 @@ namespace TA.EditorX.Tests.AvatarManager
       thread.SetApartmentState(ApartmentState.STA);
       thread.Start();
       return work;
+    }
+
+    private sealed class UiContext : SynchronizationContext
+    {
+      private readonly Control marshal;
+
+      public UiContext(Control marshal)
+      {
+        this.marshal = marshal;
+      }
+
+      public override void Post(SendOrPostCallback callback, object state)
+      {
+        marshal.BeginInvoke(callback, state);
+      }
+
+      public override void Send(SendOrPostCallback callback, object state)
+      {
+        marshal.Invoke(callback, state);
+      }
+
+      public override SynchronizationContext CreateCopy()
+      {
+        return this;
+      }
     }
 
     /// <summary>Runs the body on the forms' thread, with a window to capture shown.</summary>
@@ -94,6 +126,13 @@ namespace TA.EditorX.Tests.AvatarManager
       }
     }
 
+    /// <summary>Lets the form's threads and queued calls finish (a second).</summary>
+    private static void Settle()
+    {
+      DateTime settled = DateTime.Now.AddSeconds(1);
+      Pump(() => DateTime.Now > settled);
+    }
+
     /// <summary>A new global avatar file, set as the global one; it holds copies of the given avatars.</summary>
     private static string NewGlobalFile(params Avatar[] avatars)
     {
@@ -110,7 +149,7 @@ namespace TA.EditorX.Tests.AvatarManager
       frmAvatarManager manager = new frmAvatarManager();
       manager.Show();
       Pump(() => !Get<System.ComponentModel.BackgroundWorker>(manager, "LoadWorker").IsBusy && Get<Form>(manager, "LoadingForm") != null && Get<Form>(manager, "LoadingForm").IsDisposed);
-      Application.DoEvents();
+      Settle();
       return manager;
     }
 
@@ -269,6 +308,85 @@ namespace TA.EditorX.Tests.AvatarManager
       });
     }
 
+    [Fact]
+    public void ExportWritesGlobalAndLocalAvatarsToOneFileAndImportBringsThemIntoAFreshGlobalFile()
+    {
+      NewGlobalFile(Sample("first"), Sample("second"));
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          // The file dialogs' filters are hidden strings; their tokens are no valid filter, so the menus stop there.
+          Assert.IsType<ArgumentException>(Record.Exception(() => Get<ToolStripMenuItem>(manager, "MenuRename").PerformClick()));
+          Assert.IsType<ArgumentException>(Record.Exception(() => Get<ToolStripMenuItem>(manager, "MenuRemoveAvatar").PerformClick()));
+        }
+      });
+      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager global = Repository(Routines.GetGlobalAvatarFilePath());
+      TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager local = Repository(Path.GetTempFileName());
+      local.MoveAvatar(global, global.AvatarList.First().Key);
+      string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+      string[] ids = global.AvatarList.Select(a => a.Key).ToArray();
+      Assert.True(global.ExportAvatarToFile(export, ids) && local.ExportAvatarToFile(export, ids));
+
+      string fresh = NewGlobalFile();
+      global = Repository(fresh);
+      local = Repository(Path.GetTempFileName());
+      List<string> imported;
+      Assert.True(local.ImportAvatarToFile(export, new Dictionary<string, string>(), out imported));
+      global.SyncAvatarFiles(local);
+      AvatarFile saved = new AvatarFile(fresh);
+      saved.Load();
+      Assert.Equal(new[] { "second", "first" }, saved.Avatars.Select(a => a.WindowTitle));
+      Assert.Equal(ids.Reverse(), imported);
+    }
+
+    private static TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager Repository(string file)
+    {
+      return new TA.EditorX.UI.AvatarRepository.AvatarRepositoryManager(new AvatarFile(file));
+    }
+
+    [Fact]
+    public void ClickOnThePreviewFindsTheObjectThereAndItsDetailsEndInTheLicenceRefusal()
+    {
+      NewGlobalFile();
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          CreateAvatar(manager);
+          Automation.ObjectAccessibility.AAOABObject button = Get<AAAvatarAccessBridge.AvatarInfo>(manager, "selectedAvatar").FirstChild.Children
+            .Select(n => n.objNode).Single(o => o.Name == "okButton");
+          AvatarControl preview = Get<AvatarControl>(manager, "AvatarPreview");
+          typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(preview, new object[] { new MouseEventArgs(MouseButtons.Left, 1, button.Left + 5, button.Top + 5, 0) });
+          DataGridView found = Get<DataGridView>(manager, "AvatarGrid");
+          Assert.Contains(found.Rows.Cast<DataGridViewRow>(), r => "Name".Equals(r.Cells["Key"].Value) && "okButton".Equals(r.Cells["Value"].Value));
+          Assert.Equal(0, Get<DataGridView>(manager, "propertiesGrid").Rows.Count);
+        }
+      });
+    }
+
+    [Fact]
+    public void ClosingWithUnsavedChangesAsksYesSavesNoDiscards()
+    {
+      foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+      {
+        string file = NewGlobalFile();
+        WithTarget(target =>
+        {
+          frmAvatarManager manager = Open();
+          CreateAvatar(manager);
+          Func<string> question = AnswerMessage(answer);
+          manager.Close();
+          Assert.Equal(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(536772), question());
+          Assert.True(manager.IsDisposed);
+        });
+        AvatarFile saved = new AvatarFile(file);
+        saved.Load();
+        Assert.Equal(answer == DialogResult.Yes ? 1 : 0, saved.Avatars.Count);
+      }
+    }
+
     /// <summary>Creates an avatar of the target window with New.</summary>
     private static void CreateAvatar(frmAvatarManager manager)
     {
@@ -281,6 +399,7 @@ namespace TA.EditorX.Tests.AvatarManager
       });
       Get<AACommandButton>(manager, "OkButton").PerformClick();
       Pump(() => thumbnails.Controls.Count == count + 1);
+      Settle();
       Assert.True(Get<AACommandButton>(manager, "ButtonNew").ButtonEnabled);
     }
 

@@ -12,9 +12,6 @@ using TA.EditorX.UI;
 using TA.SMARTRecording;
 using Xunit;
 
-// The tests open windows and answer modal dialogs on the one X display: they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TA.EditorX.Tests.SMARTRecorder
 {
   public class SMARTRecorderTests : IDisposable
