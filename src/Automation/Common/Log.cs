@@ -16,7 +16,9 @@ namespace Automation.Common
       TestEditor,
       AvatarDesigner,
       Avatar_Manager,
-      AvatarManager
+      AvatarManager,
+      EditorX,
+      AALib
     }
 
     /// <summary>The kind of an entry.</summary>

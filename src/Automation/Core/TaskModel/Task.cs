@@ -16,5 +16,11 @@ namespace Automation.Core.TaskModel
 
     /// <summary>The task's commands, in the order they run.</summary>
     public System.Collections.Generic.List<CommandModel.ICommand> Commands { get; } = new System.Collections.Generic.List<CommandModel.ICommand>();
+
+    /// <summary>The task's own (local) avatars; a task without a file has none.</summary>
+    public Automation.Core.CommonFiles.Avatar.AvatarFile LocalAvatar { get; set; } = new Automation.Core.CommonFiles.Avatar.AvatarFile();
+
+    /// <summary>The windows that the task's commands refer to.</summary>
+    public WindowModel.WindowCollection Windows { get; } = new WindowModel.WindowCollection();
   }
 }
