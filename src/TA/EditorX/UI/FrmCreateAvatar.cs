@@ -120,6 +120,17 @@ namespace TA.EditorX.UI
 
     private static AAObjectNode ToNode(CapturedObject captured, string parent, string windowTitle, AAOABTechnologyType technology)
     {
+      AAObjectNode node = ToObjectNode(captured, parent, windowTitle, technology);
+      foreach (CapturedObject child in captured.Children)
+      {
+        node.Children.Add(ToNode(child, node.objNode.Name, windowTitle, technology));
+      }
+      return node;
+    }
+
+    /// <summary>The object node of a captured object with its identity and properties, without its children.</summary>
+    internal static AAObjectNode ToObjectNode(CapturedObject captured, string parent, string windowTitle, AAOABTechnologyType technology)
+    {
       AAObjectNode node = new AAObjectNode();
       AAOABObject obj = node.objNode;
       obj.Name = string.IsNullOrEmpty(captured.Name) ? captured.Text : captured.Name;
@@ -140,10 +151,6 @@ namespace TA.EditorX.UI
       obj.Properties.Add(new AAOABObjectProperty("Class Name", captured.Type));
       obj.Properties.Add(new AAOABObjectProperty("Text", captured.Text ?? string.Empty));
       obj.Properties.Add(new AAOABObjectProperty("Bounds", string.Format("{0},{1},{2},{3}", obj.Left, obj.Top, obj.Width, obj.Height)));
-      foreach (CapturedObject child in captured.Children)
-      {
-        node.Children.Add(ToNode(child, obj.Name, windowTitle, technology));
-      }
       return node;
     }
 

@@ -119,27 +119,12 @@ namespace TA.EditorX.UI
         /// <summary>The object node of a captured object, with its identity and properties.</summary>
         private AAObjectNode ToNode(CapturedObject captured, string windowTitle, bool ownWindow)
         {
-            AAObjectNode node = new AAObjectNode();
+            AAObjectNode node = FrmCreateAvatar.ToObjectNode(captured,
+                ownWindow ? Path.GetFileNameWithoutExtension(Application.ExecutablePath) : string.Empty, windowTitle,
+                ownWindow ? AAOABTechnologyType.AADotNet : technology.techType);
             AAOABObject obj = node.objNode;
-            obj.Name = string.IsNullOrEmpty(captured.Name) ? captured.Text : captured.Name;
-            obj.UniqueID = Guid.NewGuid().ToString("N");
-            obj.Parent = ownWindow ? Path.GetFileNameWithoutExtension(Application.ExecutablePath) : string.Empty;
-            obj.WindowTitle = windowTitle;
-            obj.Role = captured.Role;
-            obj.Technology = new AAOABTechnology { techType = ownWindow ? AAOABTechnologyType.AADotNet : technology.techType };
-            obj.Left = captured.Bounds.Left;
-            obj.Top = captured.Bounds.Top;
-            obj.Width = captured.Bounds.Width;
-            obj.Height = captured.Bounds.Height;
-            obj.Attributes.Add(new AAOABObjectProperty(AAOABObjectPropertyName.Name.ToString(), obj.Name));
-            obj.Attributes.Add(new AAOABObjectProperty(AAOABObjectPropertyName.Role.ToString(), obj.Role.ToString()));
-            obj.Attributes.Add(new AAOABObjectProperty(AAOABObjectPropertyName.WindowTitle.ToString(), windowTitle));
-            obj.Attributes.Add(new AAOABObjectProperty(AAOABObjectPropertyName.ObjectID.ToString(), obj.UniqueID));
-            obj.Properties.Add(new AAOABObjectProperty("Name", obj.Name));
-            obj.Properties.Add(new AAOABObjectProperty("Class Name", captured.Type));
-            obj.Properties.Add(new AAOABObjectProperty("Text", captured.Text ?? string.Empty));
-            obj.Properties.Add(new AAOABObjectProperty("Role", obj.Role.ToString()));
-            obj.Properties.Add(new AAOABObjectProperty("Bounds", string.Format("{0},{1},{2},{3}", obj.Left, obj.Top, obj.Width, obj.Height)));
+            // The picker lists the role among the properties, before the bounds.
+            obj.Properties.Insert(obj.Properties.Count - 1, new AAOABObjectProperty("Role", obj.Role.ToString()));
             if (!string.IsNullOrEmpty(AvatarVersion))
             {
                 obj.Properties.Add(new AAOABObjectProperty("Version", AvatarVersion));
