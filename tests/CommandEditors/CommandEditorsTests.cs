@@ -41,32 +41,16 @@ namespace TA.EditorX.Tests.CommandEditors
     /// </summary>
     private static List<string> Answering(Action action, string pick = null)
     {
-      List<string> messages = new List<string>();
-      using (Timer timer = new Timer { Interval = 50 })
+      return ModalDialogs.Answering(action, form =>
       {
-        timer.Tick += delegate
+        if (form.Text == F2Support.SelectorTitle)
         {
-          foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-          {
-            if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
-            {
-              FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-              messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
-              form.Close();
-            }
-            else if (form.Text == F2Support.SelectorTitle)
-            {
-              ListBox list = form.Controls.OfType<ListBox>().Single();
-              list.SelectedItem = pick;
-              Assert.Equal(pick, list.SelectedItem);
-              form.Controls.OfType<Button>().Single(b => b.Name == "btnOK").PerformClick();
-            }
-          }
-        };
-        timer.Start();
-        action();
-      }
-      return messages;
+          ListBox list = form.Controls.OfType<ListBox>().Single();
+          list.SelectedItem = pick;
+          Assert.Equal(pick, list.SelectedItem);
+          form.Controls.OfType<Button>().Single(b => b.Name == "btnOK").PerformClick();
+        }
+      });
     }
 
     private static T Open<T>(T form) where T : Form

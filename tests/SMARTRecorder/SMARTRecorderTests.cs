@@ -82,49 +82,12 @@ namespace TA.EditorX.Tests.SMARTRecorder
       return new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
     }
 
-    /// <summary>
-    /// Runs <paramref name="action"/> while a timer answers the modal windows it opens: each
-    /// message box is read and closed, any other form is passed to <paramref name="answer"/>
-    /// once. Returns the texts of the message boxes.
-    /// </summary>
-    private static List<string> Answering(Action action, Action<Form> answer = null)
-    {
-      List<string> messages = new List<string>();
-      List<Form> answered = new List<Form>();
-      using (Timer timer = new Timer { Interval = 100 })
-      {
-        timer.Tick += delegate
-        {
-          foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-          {
-            if (form.InvokeRequired)
-            {
-              continue;
-            }
-            if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
-            {
-              FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-              messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
-              form.Close();
-            }
-            else if (form.Modal && !answered.Contains(form) && answer != null)
-            {
-              answered.Add(form);
-              answer(form);
-            }
-          }
-        };
-        timer.Start();
-        action();
-      }
-      return messages;
-    }
 
     /// <summary>Chooses the target window and picks its button with the object picker.</summary>
     private void CaptureTargetButton()
     {
       Get<AAComboRefresh>("WindowCombo").SelectedText = target.Text;
-      Answering(() => Raise(Get<AACommandButton>("commandButton"), "OnMouseDown", Left(new Point(5, 5))), form =>
+      ModalDialogs.Answering(() => Raise(Get<AACommandButton>("commandButton"), "OnMouseDown", Left(new Point(5, 5))), form =>
       {
         Assert.IsType<frmSMARTFocus>(form);
         Point point = targetButton.PointToScreen(new Point(10, 10));
@@ -134,7 +97,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
 
     private List<string> ClickOk()
     {
-      return Answering(() => Get<AAFooterPanel>("footerPanel").aabtnSave.PerformClick());
+      return ModalDialogs.Answering(() => Get<AAFooterPanel>("footerPanel").aabtnSave.PerformClick());
     }
 
     /// <summary>The rows of the recorder's property grid, as name=value, "+" before those included.</summary>
@@ -225,7 +188,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
       Assert.False(Get<Panel>("ObjectPanel").Visible);
 
       Get<AAComboRefresh>("WindowCombo").SelectedText = target.Text;
-      Answering(() => Raise(Get<AACommandButton>("CoordinateButton"), "OnMouseDown", Left(new Point(5, 5))), form =>
+      ModalDialogs.Answering(() => Raise(Get<AACommandButton>("CoordinateButton"), "OnMouseDown", Left(new Point(5, 5))), form =>
         Raise(form, "OnMouseUp", Left(new Point(30, 40))));
 
       Assert.True(recorder.Visible);
@@ -242,7 +205,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
     {
       CaptureTargetButton();
 
-      Answering(() => Raise(Get<PictureBox>("ImagePreview"), "OnClick", EventArgs.Empty), form =>
+      ModalDialogs.Answering(() => Raise(Get<PictureBox>("ImagePreview"), "OnClick", EventArgs.Empty), form =>
       {
         Assert.IsType<frmSearchCriteria>(form);
         DataGridView grid = (DataGridView)typeof(frmSearchCriteria).GetField("gridSearchCriteria", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
