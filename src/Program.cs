@@ -47,7 +47,7 @@ namespace TA.EditorX
           return EditCommand("SMARTRecorder", command => OpenSMARTRecorder(command, args.Length > 1 ? args[1] : null));
         default:
           Console.WriteLine("Usage: TA.EditorX.exe <tool> [arguments]");
-          Console.WriteLine("Tools: " + (Tools.Length == 0 ? "(none yet)" : string.Join(", ", Tools)));
+          Console.WriteLine("Tools: " + string.Join(", ", Tools));
           return tool.Length == 0 ? 0 : 1;
       }
     }

@@ -1,5 +1,8 @@
-// Stand-in for the obfuscator's runtime (string hiding). It reveals no hidden text:
-// DecryptStringResource gives a token that names the id, so equal ids give equal strings.
+// Stand-in for the obfuscator's runtime. It reveals no hidden text: DecryptStringResource gives
+// a token that names the id, so equal ids give equal strings. DecryptAndVerify, an opaque
+// predicate, gives per id the value under which the guarded code runs. TypeResolver resolves a
+// type token to the type it names, the declaring type of the method that calls it (the one whose
+// static constructor makes the licence check), whatever this build's token table holds.
 namespace ProcessMemory
 {
   /// <summary>Stand-in for the obfuscator's string and control-flow runtime.</summary>
@@ -27,11 +30,11 @@ namespace LicenseResources
   /// <summary>Stand-in for the obfuscator's type-token resolver.</summary>
   public static class TypeResolver
   {
-    /// <summary>Resolves a TypeDef metadata token of the calling assembly's module.</summary>
+    /// <summary>Resolves a type token to the type it names: the calling method's declaring type.</summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static System.RuntimeTypeHandle ResolveTypeHandle(int token)
     {
-      return System.Reflection.Assembly.GetCallingAssembly().ManifestModule.ResolveType(token).TypeHandle;
+      return new System.Diagnostics.StackFrame(1).GetMethod().DeclaringType.TypeHandle;
     }
   }
 }

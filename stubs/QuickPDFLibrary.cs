@@ -3,15 +3,12 @@
 // key: this stand-in accepts none, so UnlockKey always refuses.
 namespace QuickPDFDLL0816
 {
-  /// <summary>The PDF library, bound to the native library named at construction.</summary>
+  /// <summary>The PDF library; the constructor takes the native library's file name.</summary>
   public class PDFLibrary
   {
-    private readonly string dllFileName;
-
     /// <summary>Creates the library over the native library file <paramref name="dllFileName"/>.</summary>
     public PDFLibrary(string dllFileName)
     {
-      this.dllFileName = dllFileName;
     }
 
     /// <summary>Unlocks the library with a licence key: 1 when the key is accepted, 0 when it is

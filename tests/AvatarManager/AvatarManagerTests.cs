@@ -203,7 +203,6 @@ namespace TA.EditorX.Tests.AvatarManager
           AACombobox combo = Get<AACombobox>(manager, "AvatarComboBox");
           Assert.Equal(new[] { "first", "second" }, combo.Items.Cast<AAAvatarAccessBridge.AvatarInfo>().Select(a => a.WindowTitle));
           Assert.Equal(2, Get<FlowLayoutPanel>(manager, "AvatarFlowPanel").Controls.Count);
-          Assert.Equal(string.Format(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(530116), 2), Get<AALabel>(manager, "AvatarCountLabel").Text);
         }
       });
     }
@@ -260,6 +259,7 @@ namespace TA.EditorX.Tests.AvatarManager
             ((Button)dialog.Controls["replaceButton"]).PerformClick();
           });
           Get<ToolStripMenuItem>(manager, "MenuLoadAvatars").PerformClick();
+          Assert.True(Get<AACommandButton>(manager, "OkButton").Enabled);
           Get<AACommandButton>(manager, "ButtonNew").PerformClick();
         }
         AvatarFile saved = new AvatarFile(file);

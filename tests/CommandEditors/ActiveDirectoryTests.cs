@@ -21,6 +21,7 @@ namespace TA.EditorX.Tests.CommandEditors
     private readonly FrmActiveDir form;
     private readonly Timer driver = new Timer { Interval = 100 };
     private string[] pick;
+    private string answer = "OK";
     private string message;
 
     public ActiveDirectoryTests()
@@ -47,7 +48,7 @@ namespace TA.EditorX.Tests.CommandEditors
 
     /// <summary>
     /// Runs while a dialog is open: in the directory browser, opens the nodes of
-    /// <see cref="pick"/> one by one, selects the last and clicks OK; a message box is read into
+    /// <see cref="pick"/> one by one, selects the last and clicks <see cref="answer"/>; a message box is read into
     /// <see cref="message"/> and closed.
     /// </summary>
     private void DriveDialogs(object sender, EventArgs e)
@@ -76,7 +77,7 @@ namespace TA.EditorX.Tests.CommandEditors
           pick = null;
           // Clicked after this tick returns, so that the timer ticks again while the message
           // box that closing the browser may show is open.
-          open.BeginInvoke((Action)open.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick);
+          open.BeginInvoke((Action)open.Controls.OfType<Button>().Single(b => b.Text == answer).PerformClick);
         }
         else if (open.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
         {
@@ -108,6 +109,17 @@ namespace TA.EditorX.Tests.CommandEditors
       row.Selected = true;
       Field<AACommandButton>("cancelButton").PerformClick();
       Assert.Empty(groups.Items);
+    }
+
+    [Fact]
+    public void AddThenCancelAddsNothingAndShowsNoMessage()
+    {
+      pick = new[] { "dc=ta", "ou=Groups", "cn=Sales" };
+      answer = "Cancel";
+      Field<AACommandButton>("okButton").PerformClick();
+      Application.DoEvents();
+      Assert.Null(message);
+      Assert.Empty(Field<AAListView>("entryList").Items);
     }
 
     [Fact]

@@ -29,6 +29,8 @@ namespace TA.EditorX.Tests.Licensing
       AssertRefused(() => new frmConfirmFileOverwrite("a.atmn"));
       AssertRefused(() => StringEnum.GetStringValue(DayOfWeek.Monday));
       AssertRefused(() => new DataGridViewCheckBoxColumnHeaderCell());
+      AssertRefused(() => new frmFtpSftp());
+      AssertRefused(() => new FrmManageWindowsControl());
     }
 
     [Fact]

@@ -7,6 +7,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Automation.Core.TaskModel.CommandModel;
 using mshtml;
 using TA.EditorX.UI;
@@ -35,7 +36,7 @@ namespace TA.EditorX.Tests.WebRecorder
     {
       Directory.CreateDirectory(dir);
       File.WriteAllText(Path.Combine(dir, "a.html"), "<html><head><title>Page A</title></head><body>A <a id=\"toB\" href=\"b.html\">B</a> " +
-        "<a id=\"newB\" href=\"b.html\" target=\"_blank\">B</a></body></html>");
+        "<a id=\"newB\" href=\"b.html\" target=\"_blank\">B</a> <a id=\"toMissing\" href=\"missing.html\">M</a></body></html>");
       File.WriteAllText(Path.Combine(dir, "b.html"), "<html><head><title>Page B</title></head><body>B</body></html>");
       File.WriteAllText(Path.Combine(dir, "frames.html"), "<html><head><title>Frames</title></head><body>" +
         "<iframe name=\"f1\" id=\"if1\" src=\"b.html\"></iframe><iframe name=\"f2\" src=\"b.html\"></iframe></body></html>");
@@ -291,25 +292,46 @@ namespace TA.EditorX.Tests.WebRecorder
         Click(WRLogger.FrmToolBarDeligate, "goBackCommandButtonEx");
         Click(WRLogger.FrmToolBarDeligate, "nextCaptureCommandButtonEx");
         Assert.True(WRLogger.FrmToolBarDeligate.IsDisposed);
-        List<ICommand> saved = WRLogger.LoadTask(Path.Combine(dir, "t.atmn")).Commands;
-        Assert.Equal(new[] { "OpenWebPage", "GoBack" }, saved.Select(c => c.Name));
+        XmlDocument file = new XmlDocument();
+        file.Load(Path.Combine(dir, "t.atmn"));
+        XmlElement[] saved = file.DocumentElement.SelectNodes("Command").Cast<XmlElement>().ToArray();
+        Assert.Equal(new[] { "OpenWebPage", "GoBack" }, saved.Select(c => c.GetAttribute("Name")));
         Assert.Equal(WRLogger.WebRecorderTask.Commands.Select(c => c.GetParameter(ControllerConstants.HtmlObject)),
-          saved.Select(c => c.GetParameter(ControllerConstants.HtmlObject)));
+          saved.Select(c => c.SelectSingleNode("Parameter[@Name='" + ControllerConstants.HtmlObject + "']").InnerText));
       });
     }
 
     [Fact]
-    public void PageThatCannotBeLoadedAsksAndOnNoShowsTheErrorAndTheWindowsAgain()
+    public void LinkToAPageThatCannotBeLoadedAsksAndOnNoNamesThatPageAndShowsTheWindowsAgain()
     {
       OnWindowThread(() =>
       {
         List<string> texts = new List<string>();
-        IERecorder recorder = null;
-        WithDialogs(() => recorder = Start("missing.html"), Answer(DialogResult.No, texts), Answer(DialogResult.OK, texts));
+        IERecorder recorder = Start("a.html");
+        WithDialogs(() =>
+        {
+          Click(Window(recorder), "toMissing");
+          WRLogger.WaitForPageToLoad(recorder.IE);
+        }, Answer(DialogResult.No, texts), Answer(DialogResult.OK, texts));
         Assert.Equal(WebStringEnum.GetStringValue(WebRecorderErrorMessages.IEEncouteredProblem), texts[0]);
-        Assert.Contains(Path.Combine(dir, "missing.html"), texts[1]);
+        Assert.Contains(Url("missing.html"), texts[1]);
         Assert.True(WRLogger.IsNavigateErrorOccured);
         Assert.True(WRLogger.FrmToolBarDeligate.Visible && recorder.IE.Visible);
+      });
+    }
+
+    [Fact]
+    public void ExtractDataDialogGivesTheToolbarAndTheBrowserBackWhenItCloses()
+    {
+      OnWindowThread(() =>
+      {
+        IERecorder recorder = Start("a.html");
+        WithDialogs(() => Click(WRLogger.FrmToolBarDeligate, "navigateToCommandButtonEx"), dialog =>
+        {
+          Assert.False(WRLogger.FrmToolBarDeligate.Enabled || recorder.IE.Visible);
+          ((Button)dialog.CancelButton).PerformClick();
+        });
+        Assert.True(WRLogger.FrmToolBarDeligate.Enabled && recorder.IE.Visible);
       });
     }
 

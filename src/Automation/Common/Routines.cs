@@ -28,7 +28,7 @@ namespace Automation.Common
     /// <summary>The product's title, as shown in message box captions.</summary>
     public static string GetProductTitle()
     {
-      return "Testing Anywhere";
+      return TA.EditorX.UI.UIConstants.ElveRo;
     }
 
     /// <summary>The folder the application runs from, without a trailing separator.</summary>

@@ -18,22 +18,33 @@ namespace TA.CustomControls
 
     private readonly ToolTip toolTip = new ToolTip();
     private Image backGroundImage;
+    private string buttonText;
+    private Font buttonTextFont;
+    private bool buttonEnabled = true;
+    private bool paintingBase;
 
     /// <summary>Raised when the button is clicked while it is enabled.</summary>
     public event EventHandler OnButtonClick;
 
-    /// <summary>The button's caption.</summary>
+    /// <summary>The button's caption, drawn in place of Text when it is set.</summary>
     public string ButtonText
     {
-      get { return Text; }
-      set { Text = value; }
+      get { return buttonText; }
+      set { buttonText = value; Invalidate(); }
     }
 
-    /// <summary>The caption's font.</summary>
+    /// <summary>The caption's font; the button's Font when it is not set.</summary>
     public Font ButtonTextFont
     {
-      get { return Font; }
-      set { Font = value; }
+      get { return buttonTextFont; }
+      set { buttonTextFont = value; Invalidate(); }
+    }
+
+    /// <summary>The text of the control; empty while the button is drawn under a ButtonText caption.</summary>
+    public override string Text
+    {
+      get { return paintingBase ? string.Empty : base.Text; }
+      set { base.Text = value; }
     }
 
     /// <summary>The image drawn behind the caption while the button is enabled.</summary>
@@ -49,8 +60,8 @@ namespace TA.CustomControls
     /// <summary>Whether the button takes clicks.</summary>
     public bool ButtonEnabled
     {
-      get { return Enabled; }
-      set { Enabled = value; Image = value ? backGroundImage : ButtonDisableImage ?? backGroundImage; }
+      get { return buttonEnabled; }
+      set { buttonEnabled = Enabled = value; Image = value ? backGroundImage : ButtonDisableImage ?? backGroundImage; }
     }
 
     /// <summary>Whether the button is drawn as the form's default button.</summary>
@@ -72,6 +83,25 @@ namespace TA.CustomControls
     {
       get { return toolTip.GetToolTip(this); }
       set { toolTip.SetToolTip(this, value); }
+    }
+
+    /// <summary>Draws the button, and over it the ButtonText caption when it is set.</summary>
+    protected override void OnPaint(PaintEventArgs pevent)
+    {
+      paintingBase = !string.IsNullOrEmpty(buttonText);
+      try
+      {
+        base.OnPaint(pevent);
+      }
+      finally
+      {
+        paintingBase = false;
+      }
+      if (!string.IsNullOrEmpty(buttonText))
+      {
+        TextRenderer.DrawText(pevent.Graphics, buttonText, buttonTextFont ?? Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+          TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+      }
     }
 
     /// <summary>Raises OnButtonClick after Click.</summary>

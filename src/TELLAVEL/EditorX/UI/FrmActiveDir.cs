@@ -9,7 +9,7 @@ namespace TA.EditorX.UI
     public partial class FrmActiveDir : Form
     {
         /// <summary>
-        /// Runs when the browse dialog closes. It adds a list entry only when the chosen object's
+        /// Runs when the browse dialog closes with OK. It adds a list entry only when the chosen object's
         /// schema class name is "group"; any other choice shows a message and leaves the
         /// list unchanged. The same group can be added more than once, since nothing checks for
         /// duplicates.
@@ -454,8 +454,11 @@ namespace TA.EditorX.UI
             {
                 this.SetPath(form, this.pathTextBox.Text);
             }
-            form.FormClosed += new FormClosedEventHandler(this.AddBrowsedObject);
             form.ShowDialog();
+            if (form.DialogResult == DialogResult.OK)
+            {
+                this.AddBrowsedObject(form, null);
+            }
         }
 
         /// <summary>

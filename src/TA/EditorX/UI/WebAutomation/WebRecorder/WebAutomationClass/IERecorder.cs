@@ -59,12 +59,12 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
 				errorMessageBox.TopMost = true;
 				errorMessageBox.TopLevel = true;
 				result = MessageBox.Show(this, WebStringEnum.GetStringValue(WebRecorderErrorMessages.IEEncouteredProblem), WRLogger.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
-			    // Answering No shows the page-load error with StartURL, flags the failure in
+			    // Answering No shows the page-load error with the failing URL, flags the failure in
 			    // WRLogger and brings the toolbar back; either answer then makes all windows
 			    // visible again and resumes recording.
 			    if (result == System.Windows.Forms.DialogResult.No)
 			    {
-			        strMessage = WebStringEnum.GetStringValue(WebRecorderErrorMessages.ErrorWhileLoadingPage).Replace("{URL}", StartURL);
+			        strMessage = WebStringEnum.GetStringValue(WebRecorderErrorMessages.ErrorWhileLoadingPage).Replace("{URL}", Convert.ToString(URL));
 			        MessageBox.Show(strMessage, WRLogger.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			        WRLogger.IsNavigateErrorOccured = true;
 			        WRLogger.ShowHideToolBarForm(true);

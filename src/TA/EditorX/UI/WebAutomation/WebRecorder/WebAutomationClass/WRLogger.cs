@@ -224,24 +224,6 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
 			doc.Save(TaskFilePath);
 		}
 
-		/// <summary>Reads a task that SaveTask wrote; parameter values come back as text.</summary>
-		public static Task LoadTask(string taskFile)
-		{
-			XmlDocument doc = new XmlDocument();
-			doc.Load(taskFile);
-			Task task = new Task();
-			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Command"))
-			{
-				Command command = new Command(task, element.GetAttribute("Name"), element.GetAttribute("Group"));
-				foreach (XmlElement parameter in element.SelectNodes("Parameter"))
-				{
-					command.SetParameter(parameter.GetAttribute("Name"), parameter.InnerText);
-				}
-				task.Commands.Add(command);
-			}
-			return task;
-		}
-
 		#endregion
 
 		#region Windows
