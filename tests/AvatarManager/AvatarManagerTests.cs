@@ -384,6 +384,62 @@ namespace TA.EditorX.Tests.AvatarManager
       }
     }
 
+    [Fact]
+    public void ACancelledCloseKeepsEveryAvatarForALaterSave()
+    {
+      string file = NewGlobalFile(Sample("first"), Sample("second"));
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          CreateAvatar(manager);
+          AAComboRefresh title = Get<AAComboRefresh>(manager, "WindowTitleCombo");
+          title.SelectedText = string.Empty;
+          Func<string> refusal = null;
+          WhenOpened(f => f.GetType().Name == "MessageBoxForm", question =>
+          {
+            refusal = AnswerMessage(DialogResult.OK);
+            question.DialogResult = DialogResult.Yes;
+            question.Close();
+          });
+          manager.Close();
+          Assert.Equal(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(537062), refusal());
+          Assert.False(manager.IsDisposed);
+          title.SelectedText = TargetTitle;
+          Get<AACommandButton>(manager, "ButtonNew").PerformClick();
+        }
+      });
+      AvatarFile saved = new AvatarFile(file);
+      saved.Load();
+      Assert.Equal(new[] { "first", "second", TargetTitle }, saved.Avatars.Select(a => a.WindowTitle));
+    }
+
+    [Fact]
+    public void AfterASaveAClickOnAThumbnailSelectsItsAvatar()
+    {
+      NewGlobalFile(Sample("first"), Sample("second"));
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = Open())
+        {
+          CreateAvatar(manager);
+          // Save as a user's click does it: the button takes the focus, then the save disables it.
+          AACommandButton save = Get<AACommandButton>(manager, "ButtonNew");
+          save.Focus();
+          save.PerformClick();
+          Settle();
+          AACombobox combo = Get<AACombobox>(manager, "AvatarComboBox");
+          foreach (Control thumbnail in Get<FlowLayoutPanel>(manager, "AvatarFlowPanel").Controls.Cast<Control>().Reverse().ToList())
+          {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+              .Invoke(thumbnail, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Settle();
+            Assert.Equal(thumbnail.Name, combo.SelectedValue);
+          }
+        }
+      });
+    }
+
     /// <summary>Creates an avatar of the target window with New.</summary>
     private static void CreateAvatar(frmAvatarManager manager)
     {

@@ -42,11 +42,16 @@ namespace TA.CustomControls
       Refresh();
     }
 
-    /// <summary>Keeps the click point.</summary>
+    /// <summary>
+    /// Keeps the click point, and takes the focus after the click's handlers: a clicked control
+    /// is focused even when the focus has left its form (Select alone moves it only within a form
+    /// that holds it).
+    /// </summary>
     protected override void OnMouseClick(MouseEventArgs e)
     {
       MouseClickPoint = e.Location;
       base.OnMouseClick(e);
+      Focus();
     }
 
     /// <summary>A control that sizes itself takes the size of its image.</summary>

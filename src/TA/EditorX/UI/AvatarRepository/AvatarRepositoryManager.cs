@@ -356,16 +356,18 @@ namespace TA.EditorX.UI.AvatarRepository
       return true;
     }
 
-    /// <summary>Closes the repository: its avatars are let go.</summary>
+    /// <summary>
+    /// Closes the repository. Its file is read and written whole, so nothing is held open; the
+    /// avatars stay, since a cancelled close leaves the form working on them.
+    /// </summary>
     public void CloseRepository()
     {
-      avatarStates.Clear();
     }
 
-    /// <summary>Releases the repository.</summary>
+    /// <summary>Releases the repository: its avatars are let go.</summary>
     public void Dispose()
     {
-      CloseRepository();
+      avatarStates.Clear();
     }
     #endregion
 
