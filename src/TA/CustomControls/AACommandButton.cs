@@ -88,7 +88,8 @@ namespace TA.CustomControls
     /// <summary>Draws the button, and over it the ButtonText caption when it is set.</summary>
     protected override void OnPaint(PaintEventArgs pevent)
     {
-      paintingBase = !string.IsNullOrEmpty(buttonText);
+      bool ownCaption = !string.IsNullOrEmpty(buttonText);
+      paintingBase = ownCaption;
       try
       {
         base.OnPaint(pevent);
@@ -97,7 +98,7 @@ namespace TA.CustomControls
       {
         paintingBase = false;
       }
-      if (!string.IsNullOrEmpty(buttonText))
+      if (ownCaption)
       {
         TextRenderer.DrawText(pevent.Graphics, buttonText, buttonTextFont ?? Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
           TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
