@@ -6,6 +6,7 @@ namespace TA.EditorX.UI
 
         private const int MaxEntryName = 256;
 
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         public struct RasEntryName
         {
             public int dwSize;
