@@ -110,10 +110,10 @@ namespace TA.EditorX.UI
                     }
 
                     // The emitted line ends at the break. The rest, starting with the space when
-                    // one was used, carries over in currentLine.
+                    // one was used, carries over in currentLine and counts toward the next line.
                     lines.Add(currentLine.ToString().Substring(0, lineLength));
                     currentLine.Remove(0, lineLength);
-                    lineLength = 0;
+                    lineLength = currentLine.Length;
                 }
             }
 
@@ -124,12 +124,14 @@ namespace TA.EditorX.UI
         private bool IsTextWiderThan(string text, float maxWidth)
         {
             // Verdana 9 pt matches the lblText font, so measured widths follow what the label
-            // draws.
-            Font font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point);
-            Graphics graphics = this.CreateGraphics();
-            if (graphics.MeasureString(text, font).Width > maxWidth)
+            // draws. Font and Graphics are released after each measurement.
+            using (Font font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point))
+            using (Graphics graphics = this.CreateGraphics())
             {
-                return true;
+                if (graphics.MeasureString(text, font).Width > maxWidth)
+                {
+                    return true;
+                }
             }
             return false;
         }
