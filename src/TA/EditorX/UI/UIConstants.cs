@@ -342,10 +342,11 @@ namespace TA.EditorX.UI
                     // shell. The shell opens it in whatever program Windows has registered for the
                     // extension, so the extension in the path above decides which viewer appears.
                     // The call returns once the viewer is launched and does not wait for it to
-                    // close. Disposing the bitmap right after is fine because the viewer reads the
-                    // file on disk, not the in-memory copy. The temp file is left in place after
-                    // the viewer opens, and the next call's Delete is what clears it.
-                    System.Diagnostics.Process.Start(path);
+                    // close; its Process object (null when no new process was started) is
+                    // released at once. Disposing the bitmap right after is fine because the
+                    // viewer reads the file on disk, not the in-memory copy. The temp file is left
+                    // in place after the viewer opens, and the next call's Delete is what clears it.
+                    System.Diagnostics.Process.Start(path)?.Dispose();
                 }
             }
             catch (Exception ex)

@@ -247,6 +247,7 @@ namespace TA.EditorX.UI
             if (this.command == null)
             {
                 this.pnlFooter_OnCancelClick(c, e);
+                return;
             }
 
             // Text made only of spaces counts as empty.
