@@ -48,23 +48,25 @@ namespace TA.EditorX.UI
         {
             // The browser starts from the browsed-path box if it has text, otherwise from the
             // directory path box, otherwise from the browser's own default.
-            ADBrowse form = new ADBrowse();
-            if (!string.IsNullOrEmpty(this.commentTextBox.Text))
+            using (ADBrowse form = new ADBrowse())
             {
-                this.SetPath(form, this.commentTextBox.Text);
-            }
-            else if (!string.IsNullOrEmpty(this.pathTextBox.Text))
-            {
-                this.SetPath(form, this.pathTextBox.Text);
-            }
-            // The dialog is modal, so the result is read only after it closes. On cancel the path
-            // box keeps its text.
-            form.ShowDialog();
-            if (form.DialogResult == DialogResult.OK)
-            {
-                // Passing null for the event args works because ApplyBrowsedPath reads only the
-                // sender.
-                this.ApplyBrowsedPath(form, null);
+                if (!string.IsNullOrEmpty(this.commentTextBox.Text))
+                {
+                    this.SetPath(form, this.commentTextBox.Text);
+                }
+                else if (!string.IsNullOrEmpty(this.pathTextBox.Text))
+                {
+                    this.SetPath(form, this.pathTextBox.Text);
+                }
+                // The dialog is modal, so the result is read only after it closes, and the dialog
+                // is disposed after that. On cancel the path box keeps its text.
+                form.ShowDialog();
+                if (form.DialogResult == DialogResult.OK)
+                {
+                    // Passing null for the event args works because ApplyBrowsedPath reads only the
+                    // sender.
+                    this.ApplyBrowsedPath(form, null);
+                }
             }
         }
 
@@ -449,15 +451,17 @@ namespace TA.EditorX.UI
         /// </summary>
         private void OnAddClick(object sender, EventArgs e)
         {
-            ADBrowse form = new ADBrowse();
-            if (!string.IsNullOrEmpty(this.pathTextBox.Text))
+            using (ADBrowse form = new ADBrowse())
             {
-                this.SetPath(form, this.pathTextBox.Text);
-            }
-            form.ShowDialog();
-            if (form.DialogResult == DialogResult.OK)
-            {
-                this.AddBrowsedObject(form, null);
+                if (!string.IsNullOrEmpty(this.pathTextBox.Text))
+                {
+                    this.SetPath(form, this.pathTextBox.Text);
+                }
+                form.ShowDialog();
+                if (form.DialogResult == DialogResult.OK)
+                {
+                    this.AddBrowsedObject(form, null);
+                }
             }
         }
 
