@@ -225,6 +225,25 @@ namespace TA.EditorX.Tests.WebRecorder
       });
     }
 
+    [Fact]
+    public void PopupAfterAPageOfALowerKeyedWindowLoadedIsRegisteredUnderTheNextFreeKey()
+    {
+      OnWindowThread(() =>
+      {
+        IERecorder recorder = Start("a.html");
+        Click(Window(recorder), "newB");
+        WRLogger.WaitForPageToLoad(IERecorder.ArrIERecorder[1].IE);
+        Click(Window(recorder), "toB");
+        WRLogger.WaitForPageToLoad(recorder.IE);
+        Assert.Equal(0, IERecorder.ArrIEIndex);
+        Click(WRLogger.FrmToolBarDeligate, "goBackCommandButtonEx");
+        Click(Window(recorder), "newB");
+        Assert.Equal(new[] { 0, 1, 2 }, IERecorder.ArrIERecorder.Keys.ToArray());
+        WRLogger.WaitForPageToLoad(IERecorder.ArrIERecorder[2].IE);
+        Assert.Equal(Url("b.html"), IERecorder.ArrIERecorder[2].IE.LocationURL);
+      });
+    }
+
     /// <summary>The frame info of the sink advised on <paramref name="doc"/>.</summary>
     private static FrameInfo Sink(object doc)
     {

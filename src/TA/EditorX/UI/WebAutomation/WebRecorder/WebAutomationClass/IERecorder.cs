@@ -495,14 +495,19 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
 		}
 
 		/// <summary>
-		/// Keys are handed out by incrementing ArrIEIndex, so each new window gets the next key and
-		/// becomes current. When called from the editor the window is neither maximized nor shown.
+		/// Keys are handed out by incrementing ArrIEIndex past the keys in use, so each new window
+		/// gets the next free key and becomes current, also when the current index has moved back to
+		/// a lower key. When called from the editor the window is neither maximized nor shown.
 		/// </summary>
 		public static void CreateIE(string url="", bool isFromEditor=false)
 		{
 			if (ArrIERecorder.Count >= 0)
 			{
 				ArrIEIndex++;
+				while (ArrIERecorder.ContainsKey(ArrIEIndex))
+				{
+					ArrIEIndex++;
+				}
 				// With NeedToRecord false the recorder is built from the url instead of the
 				// parameterless constructor.
 				ArrIERecorder.Add(ArrIEIndex, WRLogger.NeedToRecord ? new IERecorder() : new IERecorder(url));
