@@ -309,7 +309,7 @@ namespace TA.EditorX.Tests.WebRecorder
         Click(Window(recorder), "toB");
         WRLogger.WaitForPageToLoad(recorder.IE);
         Click(WRLogger.FrmToolBarDeligate, "goBackCommandButtonEx");
-        Click(WRLogger.FrmToolBarDeligate, "nextCaptureCommandButtonEx");
+        Click(WRLogger.FrmToolBarDeligate, "stopRecordingCommandButtonEx");
         Assert.True(WRLogger.FrmToolBarDeligate.IsDisposed);
         XmlDocument file = new XmlDocument();
         file.Load(Path.Combine(dir, "t.atmn"));
@@ -354,14 +354,17 @@ namespace TA.EditorX.Tests.WebRecorder
       });
     }
 
-    [Fact]
-    public void ControlCaptureButtonEndsInTheLicenceRefusal()
+    [Theory]
+    [InlineData("extractDataCommandButtonEx")]
+    [InlineData("nextCaptureCommandButtonEx")]
+    public void ControlCaptureButtonsEndInTheLicenceRefusalAndKeepRecording(string button)
     {
       OnWindowThread(() =>
       {
         Start("a.html");
-        TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() => Click(WRLogger.FrmToolBarDeligate, "extractDataCommandButtonEx"));
+        TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() => Click(WRLogger.FrmToolBarDeligate, button));
         Assert.IsType<LicenseException>(ex.InnerException);
+        Assert.False(WRLogger.FrmToolBarDeligate.IsDisposed || File.Exists(Path.Combine(dir, "t.atmn")));
       });
     }
   }

@@ -30,7 +30,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             InitializeComponent();
             // Mono takes the caption off the client area once ControlBox is turned off: the
             // toolbar gets its designed client size back.
-            ClientSize = new System.Drawing.Size(506, 28);
+            ClientSize = new System.Drawing.Size(610, 28);
         }
 
         private void FrmIEToolBar_Load(object sender, EventArgs e)
@@ -217,6 +217,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.nextCaptureCommandButtonEx = new TA.CustomControls.AACommandButton();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.insertCheckpointCommandButton = new TA.CustomControls.AACommandButton();
+            this.stopRecordingCommandButtonEx = new TA.CustomControls.AACommandButton();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -299,7 +300,27 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.nextCaptureCommandButtonEx.Text = "aacommandbutton4";
             this.nextCaptureCommandButtonEx.ToolTip = "";
             this.nextCaptureCommandButtonEx.UseVisualStyleBackColor = false;
-            this.nextCaptureCommandButtonEx.OnButtonClick += new System.EventHandler(this.stopRecordingCommandButtonEx_OnButtonClick);
+            this.nextCaptureCommandButtonEx.OnButtonClick += new System.EventHandler(this.nextCaptureCommandButtonEx_OnButtonClick);
+            // 
+            // stopRecordingCommandButtonEx
+            // 
+            this.stopRecordingCommandButtonEx.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(190)))));
+            this.stopRecordingCommandButtonEx.ButtonBackGroundImage = null;
+            this.stopRecordingCommandButtonEx.ButtonDisableImage = null;
+            this.stopRecordingCommandButtonEx.ButtonEnabled = true;
+            this.stopRecordingCommandButtonEx.ButtonText = "Stop Recording";
+            this.stopRecordingCommandButtonEx.ButtonTextFont = null;
+            this.stopRecordingCommandButtonEx.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.stopRecordingCommandButtonEx.IsDefault = false;
+            this.stopRecordingCommandButtonEx.Location = new System.Drawing.Point(508, 3);
+            this.stopRecordingCommandButtonEx.MousePointer = TA.CustomControls.AACommandButton.MouseSymbol.Hand;
+            this.stopRecordingCommandButtonEx.Name = "stopRecordingCommandButtonEx";
+            this.stopRecordingCommandButtonEx.Size = new System.Drawing.Size(98, 21);
+            this.stopRecordingCommandButtonEx.TabIndex = 9;
+            this.stopRecordingCommandButtonEx.Text = "aacommandbutton5";
+            this.stopRecordingCommandButtonEx.ToolTip = "";
+            this.stopRecordingCommandButtonEx.UseVisualStyleBackColor = false;
+            this.stopRecordingCommandButtonEx.OnButtonClick += new System.EventHandler(this.stopRecordingCommandButtonEx_OnButtonClick);
             // 
             // flowLayoutPanel1
             // 
@@ -308,10 +329,11 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.flowLayoutPanel1.Controls.Add(this.extractDataCommandButtonEx);
             this.flowLayoutPanel1.Controls.Add(this.insertCheckpointCommandButton);
             this.flowLayoutPanel1.Controls.Add(this.nextCaptureCommandButtonEx);
+            this.flowLayoutPanel1.Controls.Add(this.stopRecordingCommandButtonEx);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(506, 28);
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(610, 28);
             this.flowLayoutPanel1.TabIndex = 8;
             // 
             // insertCheckpointCommandButton
@@ -338,7 +360,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(190)))));
-            this.ClientSize = new System.Drawing.Size(506, 28);
+            this.ClientSize = new System.Drawing.Size(610, 28);
             this.ControlBox = false;
             this.Controls.Add(this.flowLayoutPanel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -362,6 +384,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
         private AACommandButton nextCaptureCommandButtonEx;
         private FlowLayoutPanel flowLayoutPanel1;
         private AACommandButton insertCheckpointCommandButton;
+        private AACommandButton stopRecordingCommandButtonEx;
         private FrmDisplayWarning m_frmDisplayWarning;
 
 	}
