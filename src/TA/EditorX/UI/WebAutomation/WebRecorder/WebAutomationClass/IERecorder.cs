@@ -396,7 +396,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
 					try
 					{
 						icp.Unadvise(Convert.ToInt32(ArrIERecorder[ArrIEIndex].CookieVal1[i]));
-						CookieVal1.Remove(ArrIERecorder[ArrIEIndex].CookieVal1[i]);
+						ArrIERecorder[ArrIEIndex].CookieVal1.RemoveAt(i);
 						break;
 					}
 					catch
@@ -488,8 +488,10 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationClass
                 WRLogger.WaitForPageToLoad(ArrIERecorder[ArrIEIndex].IE);
 				WriteIEOpenEvent(StartURL);
 			}
-			catch
+			catch (Exception ex)
 			{
+				Log.Write(Log.Modules.WebRecorder, Log.LogTypes.Exception, "Unable to start recording", string.Empty, ex);
+				throw;
 			}
 
 		}

@@ -82,9 +82,8 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
                 this.BringToFront();
             }
             if ((GetAsyncKeyState(Keys.Escape) != 0)) {
-                // Escape closes the form here only once it is fully faded, so the fade is never
-                // cut short.
-                if (this.Opacity <= 0) {
+                // Escape closes the tip while it is shown.
+                if (this.Visible) {
                     this.myTimer1.Enabled = false;
                     this.myTimer1.Dispose();
                     this.Close();

@@ -141,6 +141,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
         {
             IsDisplayWarning = false;
             this.MyTimerWarn.Enabled = false;
+            this.MyTimer.Enabled = false;
             if (IERecorder.ArrIERecorder.Count > 0) {
                 if (WRLogger.NeedToRecord) {
                     // ArrIEIndex is used as an index without a range check, so it must point into
@@ -175,7 +176,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
 
         /// <summary>
         /// Only acts when NeedToRecord is false: hiding stops following and returns to
-        /// OriginalForm, and showing hides the common form.
+        /// OriginalForm, and showing follows the cursor again and shows the common form.
         /// </summary>
         private void onFrmIEControlCaptureVisibleChanged(object sender, System.EventArgs e)
         {
@@ -186,6 +187,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
                 WRLogger.CommonForm.Activate();
                 WRLogger.ShowHideCommonForm(false);
             } else if (this.Visible & !WRLogger.NeedToRecord) {
+                MyTimer.Enabled = true;
                 WRLogger.CommonForm = OriginalForm;
                 WRLogger.ShowHideCommonForm(true);
             }

@@ -118,6 +118,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             displayDataType = frmIEExtractDataType;
             WebAutomationClass.WRLogger.MakeIEVisibleTrueorFalse(false);
             displayDataType.ShowDialog();
+            displayDataType.Dispose();
         }
 
 		private void nextCaptureCommandButtonEx_OnButtonClick(object sender, EventArgs e)
