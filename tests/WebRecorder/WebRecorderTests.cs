@@ -345,7 +345,7 @@ namespace TA.EditorX.Tests.WebRecorder
       OnWindowThread(() =>
       {
         IERecorder recorder = Start("a.html");
-        WithDialogs(() => Click(WRLogger.FrmToolBarDeligate, "navigateToCommandButtonEx"), dialog =>
+        WithDialogs(() => Click(WRLogger.FrmToolBarDeligate, "extractDataCommandButtonEx"), dialog =>
         {
           Assert.False(WRLogger.FrmToolBarDeligate.Enabled || recorder.IE.Visible);
           ((Button)dialog.CancelButton).PerformClick();
@@ -354,15 +354,13 @@ namespace TA.EditorX.Tests.WebRecorder
       });
     }
 
-    [Theory]
-    [InlineData("extractDataCommandButtonEx")]
-    [InlineData("nextCaptureCommandButtonEx")]
-    public void ControlCaptureButtonsEndInTheLicenceRefusalAndKeepRecording(string button)
+    [Fact]
+    public void NextCaptureEndsInTheLicenceRefusalAndKeepsRecording()
     {
       OnWindowThread(() =>
       {
         Start("a.html");
-        TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() => Click(WRLogger.FrmToolBarDeligate, button));
+        TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() => Click(WRLogger.FrmToolBarDeligate, "nextCaptureCommandButtonEx"));
         Assert.IsType<LicenseException>(ex.InnerException);
         Assert.False(WRLogger.FrmToolBarDeligate.IsDisposed || File.Exists(Path.Combine(dir, "t.atmn")));
       });

@@ -241,7 +241,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.goBackCommandButtonEx.Text = "aacommandbutton1";
             this.goBackCommandButtonEx.ToolTip = "";
             this.goBackCommandButtonEx.UseVisualStyleBackColor = false;
-            this.goBackCommandButtonEx.OnButtonClick += new System.EventHandler(this.navigateToCommandButtonEx_OnButtonClick);
+            this.goBackCommandButtonEx.OnButtonClick += new System.EventHandler(this.goBackCommandButtonEx_OnButtonClick);
             // 
             // navigateToCommandButtonEx
             // 
@@ -261,7 +261,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.navigateToCommandButtonEx.Text = "aacommandbutton2";
             this.navigateToCommandButtonEx.ToolTip = "";
             this.navigateToCommandButtonEx.UseVisualStyleBackColor = false;
-            this.navigateToCommandButtonEx.OnButtonClick += new System.EventHandler(this.extractDataCommandButtonEx_OnButtonClick);
+            this.navigateToCommandButtonEx.OnButtonClick += new System.EventHandler(this.navigateToCommandButtonEx_OnButtonClick);
             // 
             // extractDataCommandButtonEx
             // 
@@ -281,7 +281,7 @@ namespace TA.EditorX.UI.WebAutomation.WebRecorder.WebAutomationForms
             this.extractDataCommandButtonEx.Text = "aacommandbutton3";
             this.extractDataCommandButtonEx.ToolTip = "";
             this.extractDataCommandButtonEx.UseVisualStyleBackColor = false;
-            this.extractDataCommandButtonEx.OnButtonClick += new System.EventHandler(this.nextCaptureCommandButtonEx_OnButtonClick);
+            this.extractDataCommandButtonEx.OnButtonClick += new System.EventHandler(this.extractDataCommandButtonEx_OnButtonClick);
             // 
             // nextCaptureCommandButtonEx
             // 
