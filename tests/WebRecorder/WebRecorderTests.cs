@@ -225,6 +225,25 @@ namespace TA.EditorX.Tests.WebRecorder
       });
     }
 
+    [Fact]
+    public void PopupAfterAPageOfALowerKeyedWindowLoadedIsRegisteredUnderTheNextFreeKey()
+    {
+      OnWindowThread(() =>
+      {
+        IERecorder recorder = Start("a.html");
+        Click(Window(recorder), "newB");
+        WRLogger.WaitForPageToLoad(IERecorder.ArrIERecorder[1].IE);
+        Click(Window(recorder), "toB");
+        WRLogger.WaitForPageToLoad(recorder.IE);
+        Assert.Equal(0, IERecorder.ArrIEIndex);
+        Click(WRLogger.FrmToolBarDeligate, "goBackCommandButtonEx");
+        Click(Window(recorder), "newB");
+        Assert.Equal(new[] { 0, 1, 2 }, IERecorder.ArrIERecorder.Keys.ToArray());
+        WRLogger.WaitForPageToLoad(IERecorder.ArrIERecorder[2].IE);
+        Assert.Equal(Url("b.html"), IERecorder.ArrIERecorder[2].IE.LocationURL);
+      });
+    }
+
     /// <summary>The frame info of the sink advised on <paramref name="doc"/>.</summary>
     private static FrameInfo Sink(object doc)
     {
@@ -290,7 +309,7 @@ namespace TA.EditorX.Tests.WebRecorder
         Click(Window(recorder), "toB");
         WRLogger.WaitForPageToLoad(recorder.IE);
         Click(WRLogger.FrmToolBarDeligate, "goBackCommandButtonEx");
-        Click(WRLogger.FrmToolBarDeligate, "nextCaptureCommandButtonEx");
+        Click(WRLogger.FrmToolBarDeligate, "stopRecordingCommandButtonEx");
         Assert.True(WRLogger.FrmToolBarDeligate.IsDisposed);
         XmlDocument file = new XmlDocument();
         file.Load(Path.Combine(dir, "t.atmn"));
@@ -326,7 +345,7 @@ namespace TA.EditorX.Tests.WebRecorder
       OnWindowThread(() =>
       {
         IERecorder recorder = Start("a.html");
-        WithDialogs(() => Click(WRLogger.FrmToolBarDeligate, "navigateToCommandButtonEx"), dialog =>
+        WithDialogs(() => Click(WRLogger.FrmToolBarDeligate, "extractDataCommandButtonEx"), dialog =>
         {
           Assert.False(WRLogger.FrmToolBarDeligate.Enabled || recorder.IE.Visible);
           ((Button)dialog.CancelButton).PerformClick();
@@ -336,13 +355,14 @@ namespace TA.EditorX.Tests.WebRecorder
     }
 
     [Fact]
-    public void ControlCaptureButtonEndsInTheLicenceRefusal()
+    public void NextCaptureEndsInTheLicenceRefusalAndKeepsRecording()
     {
       OnWindowThread(() =>
       {
         Start("a.html");
-        TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() => Click(WRLogger.FrmToolBarDeligate, "extractDataCommandButtonEx"));
+        TypeInitializationException ex = Assert.Throws<TypeInitializationException>(() => Click(WRLogger.FrmToolBarDeligate, "nextCaptureCommandButtonEx"));
         Assert.IsType<LicenseException>(ex.InnerException);
+        Assert.False(WRLogger.FrmToolBarDeligate.IsDisposed || File.Exists(Path.Combine(dir, "t.atmn")));
       });
     }
   }
