@@ -27,39 +27,39 @@ namespace TA.EditorX.UI
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates dataGridViewElementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, dataGridViewElementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
-            // A 3-pixel inset on each side: a 100x24 cell at (0,0) gives a 94x18 box at (3,3).
-            this.checkBoxBounds = new Rectangle(cellBounds.Location.X + 3, cellBounds.Location.Y + 3, cellBounds.Width - 6, cellBounds.Height - 6);
+            // The glyph sits 4 pixels in from the cell's top-left corner: in a cell at (120,0) it
+            // is drawn at (124,4), and its box is the area that a click toggles.
+            System.Drawing.Point glyphLocation = new System.Drawing.Point(cellBounds.Location.X + 4, cellBounds.Location.Y + 4);
+            this.checkBoxBounds = new Rectangle(glyphLocation, CheckBoxRenderer.GetGlyphSize(graphics, CheckBoxState.UncheckedNormal));
             Boolean checkedState = this.isChecked;
             if (checkedState)
             {
                 Boolean hotChecked = this.isHot;
                 if (hotChecked)
                 {
-                    // The glyph is drawn at (4,4) on the graphics, whatever the cell's own
-                    // location.
-                    CheckBoxRenderer.DrawCheckBox(graphics, new System.Drawing.Point(4, 4), CheckBoxState.CheckedHot);
+                    CheckBoxRenderer.DrawCheckBox(graphics, glyphLocation, CheckBoxState.CheckedHot);
                     return;
                 }
-                CheckBoxRenderer.DrawCheckBox(graphics, new System.Drawing.Point(4, 4), CheckBoxState.CheckedNormal);
+                CheckBoxRenderer.DrawCheckBox(graphics, glyphLocation, CheckBoxState.CheckedNormal);
                 return;
             }
             Boolean hotUnchecked = this.isHot;
             if (hotUnchecked)
             {
-                CheckBoxRenderer.DrawCheckBox(graphics, new System.Drawing.Point(4, 4), CheckBoxState.UncheckedHot);
+                CheckBoxRenderer.DrawCheckBox(graphics, glyphLocation, CheckBoxState.UncheckedHot);
                 return;
             }
-            CheckBoxRenderer.DrawCheckBox(graphics, new System.Drawing.Point(4, 4), CheckBoxState.UncheckedNormal);
+            CheckBoxRenderer.DrawCheckBox(graphics, glyphLocation, CheckBoxState.UncheckedNormal);
         }
 
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                // The hit test uses the stored size but a fixed (3, 3) origin, because e.Location
+                // The hit test uses the glyph's size at a fixed (4, 4) origin, because e.Location
                 // is relative to the cell; checkBoxBounds is only set by Paint, so before the
                 // first paint the area is empty and every click goes to the base.
-                Rectangle hitArea = new Rectangle(new System.Drawing.Point(3, 3), this.checkBoxBounds.Size);
+                Rectangle hitArea = new Rectangle(new System.Drawing.Point(4, 4), this.checkBoxBounds.Size);
                 if (hitArea.Contains(e.Location))
                 {
                     this.isChecked = !this.isChecked;
