@@ -279,6 +279,43 @@ namespace TA.EditorX.Tests.SMARTRecorder
       }
     }
 
+    [Fact]
+    public void ASavedCommandOnAnAvatarNoLongerListedStillEnablesTheAvatarList()
+    {
+      string path = System.IO.Path.GetTempFileName();
+      try
+      {
+        Automation.ObjectAccessibility.AAObjectNode window = new Automation.ObjectAccessibility.AAObjectNode();
+        window.objNode.Name = "Form1";
+        window.objNode.UniqueID = "W1";
+        Automation.Core.CommonFiles.Avatar.AvatarFile file = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
+        file.Avatars.Add(new Automation.Core.CommonFiles.Avatar.Avatar { ID = "A1", Name = "App_Title", WindowTitle = "Title", Technology = "AADotNet", Image = new Bitmap(200, 100), RootNode = window });
+        file.Save();
+        Task task = new Task();
+        task.LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
+        OpenRecorder(new Command(task, "SMARTRecorder", string.Empty));
+        recorderCommand.CommandSource = SMARTRecorderBase.CommandSourceType.LocalAvatar;
+        recorderCommand.AvatarId = "A9";
+        recorderCommand.ObjectId = "O9";
+        recorderCommand.SaveCommand();
+
+        OpenRecorder(command);
+        AACombobox avatars = Get<AACombobox>("avatarCombo");
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!avatars.Enabled && DateTime.Now < end)
+        {
+          Application.DoEvents();
+        }
+
+        Assert.True(avatars.Enabled);
+        Assert.True(Get<AvatarControl>("AvatarView").Enabled);
+      }
+      finally
+      {
+        System.IO.File.Delete(path);
+      }
+    }
+
     #endregion
   }
 }

@@ -289,10 +289,11 @@ namespace TA.EditorX.UI
                             frmFoc.AvatarVersion = avatarVersion == "YES" ? Automation.Core.Shared.Common.ProductVersion : string.Empty;
                             frmFoc.ShowDialog();
                             // The selected node and its image are read before the focus form is
-                            // closed.
+                            // closed and disposed.
                             AAObjectNode objNode = frmFoc.iObjectNode;
                             Bitmap imgObj = frmFoc.imgObject;
                             frmFoc.Close();
+                            frmFoc.Dispose();
 
                             if (objNode != null)
                             {
@@ -421,19 +422,18 @@ namespace TA.EditorX.UI
                 // avatar and object are restored rather than defaulting to the first avatar.
                 if (postValue)
                 {
-                    if (ButtonFlow.Controls.Count > 0)
+                    if (ButtonFlow.Controls.Count > 0 && ButtonFlow.Controls.ContainsKey(recorderCommand.AvatarId))
                     {
                         // This looks the thumbnail up by name, and it works only because
                         // CreateAvatarControl names each thumbnail after its avatar ID. If no
-                        // thumbnail has that name, the lookup yields null and the rest of this
-                        // block is skipped through the catch.
+                        // thumbnail has that name, none is selected.
                         ButtonFlow.Controls[recorderCommand.AvatarId].Select();
                     }
                     if (recorderCommand.MyCommand.IsModified &&
                         !string.IsNullOrEmpty(recorderCommand.AvatarId) &&
                         !string.IsNullOrEmpty(recorderCommand.ObjectId))
                     {
-                        selectedObjectNode = avatarRepository.GetObjectNodeFromObjectId(avatarInfo.AvatarID, recorderCommand.ObjectId);
+                        selectedObjectNode = avatarRepository.GetObjectNodeFromObjectId(recorderCommand.AvatarId, recorderCommand.ObjectId);
                         string str1 = GetObjectDisplayName();
                         if (!string.IsNullOrEmpty(str1))
                         {
@@ -444,10 +444,11 @@ namespace TA.EditorX.UI
                             MessageLabel.Text = str1;
                         }
 
-                        // This must run before avatarInfo is replaced on the next line, because
-                        // the image is looked up under the previously selected avatar's ID.
-                        PreviewPicture.BackgroundImage = (Bitmap)avatarRepository.GetObjectImageFromObjectID(avatarInfo.AvatarID, recorderCommand.ObjectId);
-                        avatarInfo = avatarRepository.GetAvatarInfoFromAvatarId(recorderCommand.AvatarId);
+                        // The object and its image are looked up under the command's own avatar
+                        // ID; avatarInfo takes that avatar next, or keeps the listed one when the
+                        // repository no longer holds it.
+                        PreviewPicture.BackgroundImage = (Bitmap)avatarRepository.GetObjectImageFromObjectID(recorderCommand.AvatarId, recorderCommand.ObjectId);
+                        avatarInfo = avatarRepository.GetAvatarInfoFromAvatarId(recorderCommand.AvatarId) ?? avatarInfo;
                         // A recorded window title that differs from the avatar's title is shown in
                         // red, and the viewer is opened so the user can see the mismatch.
                         if (recorderCommand.WindowTitle != avatarInfo.WindowTitle)
