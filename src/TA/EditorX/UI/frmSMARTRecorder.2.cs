@@ -74,9 +74,9 @@ namespace TA.EditorX.UI
 			if (!WindowSource.IsWindowExists(recorderCommand.MyCommand, c, c.SelectedText, false, ExcludedWindowTitles))
 			{
 				// Only a combo drawn in red is treated as an invalid title; any other colour
-				// accepts the text as typed without setting an indicator. The test compares just
-				// the alpha channel of the colours.
-				if (windowTitleCombo.ForeColor.A != Color.Red.A)
+				// accepts the text as typed without setting an indicator. The test compares the
+				// colour of the combo box that the mismatch marks in red.
+				if (windowTitleCombo.aaCombobox1.ForeColor.ToArgb() != Color.Red.ToArgb())
 				{
 					return true;
 				}

@@ -505,9 +505,9 @@ namespace TA.EditorX.UI
                     return false;
                 }
 
-                // Text that cannot be converted to Int64 throws here and ends in the catch, which
-                // returns false.
-                if (Convert.ToInt64(PercentageTextBox.Text) < 1 || Convert.ToInt64(PercentageTextBox.Text) > 100)
+                // A variable is taken as it is; only a number is checked against the range.
+                if (!F2Support.IsValidVariable(PercentageTextBox.Text, recorderCommand.MyCommand) &&
+                    (Convert.ToInt64(PercentageTextBox.Text) < 1 || Convert.ToInt64(PercentageTextBox.Text) > 100))
                 {
                     MessageBox.Show(ProcessMemory.ProcessMemoryPatcher.DecryptStringResource(564344), UIConstants.msg_TitleElveRo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (playMode != PlayMode.Image)
