@@ -192,11 +192,12 @@ namespace TA.EditorX.UI
                 {
                     if (this.recorderCommand.hideRowName.Contains(Convert.ToString(propertyGrid.Rows[iCount].Cells[1].Value)) || (!Convert.ToBoolean((propertyGrid.Rows[iCount].Cells[0].Value as Image).Tag) && (this.commandSource == CommandFrom.SMARTRecorder)))
                     {
-                        // Binding is suspended because the grid refuses to hide the current row of
-                        // a bound table while the currency manager is active.
+                        // Binding is suspended while the row is hidden because the grid refuses to
+                        // hide the current row of a bound table while the currency manager is active.
                         CurrencyManager cm = (CurrencyManager)this.BindingContext[propertyGrid.DataSource];
                         cm.SuspendBinding();
                         propertyGrid.Rows[iCount].Visible = false;
+                        cm.ResumeBinding();
                         if (Convert.ToString(propertyGrid.Rows[iCount].Cells[1].Value).Equals(StringEnum.GetStringValue(AAOABObjectPropertyName.ObjectID)) && !recorderCommand.ObejctIdExcludeTech.Contains(recorderCommand.Technology) && Convert.ToBoolean((propertyGrid.Rows[iCount].Cells[0].Value as Image).Tag))
                         {
                             propertyGrid.Rows[iCount].Visible = true;

@@ -181,12 +181,11 @@ namespace TA.EditorX.UI
                 DataTable dtSearchCriteria = myCommand.GetPropertyDetails(AAObjectNodeData);
                 foreach (DataGridViewRow row in gridSearchCriteria.Rows)
                 {
-                    // First() throws when a grid property has no match in the captured details.
-                    // The empty catch then ends the whole pass, so rows after a missing property
-                    // are not highlighted.
+                    // A grid property with no match in the captured details gives null, which is
+                    // compared as an empty value.
                     string value = (from myRow in dtSearchCriteria.AsEnumerable()
                                     where myRow.Field<string>("Property") == row.Cells[1].Value.ToString()
-                                    select myRow.Field<string>("Value")).First();
+                                    select myRow.Field<string>("Value")).FirstOrDefault();
 
                     if (value == null)
                         value = string.Empty;
@@ -227,13 +226,14 @@ namespace TA.EditorX.UI
                     }
                     if (myCommand.hideRowName.Contains(Convert.ToString(gridSearchCriteria.Rows[rowIndex].Cells[1].Value)))
                     {
-                        // Binding is suspended before the row is hidden because DataGridView does
+                        // Binding is suspended while the row is hidden because DataGridView does
                         // not allow the row tied to the currency manager's current position to be
                         // made invisible while binding is active.
                         CurrencyManager currencyManager1 =
                         (CurrencyManager)this.BindingContext[gridSearchCriteria.DataSource];
                         currencyManager1.SuspendBinding();
                         gridSearchCriteria.Rows[rowIndex].Visible = false;
+                        currencyManager1.ResumeBinding();
                         //object id stays visible unless its technology is excluded
                         if (gridSearchCriteria.Rows[rowIndex].Cells[1].Value.ToString().Equals(StringEnum.GetStringValue(AAOABObjectPropertyName.ObjectID)) && !myCommand.ObejctIdExcludeTech.Contains(myCommand.Technology))
                         {
@@ -518,7 +518,7 @@ namespace TA.EditorX.UI
                 if (e.RowIndex > -1)
                 {
                     if (e.ColumnIndex == 0)
-                        gridSearchCriteria.Rows[e.RowIndex].Cells[4].ToolTipText = "Select all properties to find";
+                        gridSearchCriteria.Rows[e.RowIndex].Cells[0].ToolTipText = "Select all properties to find";
                 }
             }
             catch
