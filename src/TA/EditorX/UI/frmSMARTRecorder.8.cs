@@ -180,6 +180,10 @@ namespace TA.EditorX.UI {
             catch {
                 return null;
             }
+
+            finally {
+                bmpImage.Dispose();
+            }
         }
 
         /// <summary>
@@ -575,6 +579,8 @@ namespace TA.EditorX.UI {
                     propertyGrid.DataSource = dtTempPropertyInfo;
                     RefreshPropertyColumns();
                 }
+
+                frmTemp.Dispose();
             }
         }
 
@@ -712,8 +718,10 @@ namespace TA.EditorX.UI {
             }
 
             e.DrawBackground();
-            // e.Index is -1 when there is no item to draw, and Items[-1] would then throw.
-            e.Graphics.DrawString(windowTitleCombo.aaCombobox1.Items[e.Index].ToString(), windowTitleCombo.aaCombobox1.Font, objBrushColor, e.Bounds);
+            // e.Index is -1 when there is no item to draw, and then no text is drawn.
+            if (e.Index >= 0) {
+                e.Graphics.DrawString(windowTitleCombo.aaCombobox1.Items[e.Index].ToString(), windowTitleCombo.aaCombobox1.Font, objBrushColor, e.Bounds);
+            }
             e.DrawFocusRectangle();
         }
 
