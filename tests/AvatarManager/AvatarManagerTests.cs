@@ -273,6 +273,29 @@ namespace TA.EditorX.Tests.AvatarManager
     }
 
     [Fact]
+    public void SelectWithNoAvatarSelectedOpensTheUpdateDialog()
+    {
+      NewGlobalFile();
+      WithTarget(target =>
+      {
+        using (frmAvatarManager manager = new frmAvatarManager())
+        {
+          // Select is clicked as the window appears, before any avatar is selected.
+          manager.Show();
+          Form update = null;
+          WhenOpened(f => f is TA.EditorX.UI.FrmCreateAvatar, dialog =>
+          {
+            update = dialog;
+            dialog.Close();
+          });
+          Get<AACommandButton>(manager, "ButtonSelect").PerformClick();
+          Assert.NotNull(update);
+          Pump(() => !Get<System.ComponentModel.BackgroundWorker>(manager, "LoadWorker").IsBusy && Get<Form>(manager, "LoadingForm") != null && Get<Form>(manager, "LoadingForm").IsDisposed);
+        }
+      });
+    }
+
+    [Fact]
     public void DeleteAsksAndRemovesOneOrSeveralAvatarsAndNoKeepsThem()
     {
       string file = NewGlobalFile(Sample("first"), Sample("second"), Sample("third"));

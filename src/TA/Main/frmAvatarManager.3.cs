@@ -59,11 +59,10 @@ namespace TA.Main
                 // ToString() is called on each one.
                 if (AvatarGrid.Columns.Contains("Name"))
                 {
-                    // This matches rows whose Name cell holds the literal text "Name", not the
-                    // name of objNode. The query is deferred, so Count() and each First()
-                    // enumerate the rows again.
+                    // This matches rows whose Name cell holds the name of objNode. The query is
+                    // deferred, so Count() and each First() enumerate the rows again.
                     IEnumerable<int> rowindex = from r in AvatarGrid.Rows.Cast<DataGridViewRow>()
-                                                where "Name".Equals(r.Cells["Name"].Value.ToString())
+                                                where r.Cells["Name"].Value.ToString().Equals(objNode.objNode.Name)
                                                 select r.Index;
 
                     if (rowindex.Count() > 0)
@@ -533,9 +532,9 @@ namespace TA.Main
                         }
                         else
                         {
-                            // This branch runs only when selectedAvatar is null, so reading
-                            // AvatarID here throws, and the outer catch logs it.
-                            frmCreateAvatar = new FrmCreateAvatar(out creationContext.objAvatarStructure, creationContext.objOperationType, this.selectedAvatar.AvatarID, this.GlobalAvatarRepository, this.LocalAvatarRepository);
+                            // With no avatar selected the dialog opens on no avatar, with an
+                            // empty ID, as for a new one.
+                            frmCreateAvatar = new FrmCreateAvatar(out creationContext.objAvatarStructure, creationContext.objOperationType, string.Empty, this.GlobalAvatarRepository, this.LocalAvatarRepository);
                         }
                         frmCreateAvatar.StartPosition = FormStartPosition.CenterParent;
 
