@@ -49,6 +49,8 @@ namespace Automation.Common
     public const string UI_LogMessage_ErrorOccured_ReloadingAvatar = "Error occurred while reloading the Avatars.";
     /// <summary>Logged when an avatar can't be recaptured.</summary>
     public const string UI_LogMessage_ErrorOccured_Recapture = "Error occurred while recapturing the Avatar.";
+    /// <summary>Logged when the selected avatar can't be shown.</summary>
+    public const string UI_LogMessage_ErrorOccured_ViewAvatar = "Error occurred while showing the Avatar.";
   }
 
   /// <summary>The texts of the editor's error entries.</summary>
@@ -58,6 +60,10 @@ namespace Automation.Common
     public const string Err_AllWindow = "Error occurred while applying the window title.";
     /// <summary>Logged when an avatar's object can't be saved.</summary>
     public const string Err_SaveAvatar = "Error occurred while saving the Avatar object.";
+    /// <summary>Logged when the window list can't be filled.</summary>
+    public const string Err_WindowList = "Error occurred while filling the window list.";
+    /// <summary>Logged when the window title dialog can't be shown.</summary>
+    public const string Err_ChangeWindowTitle = "Error occurred while showing the window title dialog.";
   }
 
   /// <summary>The editor's translated UI texts.</summary>

@@ -111,8 +111,8 @@ namespace TA.Main
                 {
                     {
                         // AvatarTechnology must hold the name of an AAOABTechnologyType member;
-                        // Enum.Parse throws otherwise and the outer catch drops the rest of the
-                        // load.
+                        // Enum.Parse throws otherwise and the outer catch logs it and drops the
+                        // rest of the load.
                         LabelAvatarInfo.Text = string.Format(LabelAvatarInfo.Tag.ToString(), GetTechnologyName((AAOABTechnologyType)Enum.Parse(typeof(AAOABTechnologyType), selectedAvatar.AvatarTechnology)));
                     }
                 }
@@ -148,8 +148,9 @@ namespace TA.Main
                 isUpdatingGrid = false;
                 ShowObjectDetails(null);                
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Write(Log.Modules.AvatarDesigner, Log.LogTypes.Err, Localize.UI_LogMessage_ErrorOccured_ViewAvatar, string.Empty, ex);
             }
         }
         /// <summary>
@@ -426,8 +427,7 @@ namespace TA.Main
                     selectedControl.Select();
                 }
                 // Invoked without a null check, so at least one handler must be subscribed; a
-                // NullReferenceException here is swallowed by the empty catch and the refresh
-                // silently does not happen.
+                // NullReferenceException here is logged and the refresh does not happen.
                 refreshRequestedHandlers.Invoke(GlobalAvatarRepository);
                 // The local repository is only asked to load when the global one did not set
                 // selectedAvatar, so a match in the global repository takes precedence.
@@ -436,7 +436,10 @@ namespace TA.Main
                     refreshRequestedHandlers.Invoke(LocalAvatarRepository);
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                Log.Write(Log.Modules.AvatarDesigner, Log.LogTypes.Err, Localize.UI_LogMessage_ErrorOccured_ViewAvatar, string.Empty, ex);
+            }
         }
 
         /// <summary>

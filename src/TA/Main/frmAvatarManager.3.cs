@@ -223,9 +223,8 @@ namespace TA.Main
             }
             catch (Exception ex)
             {
-                // Any failure ends here and leaves the pane partly filled. The error is written
-                // only to the console, not to the log.
-                Console.WriteLine(ex.Message.ToString());
+                // Any failure ends here, is logged and leaves the pane partly filled.
+                Log.Write(Log.Modules.Avatar_Manager, Log.LogTypes.Error, "Error while showing the object details.", string.Empty, ex);
             }
         }
 
@@ -365,7 +364,7 @@ namespace TA.Main
         /// <summary>
         /// This must run on the UI thread, and it re-invokes itself when needed. A clear_Combo of
         /// true rebinds the combo to the arranged avatars and leaves nothing selected.
-        /// clear_FlowLayout_After_Load rebuilds every thumbnail. Any exception is swallowed, so a
+        /// clear_FlowLayout_After_Load rebuilds every thumbnail. Any exception is logged, and a
         /// failed load shows the old list or an empty one.
         /// </summary>
         private void LoadAvatars(bool clear_Combo, bool clear_FlowLayout_After_Load, bool showLoading = false)
@@ -422,8 +421,9 @@ namespace TA.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Write(Log.Modules.Avatar_Manager, Log.LogTypes.Error, "Error while loading avatars.", string.Empty, ex);
             }
         }
 
@@ -614,6 +614,7 @@ namespace TA.Main
                                 LabelAvatarInfo.Text = string.Empty;
                             }
                         }
+                        frmCreateAvatar.Dispose();
                     }
                     else
                     {
@@ -686,6 +687,7 @@ namespace TA.Main
                                 LabelAvatarInfo.Text = string.Empty;
                             }
                         }
+                        frmCreateAvatar.Dispose();
                     }
                 }
                 catch (Exception ex)

@@ -61,8 +61,9 @@ namespace TA.Main
                 // No entry is preselected after the refresh.
                 WindowTitleCombo.SelectedIndex = -1;
             }
-            catch
+            catch (Exception e)
             {
+                Log.Write(Log.Modules.AvatarManager, Log.LogTypes.Error, Messages.Err_WindowList, string.Empty, e);
             }
         }
 
@@ -96,7 +97,7 @@ namespace TA.Main
             {
                 // Does nothing while a title update is already in progress, for an empty id list,
                 // or for a blank or whitespace-only title. A null avatarIds or title throws here
-                // and is silently swallowed.
+                // and is logged.
                 if (!IsUpdatingWindowTitle && avatarIds.Length > 0 && title.Trim() != "")
                 {
                     foreach (string strAvatarId in avatarIds)
@@ -115,7 +116,7 @@ namespace TA.Main
                             List<AAOABObjectProperty> lstOABTechnology = LocalAvatarRepository.GetAvatarInfoFromAvatarId(strAvatarId).FirstChild.objNode.GetAttributeList();
                             // Attribute slot 2 is overwritten with the new title; this depends on
                             // GetAttributeList returning the window-title attribute at that
-                            // position, and a shorter list throws and the outer catch swallows it.
+                            // position, and a shorter list throws and the outer catch logs it.
                             lstOABTechnology[2].Value = title;
                             LocalAvatarRepository.SaveObject(strAvatarId, strObjID, lstOABTechnology, LocalAvatarRepository.GetAvatarInfoFromAvatarId(strAvatarId).FirstChild.objNode.Properties);
                         }
@@ -135,8 +136,9 @@ namespace TA.Main
                     SetMenuEnabled(true, ApplyButton.ButtonEnabled, ButtonSelect.ButtonEnabled, OkButton.ButtonEnabled, true, true, true);
                 }
             }
-            catch
+            catch (Exception e)
             {
+                Log.Write(Log.Modules.AvatarManager, Log.LogTypes.Error, Messages.Err_AllWindow, string.Empty, e);
             }
         }
 
@@ -390,8 +392,12 @@ namespace TA.Main
                 dlgwinTitle.OnReplaceWindowTitle += new frmChangeWindowTitle.ReplaceWindowTitle(OnReplaceWindowTitle);
                 dlgwinTitle.OnRefreshWindowTitle += new frmChangeWindowTitle.RefreshWindowTitle(OnRefreshWindowTitles);
                 dlgwinTitle.ShowDialog();
+                dlgwinTitle.Dispose();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Log.Write(Log.Modules.AvatarManager, Log.LogTypes.Error, Messages.Err_ChangeWindowTitle, string.Empty, ex);
+            }
         }
 
         private void OnRefreshWindowTitles()

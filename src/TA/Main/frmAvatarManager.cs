@@ -348,35 +348,39 @@ namespace TA.Main
                 components.Dispose();
             }
 
-            // These two managers and addedAvatarIds are used here without a null check, whatever
-            // the value of disposing, so they must be assigned before the form can be disposed.
-            GlobalAvatarRepository.Dispose();
-            LocalAvatarRepository.Dispose();
-            addedAvatarIds.Clear();
-            selectedAvatar = null;
-            // The loading dialog may never have been created, so it is disposed only when present.
-            if (LoadingForm != null)
+            // The managed fields are released only on the managed path, never from the finalizer.
+            // These two managers and addedAvatarIds are used here without a null check, so they
+            // must be assigned before the form is disposed.
+            if (disposing)
             {
-                LoadingForm.Dispose();
-            }
+                GlobalAvatarRepository.Dispose();
+                LocalAvatarRepository.Dispose();
+                addedAvatarIds.Clear();
+                selectedAvatar = null;
+                // The loading dialog may never have been created, so it is disposed only when present.
+                if (LoadingForm != null)
+                {
+                    LoadingForm.Dispose();
+                }
 
-            // The property lists are emptied rather than set to null; each may still be unassigned
-            // when the form closes.
-            if (AttributeItems != null)
-            {
-                AttributeItems.Clear();
-            }
-            if (PropertyItems != null)
-            {
-                PropertyItems.Clear();
-            }
-            if (NodeAttributes != null)
-            {
-                NodeAttributes.Clear();
-            }
-            if (emxAibm4ti != null)
-            {
-                emxAibm4ti.Clear();
+                // The property lists are emptied rather than set to null; each may still be unassigned
+                // when the form closes.
+                if (AttributeItems != null)
+                {
+                    AttributeItems.Clear();
+                }
+                if (PropertyItems != null)
+                {
+                    PropertyItems.Clear();
+                }
+                if (NodeAttributes != null)
+                {
+                    NodeAttributes.Clear();
+                }
+                if (emxAibm4ti != null)
+                {
+                    emxAibm4ti.Clear();
+                }
             }
             // The base form runs after the fields are released, so its own disposal sees the
             // repositories already disposed.
