@@ -59,11 +59,10 @@ namespace TA.Main
                 // ToString() is called on each one.
                 if (AvatarGrid.Columns.Contains("Name"))
                 {
-                    // This matches rows whose Name cell holds the literal text "Name", not the
-                    // name of objNode. The query is deferred, so Count() and each First()
-                    // enumerate the rows again.
+                    // This matches rows whose Name cell holds the name of objNode. The query is
+                    // deferred, so Count() and each First() enumerate the rows again.
                     IEnumerable<int> rowindex = from r in AvatarGrid.Rows.Cast<DataGridViewRow>()
-                                                where "Name".Equals(r.Cells["Name"].Value.ToString())
+                                                where r.Cells["Name"].Value.ToString().Equals(objNode.objNode.Name)
                                                 select r.Index;
 
                     if (rowindex.Count() > 0)
@@ -224,9 +223,8 @@ namespace TA.Main
             }
             catch (Exception ex)
             {
-                // Any failure ends here and leaves the pane partly filled. The error is written
-                // only to the console, not to the log.
-                Console.WriteLine(ex.Message.ToString());
+                // Any failure ends here, is logged and leaves the pane partly filled.
+                Log.Write(Log.Modules.Avatar_Manager, Log.LogTypes.Error, "Error while showing the object details.", string.Empty, ex);
             }
         }
 
@@ -366,7 +364,7 @@ namespace TA.Main
         /// <summary>
         /// This must run on the UI thread, and it re-invokes itself when needed. A clear_Combo of
         /// true rebinds the combo to the arranged avatars and leaves nothing selected.
-        /// clear_FlowLayout_After_Load rebuilds every thumbnail. Any exception is swallowed, so a
+        /// clear_FlowLayout_After_Load rebuilds every thumbnail. Any exception is logged, and a
         /// failed load shows the old list or an empty one.
         /// </summary>
         private void LoadAvatars(bool clear_Combo, bool clear_FlowLayout_After_Load, bool showLoading = false)
@@ -423,8 +421,9 @@ namespace TA.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Write(Log.Modules.Avatar_Manager, Log.LogTypes.Error, "Error while loading avatars.", string.Empty, ex);
             }
         }
 
@@ -533,9 +532,9 @@ namespace TA.Main
                         }
                         else
                         {
-                            // This branch runs only when selectedAvatar is null, so reading
-                            // AvatarID here throws, and the outer catch logs it.
-                            frmCreateAvatar = new FrmCreateAvatar(out creationContext.objAvatarStructure, creationContext.objOperationType, this.selectedAvatar.AvatarID, this.GlobalAvatarRepository, this.LocalAvatarRepository);
+                            // With no avatar selected the dialog opens on no avatar, with an
+                            // empty ID, as for a new one.
+                            frmCreateAvatar = new FrmCreateAvatar(out creationContext.objAvatarStructure, creationContext.objOperationType, string.Empty, this.GlobalAvatarRepository, this.LocalAvatarRepository);
                         }
                         frmCreateAvatar.StartPosition = FormStartPosition.CenterParent;
 
@@ -615,6 +614,7 @@ namespace TA.Main
                                 LabelAvatarInfo.Text = string.Empty;
                             }
                         }
+                        frmCreateAvatar.Dispose();
                     }
                     else
                     {
@@ -687,6 +687,7 @@ namespace TA.Main
                                 LabelAvatarInfo.Text = string.Empty;
                             }
                         }
+                        frmCreateAvatar.Dispose();
                     }
                 }
                 catch (Exception ex)
