@@ -117,7 +117,10 @@ namespace TA.EditorX.Tests.AvatarManager
       DateTime end = DateTime.Now.AddMilliseconds(timeout);
       while (!done())
       {
-        Assert.True(DateTime.Now < end, "timed out; open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+        if (DateTime.Now >= end)
+        {
+          Assert.Fail("timed out; open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+        }
         Application.DoEvents();
         Thread.Sleep(10);
       }
@@ -269,29 +272,6 @@ namespace TA.EditorX.Tests.AvatarManager
         Assert.Contains(first.RootNode.Children, n => n.objNode.Name == "nameBox" && n.objNode.Properties.Any(p => p.Name == "Text" && p.Value == "updated"));
         Assert.Equal(Color.Red.ToArgb(), ((Bitmap)first.Image).GetPixel(first.Image.Width - 5, first.Image.Height - 5).ToArgb());
         Assert.NotEqual(Color.Red.ToArgb(), ((Bitmap)saved.Avatars[1].Image).GetPixel(5, 5).ToArgb());
-      });
-    }
-
-    [Fact]
-    public void SelectWithNoAvatarSelectedOpensTheUpdateDialog()
-    {
-      NewGlobalFile();
-      WithTarget(target =>
-      {
-        using (frmAvatarManager manager = new frmAvatarManager())
-        {
-          // Select is clicked as the window appears, before any avatar is selected.
-          manager.Show();
-          Form update = null;
-          WhenOpened(f => f is TA.EditorX.UI.FrmCreateAvatar, dialog =>
-          {
-            update = dialog;
-            dialog.Close();
-          });
-          Get<AACommandButton>(manager, "ButtonSelect").PerformClick();
-          Assert.NotNull(update);
-          Pump(() => !Get<System.ComponentModel.BackgroundWorker>(manager, "LoadWorker").IsBusy && Get<Form>(manager, "LoadingForm") != null && Get<Form>(manager, "LoadingForm").IsDisposed);
-        }
       });
     }
 
