@@ -228,6 +228,17 @@ namespace TA.EditorX.Tests.SMARTRecorder
 
     #region Avatar source
 
+    /// <summary>Opens the recorder on a new command of a task whose local avatar file at <paramref name="path"/> holds avatar A1 of window "Title".</summary>
+    private void OpenRecorderOnLocalAvatar(string path, Automation.ObjectAccessibility.AAObjectNode window)
+    {
+      Automation.Core.CommonFiles.Avatar.AvatarFile file = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
+      file.Avatars.Add(new Automation.Core.CommonFiles.Avatar.Avatar { ID = "A1", Name = "App_Title", WindowTitle = "Title", Technology = "AADotNet", Image = new Bitmap(200, 100), RootNode = window });
+      file.Save();
+      Task task = new Task();
+      task.LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
+      OpenRecorder(new Command(task, "SMARTRecorder", string.Empty));
+    }
+
     [Fact]
     public void LocalAvatarListsTheTasksAvatarsAndSelectsTheClickedObject()
     {
@@ -248,12 +259,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
         ok.objNode.Height = 20;
         ok.objNode.Properties.Add(new Automation.ObjectModel.AAOABObjectProperty("Name", "btnOk"));
         window.Children.Add(ok);
-        Automation.Core.CommonFiles.Avatar.AvatarFile file = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
-        file.Avatars.Add(new Automation.Core.CommonFiles.Avatar.Avatar { ID = "A1", Name = "App_Title", WindowTitle = "Title", Technology = "AADotNet", Image = new Bitmap(200, 100), RootNode = window });
-        file.Save();
-        Task task = new Task();
-        task.LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
-        OpenRecorder(new Command(task, "SMARTRecorder", string.Empty));
+        OpenRecorderOnLocalAvatar(path, window);
 
         RadioButton local = Get<RadioButton>("LocalAvatarRadio");
         Assert.True(local.Enabled);
@@ -288,12 +294,7 @@ namespace TA.EditorX.Tests.SMARTRecorder
         Automation.ObjectAccessibility.AAObjectNode window = new Automation.ObjectAccessibility.AAObjectNode();
         window.objNode.Name = "Form1";
         window.objNode.UniqueID = "W1";
-        Automation.Core.CommonFiles.Avatar.AvatarFile file = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
-        file.Avatars.Add(new Automation.Core.CommonFiles.Avatar.Avatar { ID = "A1", Name = "App_Title", WindowTitle = "Title", Technology = "AADotNet", Image = new Bitmap(200, 100), RootNode = window });
-        file.Save();
-        Task task = new Task();
-        task.LocalAvatar = new Automation.Core.CommonFiles.Avatar.AvatarFile(path);
-        OpenRecorder(new Command(task, "SMARTRecorder", string.Empty));
+        OpenRecorderOnLocalAvatar(path, window);
         recorderCommand.CommandSource = SMARTRecorderBase.CommandSourceType.LocalAvatar;
         recorderCommand.AvatarId = "A9";
         recorderCommand.ObjectId = "O9";
